@@ -91,6 +91,7 @@ namespace Smart_Home_Center_Installer
             frm1_btnAbbruch.TabIndex = 1;
             frm1_btnAbbruch.Text = "&Abbruch";
             frm1_btnAbbruch.UseVisualStyleBackColor = false;
+            frm1_btnAbbruch.Click += frm1_btnAbbruch_Click;
             // 
             // frm1_btnHandbuch
             // 
@@ -308,6 +309,7 @@ namespace Smart_Home_Center_Installer
             frm1_lblDebugModus.TabIndex = 53;
             frm1_lblDebugModus.Text = "Debug-Modus";
             frm1_lblDebugModus.TextAlign = ContentAlignment.MiddleRight;
+            frm1_lblDebugModus.Visible = false;
             // 
             // Form1_Installer
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;
@@ -111,13 +112,40 @@ namespace Smart_Home_Center_Installer
                     Msg  = "Wollen Sie jetzt das Smart Home Center " + Msg + "?\n\n";
                     Msg += "Zielverzeichnis: \n" + PfadZiel;
                     // Button2 makes "No" the default, so pressing Enter does not confirm.
-                    MessageBox.Show(Msg, "Sicherheitsabfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                    if (MessageBox.Show(Msg, "Sicherheitsabfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        ArchivEntpacken(PfadUpdt + ProgName + ".zip", PfadZiel);
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Form1::frm1_btnInstall_Click:\n" + ex.Message, "FEHLER", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        //ZIP-Archiv in das Zielverzeichnis entpacken, ältere Dateien werden überschrieben
+        private void ArchivEntpacken(String Archiv, String Ziel)
+        {
+            frm1_rtfFortschritt.Clear();
+            if (!File.Exists(Archiv))
+            {
+                frm1_rtfFortschritt.AppendText(ProgName + ".zip nicht vorhanden: " + Archiv + "\n");
+                return;
+            }
+            frm1_rtfFortschritt.AppendText("Archiv: " + Archiv + "\n");
+            int Anzahl = 0;
+            using (ZipArchive Zip = ZipFile.OpenRead(Archiv))
+            {
+                foreach (ZipArchiveEntry Eintrag in Zip.Entries)
+                {
+                    String Datei = Path.Combine(Ziel, Eintrag.FullName);
+                    if (Eintrag.Name == "") { Directory.CreateDirectory(Datei); continue; }
+                    Directory.CreateDirectory(Path.GetDirectoryName(Datei));
+                    Eintrag.ExtractToFile(Datei, true);
+                    frm1_rtfFortschritt.AppendText(Eintrag.FullName + "\n");
+                    Anzahl++;
+                }
+            }
+            frm1_rtfFortschritt.AppendText(Anzahl + " Dateien nach " + Ziel + " entpackt.\n");
         }
 
         private void frm1_btnWebseite_Click(object sender, EventArgs e)
@@ -193,6 +221,16 @@ namespace Smart_Home_Center_Installer
 
         private void frm1_imgOrdnerAuswahl_Click(object sender, EventArgs e)
         {
+            using (FolderBrowserDialog Dialog = new FolderBrowserDialog())
+            {
+                Dialog.SelectedPath = frm1_edOrdnerZiel.Text.Trim();
+                if (Dialog.ShowDialog(this) == DialogResult.OK) frm1_edOrdnerZiel.Text = Dialog.SelectedPath;
+            }
+        }
+
+        private void frm1_btnAbbruch_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
 
