@@ -1,0 +1,9 @@
+partial class FormDiagnoseAccesstimeTest
+{
+    /// <summary>
+    /// Required method for Designer support.
+    /// </summary>
+    private void InitializeComponent()
+    {
+    }
+}
