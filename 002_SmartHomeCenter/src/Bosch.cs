@@ -13,7 +13,7 @@ using System.Text.Json.Serialization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using static CoderEncoder;
+using CoderEncoder;
 using static System.Windows.Forms.LinkLabel;
 
 namespace Smart_Home_Center

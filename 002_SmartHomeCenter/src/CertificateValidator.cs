@@ -103,7 +103,7 @@ public static class CertificateValidator
                 string keyText = File.ReadAllText(Key_PEM);
 
                 // Zertifikat nur aus PEM-Daten kombinieren
-                CertPem = X509Certificate2.CreateFromPem(certText, keyText);
+                CertPem = Polyfills.CreateFromPem(certText, keyText);
 
                 Ergebnis.AppendLine($"[OK] PEM-Dateien erfolgreich kombiniert.");
 

@@ -1,4 +1,3 @@
-using Smart_Home_Center.Properties;
 using System.Diagnostics;
 using System.Drawing;
 using System.Text;

@@ -1,4 +1,3 @@
-using Smart_Home_Center.Modules;
 
 namespace Smart_Home_Center
 {
@@ -8,7 +7,7 @@ namespace Smart_Home_Center
         /// Stays null until assigned, so every use has to allow for null.
         /// </summary>
         private Form1_Main? mainForm;
-        private readonly IniFile iniFile = new("");
+        private IniFile iniFile = new("");
         private bool bolEditorE = false;
         private bool bolEditorR = false;
         /// <summary>

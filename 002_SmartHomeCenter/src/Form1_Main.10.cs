@@ -953,50 +953,6 @@ namespace Smart_Home_Center
         }
 
         // =============================================================================================
-        // Komponenten eines Raumes
-        private async Task<bool> Kachel_RaumGeraetLaden(
-            string strRaumID,
-            string strRaumName,
-            MouseEventArgs e
-        )
-        {
-            try
-            {
-                if (e.Button == MouseButtons.Right)
-                {
-                    // Favoriten dem Raum zuordnen
-                    FavoritenZuordnung(0, strRaumID);
-                    return false;
-                }
-
-                if (Global.ProgDebug)
-                {
-                    MessageBox.Show(
-                        "Auswahl Raum Gerät: " + strRaumID,
-                        "Debug-Modus",
-                        MessageBoxButtons.OK,
-                        MessageBoxIcon.Information
-                    );
-                }
-
-                // Raumdetail
-                Form3_Komponenten frmRaum = new Form3_Komponenten(0, strRaumID, this);
-                frmRaum.ShowDialog();
-                return true;
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(
-                    "Form1::Kachel_RaumGeraetLaden:\n" + ex.Message,
-                    "FEHLER",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Error
-                );
-                return false;
-            }
-        }
-
-        // =============================================================================================
         // Raumeliste anzeigen
         private async Task<bool> Kachel_RaumPlanLaden(
             string strRaumID,

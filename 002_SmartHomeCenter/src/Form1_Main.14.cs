@@ -6,7 +6,7 @@ namespace Smart_Home_Center
         /// Handles a click on a tile's ID. A right click only assigns the ID to favourites and
         /// returns false; any other button copies the ID to the clipboard and returns true.
         /// </summary>
-        private async Task<bool> Kachel_IdFunktion(MouseEventArgs e, string strID, string strType)
+        private async Task<bool> Kachel_IdFunktion(string strID, string strType, MouseEventArgs e)
         {
             try
             {
@@ -42,7 +42,7 @@ namespace Smart_Home_Center
         /// The label's Text and Tag are set before the button check, so a right click for
         /// favourites still changes the current room.
         /// </summary>
-        private async Task<bool> Kachel_RaumGeraetLaden(string strRaumName, string strRaumID, MouseEventArgs e)
+        private async Task<bool> Kachel_RaumGeraetLaden(string strRaumID, string strRaumName, MouseEventArgs e)
         {
             try
             {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
-using System.Runtime.InteropServices.JavaScript;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Text.Json;

@@ -619,7 +619,7 @@ namespace Smart_Home_Center
                 {
                     // Download
                     var bytes = await _httpClient.GetByteArrayAsync(baseURL + "Smart_Home_Center.zip");
-                    await File.WriteAllBytesAsync(downloadPath, bytes);
+                    File.WriteAllBytes(downloadPath, bytes);
 
                     frm1_panDownload.Visible = false;
 

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Smart_Home_Center.BOSCH;
 
 namespace Smart_Home_Center
 {
@@ -249,7 +248,7 @@ namespace Smart_Home_Center
 					jsonBody = "[{ \"jsonrpc\":\"2.0\", \"method\":\"RE/unsubscribe\", \"params\": [\"com/bosch/sh/remote/*\", \"" +
 					Global.strBshPollingID + "\"] }]";
 
-					ergebnisstring = await BOSCH.BOSCH.BshLongPolling("Longpolling_Subscribe",
+					ergebnisstring = await BOSCH.BshLongPolling("Longpolling_Subscribe",
 						Global.strBshIP, Global.strBshPassCert, Global.strBshCertPfx,
 						Global.strBshAPI, Global.strBshPollingID, jsonBody);
 
@@ -265,7 +264,7 @@ namespace Smart_Home_Center
 				{
 					jsonBody = "[{ \"jsonrpc\":\"2.0\", \"method\":\"RE/subscribe\", \"params\": [\"com/bosch/sh/remote/*\", null] }]";
 
-					string antwort = await BOSCH.BOSCH.BshLongPolling("Longpolling_Subscribe",
+					string antwort = await BOSCH.BshLongPolling("Longpolling_Subscribe",
 						Global.strBshIP, Global.strBshPassCert, Global.strBshCertPfx,
 						Global.strBshAPI, Global.strBshPollingID, jsonBody);
 
@@ -285,7 +284,7 @@ namespace Smart_Home_Center
 						// The poll loop runs on a thread-pool task and is not awaited, so the
 						// click handler returns while polling goes on. Its task is not kept, and
 						// exceptions inside it do not reach the catch block below.
-						Task.Run(async () => { await BOSCH.BOSCH.BshLongPollingPoll(); });
+						Task.Run(async () => { await BOSCH.BshLongPollingPoll(); });
 					}
 					else
 					{

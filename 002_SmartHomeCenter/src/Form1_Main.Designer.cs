@@ -309,7 +309,7 @@ namespace Smart_Home_Center
                     ctrlKachelRaum.MouseDown +=              async (s, e) => await Kachel_RaumGeraetLaden(strKachelID, strKachelName, e);
                     ctrlKachelRaum.RaumTemperaturMouseDown +=async (s, e) => await Kachel_RaumGeraetLaden(strKachelID, strKachelName, e);
                     ctrlKachelRaum.RaumFeuchtigkeitMouseDown +=async (s, e) => await Kachel_RaumGeraetLaden(strKachelID, strKachelName, e);
-                    ctrlKachelRaum.RaumSymbolMouseDown +=    async (s, e) => await Kachel_RaumPlanLaden(strKachelID, strKachelName, e);
+                    ctrlKachelRaum.RaumSymbolMouseDown +=    async (s, e) => await Kachel_RaumGeraetPlan(strKachelName, strKachelID, e);
                     ctrlKachelRaum.RaumNameMouseDown +=      async (s, e) => await Kachel_RaumGeraetLaden(strKachelID, strKachelName, e);
                     ctrlKachelRaum.RaumKennungMouseDown +=   async (s, e) => await Kachel_RaumGeraetLaden(strKachelID, strKachelName, e);
 

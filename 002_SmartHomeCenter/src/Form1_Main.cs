@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Net.Http;
 using System.Windows.Forms;
 using Point = System.Drawing.Point;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Smart_Home_Center
 {

@@ -195,7 +195,7 @@ public partial class Form1_Main : Form
     *******************************************************************************/
     private void frm1_menuBosch_RaumListe_Click(object sender, EventArgs e)
     {
-        new Form3_Komponenten(Switch.FormKomponenten.Raeume, "Räume", this).ShowDialog();
+        new Form3_Komponenten((int)Switch.FormKomponenten.Raeume, "Räume", this).ShowDialog();
     }
 
     /*******************************************************************************
@@ -205,7 +205,7 @@ public partial class Form1_Main : Form
     *******************************************************************************/
     private void frm1_menuBosch_RollladenListe_Click(object sender, EventArgs e)
     {
-        new Form3_Komponenten(Switch.FormKomponenten.Rolllaeden, "Rollläden", this).ShowDialog();
+        new Form3_Komponenten((int)Switch.FormKomponenten.Rolllaeden, "Rollläden", this).ShowDialog();
     }
 
     /*******************************************************************************

@@ -108,7 +108,7 @@ namespace Smart_Home_Center
                     strFunktionInfo1 = "";
                     strFunktionInfo2 = "";
 
-                    var imgKachelIcon = SystemIcons.Question.ToBitmap();
+                    Image imgKachelIcon = SystemIcons.Question.ToBitmap();
 
                     // ----------
                     // NEU: AUTOMATION (stellvertretend für ...alle Kacheln)

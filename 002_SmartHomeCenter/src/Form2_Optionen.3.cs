@@ -614,7 +614,7 @@ namespace Smart_Home_Center
                 dlg.ShowNewFolderButton = true;
                 // An empty or nonexistent start folder lets the dialog fall back to its own
                 // default location.
-                dlg.InitialDirectory = ausgabePfad;
+                dlg.SelectedPath = ausgabePfad;
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     // Ergebnis
@@ -660,7 +660,7 @@ namespace Smart_Home_Center
 
                 System.Windows.Forms.FolderBrowserDialog dlg = new System.Windows.Forms.FolderBrowserDialog();
                 dlg.ShowNewFolderButton = true;
-                dlg.InitialDirectory = ausgabePfad;
+                dlg.SelectedPath = ausgabePfad;
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     // Ergebnis

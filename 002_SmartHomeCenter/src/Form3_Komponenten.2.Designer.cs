@@ -1688,7 +1688,6 @@ namespace Smart_Home_Center
             frm3_lvEinzeln_GeraetDaten.FullRowSelect = true;
             listViewGroup1.Header = "ListViewGroup";
             listViewGroup1.Name = "listViewGroup1";
-            listViewGroup1.Subtitle = "Rauchmelder";
             frm3_lvEinzeln_GeraetDaten.Groups.AddRange(new ListViewGroup[] { listViewGroup1 });
             frm3_lvEinzeln_GeraetDaten.HeaderStyle = ColumnHeaderStyle.None;
             frm3_lvEinzeln_GeraetDaten.HideSelection = true;
