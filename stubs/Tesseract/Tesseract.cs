@@ -55,6 +55,7 @@ namespace Tesseract
         public static string Version => Native.FromUtf8(Native.TessVersion());
 
         /// <param name="datapath">the tessdata folder itself, e.g. /usr/share/tesseract-ocr/5/tessdata</param>
+        /// <param name="engineMode">Default only, which is what TessBaseAPIInit3 uses</param>
         public TesseractEngine(string datapath, string language, EngineMode engineMode)
         {
             handle = Native.TessBaseAPICreate();

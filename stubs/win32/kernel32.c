@@ -173,6 +173,8 @@ static place find(const char *d, size_t n, const char *section, const char *key)
     return at;
 }
 
+/* The key's value (trimmed, without enclosing quotes) or the default, cut to size - 1 characters
+ * and, as UTF-8, to size bytes with the NUL (Mono's buffer for the StringBuilder holds size + 1). */
 int GetPrivateProfileString(const char *section, const char *key, const char *def, char *buf, int size, const char *path)
 {
     if (!buf || size <= 0) return 0;
@@ -190,7 +192,6 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
             if (vn >= 2 && (v[0] == '"' || v[0] == '\'') && v[vn - 1] == v[0]) { v++; vn -= 2; }
         }
     }
-    /* Mono's buffer for the StringBuilder holds size + 1 bytes. */
     int got = to_utf8(v, vn < (size_t)size ? vn : (size_t)size - 1, buf, size);
     free(sec); free(k); free(dflt); free(d);
     return got;
