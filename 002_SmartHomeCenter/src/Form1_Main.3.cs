@@ -67,11 +67,11 @@ namespace Smart_Home_Center
             // Output and photo folders may be overridden in the INI. The other folders are always
             // fixed below the program path.
             Global.PfadAusgabe = iniFile.Read("ORDNER", "Ausgabe", Global.ProgPfad + "Ausgabe\\");
-            Global.PfadFotos = iniFile.Read("ORDNER", "Fotos", Global.ProgPfad + "Fotos\\");
+            Global.PfadFotos = iniFile.Read("ORDNER", "Fotos", Global.ProgPfad + "Fotos\\").Replace('\\', Path.DirectorySeparatorChar);
             Global.PfadKonfig = Global.ProgPfad + "Konfiguration\\";
-            Global.PfadSymbol = Global.ProgPfad + "Symbole\\";
+            Global.PfadSymbol = (Global.ProgPfad + "Symbole\\").Replace('\\', Path.DirectorySeparatorChar);
             Global.PfadLog = Global.ProgPfad + "Logbuch\\";
-            Global.PfadPlaene = Global.ProgPfad + "Pläne\\";
+            Global.PfadPlaene = (Global.ProgPfad + "Pläne\\").Replace('\\', Path.DirectorySeparatorChar);
             Global.PfadSound = Global.ProgPfad + "Sound\\";
             Global.PfadExport = Global.ProgPfad + "Export\\";
 

@@ -1,5 +1,3 @@
-using System.Text;
-
 namespace Smart_Home_Center
 {
     /// <summary>
@@ -36,7 +34,7 @@ namespace Smart_Home_Center
                 lock (lockDatei)
                 {
                     Directory.CreateDirectory(Global.PfadLog);
-                    File.AppendAllText(Path.Combine(Global.PfadLog, dtJetzt.ToString("yyyy-MM-dd") + "  Logbuch_Programm.txt"), strZeile, Encoding.UTF8);
+                    File.AppendAllText(Path.Combine(Global.PfadLog, dtJetzt.ToString("yyyy-MM-dd") + "  Logbuch_Programm.txt"), strZeile);
                 }
             }
             catch (Exception ex)
