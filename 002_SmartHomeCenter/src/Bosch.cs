@@ -1239,7 +1239,7 @@ namespace Smart_Home_Center
                             }
                             if (Global.dictZustaendeKacheln.TryGetValue(strDeviceId, out var zustandKachel))
                             {
-                                KachelUpdateAutomation(zustandKachel, evItem, strDeviceId);
+                                KachelUpdateZustand(zustandKachel, evItem, strDeviceId);
                             }
                         }
                     }

@@ -724,7 +724,7 @@ namespace Smart_Home_Center
         private void frm18_imgEtage_PlaeneINI_Click(object sender, EventArgs e)
         {
             // INI-Datei der Pläne im Editor öffnen
-            string fileRaeume = Path.Combine(Global.PfadKonfig, "BOSCH_Smart_Home_Plaene.ini");
+            string fileRaeume = Path.Combine(Global.PfadKonfig, "BOSCH_Smart_Home_Pläne.ini");
             Process.Start("notepad.exe", fileRaeume);
         } // frm18_imgEtage_PlaeneINI_Click
 

@@ -458,7 +458,7 @@ namespace Smart_Home_Center
         //- Plaene.ini anzeigen ---------------------------------------------
         private void frm18_imgRaum_PlaeneINI_Click(object sender, EventArgs e)
         {
-            string strPathPlaeneINI = Path.Combine(Global.PfadKonfig, "BOSCH_Smart_Home_Plaene.ini");
+            string strPathPlaeneINI = Path.Combine(Global.PfadKonfig, "BOSCH_Smart_Home_Pläne.ini");
             Process.Start("notepad.exe", strPathPlaeneINI);
         }
 

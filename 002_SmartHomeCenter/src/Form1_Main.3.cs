@@ -207,8 +207,8 @@ namespace Smart_Home_Center
 
             // Geräte INI laden
             strPfad = Global.ProgPfad + "Konfiguration\\BOSCH_Smart_Home_Geräte.ini";
-            // iniFile now points at the device file. Later reads, including the favourites setting
-            // below, go to this file until it is reopened.
+            // iniFile now points at the device file. Later reads go to this file until it is
+            // reopened.
             iniFile = new IniFile(strPfad);
             int intGeraetAnz = int.Parse(iniFile.Read("GERAETE", "Anzahl", "0"));
             int intFensterTuerAnz;
@@ -233,7 +233,7 @@ namespace Smart_Home_Center
             frm1_lblZustand_InfoClick.Tag = "";
 
             // Favoriten - Bereich
-            Global.intFavoritAkt = int.Parse(iniFile.Read("FAVORITEN", "Aktuell", "1"));
+            Global.intFavoritAkt = int.Parse(new IniFile(Global.ProgPfad + "Konfiguration\\" + Global.ProgName + ".ini").Read("FAVORITEN", "Aktuell", "1"));
             if (Global.intFavoritAkt < 1 || Global.intFavoritAkt > 5) { Global.intFavoritAkt = 1; }
             frm1_lblFavoriten_Ansicht1.Tag = "0";
 
@@ -244,8 +244,7 @@ namespace Smart_Home_Center
             iniFile = new IniFile(strPfad);
             Global.bolNasAktiv = bool.Parse(iniFile.Read("NAS-SERVER", "Aktivierung", "false"));
             Global.strNasOrdner = iniFile.Read("NAS-SERVER", "Ordner", @"Q:\Kameras\");
-            // The key is read under exactly this spelling, so the INI entry must match it.
-            Global.bolNasOrdnerZeit = bool.Parse(iniFile.Read("NAS-SERVER", "Zeitstmepel", "true"));
+            Global.bolNasOrdnerZeit = bool.Parse(iniFile.Read("NAS-SERVER", "OrdnerZeit", "true"));
             Global.strNasStruktur = iniFile.Read("NAS-SERVER", "OrdnerStruktur", @"yyyy\mm\dd");
             Global.bolNasFotoJPEG = bool.Parse(iniFile.Read("NAS-SERVER", "FotoJPEG", "true"));
             Global.bolNasFotoPNG = bool.Parse(iniFile.Read("NAS-SERVER", "FotoPNG", "true"));

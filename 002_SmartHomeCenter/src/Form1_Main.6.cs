@@ -307,7 +307,7 @@ public partial class Form1_Main : Form
                 return;
 
             // Frage REST-API nach Automationsdaten
-            strMSG = await BOSCH.BshControllerGet("intrusion", "", Global.strBshIP, Global.strBshCertPfx, Global.strBshAPI, "");
+            strMSG = await BOSCH.BshControllerGet("automations", "", Global.strBshIP, Global.strBshCertPfx, Global.strBshAPI, "");
 
             if (Global.ProgDebug == true)
                 MessageBox.Show(strMSG, "Debug-Modus: Automationen", MessageBoxButtons.OK, MessageBoxIcon.Information);

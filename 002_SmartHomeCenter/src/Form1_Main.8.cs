@@ -108,7 +108,7 @@ namespace Smart_Home_Center
 
 		private void frm1_menuKonfig_IniSub_BoschPlaene_Click(object sender, EventArgs e)
 		{
-			string iniDatei = Path.Combine(Global.PfadKonfig, "BOSCH_Smart_Home_Plaene.ini");
+			string iniDatei = Path.Combine(Global.PfadKonfig, "BOSCH_Smart_Home_Pläne.ini");
 			System.Diagnostics.Process.Start("notepad.exe", iniDatei);
 		}
 
@@ -248,7 +248,7 @@ namespace Smart_Home_Center
 					jsonBody = "[{ \"jsonrpc\":\"2.0\", \"method\":\"RE/unsubscribe\", \"params\": [\"com/bosch/sh/remote/*\", \"" +
 					Global.strBshPollingID + "\"] }]";
 
-					ergebnisstring = await BOSCH.BshLongPolling("Longpolling_Subscribe",
+					ergebnisstring = await BOSCH.BshLongPolling("Longpolling_Unsubscribe",
 						Global.strBshIP, Global.strBshPassCert, Global.strBshCertPfx,
 						Global.strBshAPI, Global.strBshPollingID, jsonBody);
 
@@ -557,8 +557,8 @@ namespace Smart_Home_Center
 
 			string strAnzeige = "Wollen Sie jetzt alle Fotos importieren?\n\n";
 			strAnzeige = strAnzeige + "JPEG \t" + Global.bolNasFotoJPEG.ToString() + "\n";
-			strAnzeige = strAnzeige + "PNG  \t" + Global.bolNasFotoJPEG.ToString() + "\n";
-			strAnzeige = strAnzeige + "TIFF \t" + Global.bolNasFotoJPEG.ToString() + "\n\n";
+			strAnzeige = strAnzeige + "PNG  \t" + Global.bolNasFotoPNG.ToString() + "\n";
+			strAnzeige = strAnzeige + "TIFF \t" + Global.bolNasFotoTIFF.ToString() + "\n\n";
 			strAnzeige = strAnzeige + "Filter Dateiname:\n" + Global.strNasFilterFile + "\n\n";
 			strAnzeige = strAnzeige + "Quelle:\n" + Global.strNasOrdner + "\n\n";
 			strAnzeige = strAnzeige + "Ziel:\r" + Global.PfadFotos;

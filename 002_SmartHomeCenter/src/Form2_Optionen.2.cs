@@ -49,7 +49,7 @@ namespace Smart_Home_Center
             iniFile.Write("BOSCH", "ControllerTyp", frm2_chkBSH_ControllerTyp.Text.Trim());
             iniFile.Write("BOSCH", "ControllerIP", Global.strBshIP);
             iniFile.Write("BOSCH", "ZertifikatPasswort", strA);
-            iniFile.Write("BOSCH", "ZertifikatClient", Global.strBshCertPfx);
+            iniFile.Write("BOSCH", "ZertifikatClientPfx", Global.strBshCertPfx);
             iniFile.Write("BOSCH", "RestApiVersion", Global.strBshAPI);
             iniFile.Write("BOSCH", "WebseiteProdukt", frm2_edBSH_WebseiteProdukt.Text.Trim());
             iniFile.Write("BOSCH", "WebseiteRestAPI", frm2_edBSH_WebseiteRestAPI.Text.Trim());

@@ -38,10 +38,8 @@ namespace Smart_Home_Center
       if (strPassw.Length > 0)
         strPassw = CoderEncoder.Encoder.Decodierung(0, strPassw, "<CERT_PASSWORD_KEY>");
       bool bolNoService = Boolean.Parse(iniFile.Read("BOSCH", "GeraeteNoService", "false"));
-      // Pem and Pfx both read the same key "ZertifikatClient"; they differ only in their default
-      // when the key is missing.
-      Global.strBshCertPem = iniFile.Read("BOSCH", "ZertifikatClient", "client-cert.pem").Trim();
-      Global.strBshCertPfx = iniFile.Read("BOSCH", "ZertifikatClient", "client-cert+key.pfx").Trim();
+      Global.strBshCertPem = iniFile.Read("BOSCH", "ZertifikatClientPem", "client-cert.pem").Trim();
+      Global.strBshCertPfx = iniFile.Read("BOSCH", "ZertifikatClientPfx", "client-cert+key.pfx").Trim();
       Global.strBshAPI = iniFile.Read("BOSCH", "RestApiVersion", "3.19").Trim();
       //---
       frm2_chkBSH_Aktivierung.Checked = Global.bolBshAktiv;
@@ -224,10 +222,8 @@ namespace Smart_Home_Center
       int index = frm2_cbNAS_OrdnerStruktur.Items.IndexOf(Global.strNasStruktur);
       frm2_cbNAS_OrdnerStruktur.SelectedIndex = Math.Max(0, index);
       frm2_chkNAS_FotoJpeg.Checked = Global.bolNasFotoJPEG;
-      // All three photo formats write to the JPEG check box, so it ends up holding
-      // Global.bolNasFotoTIFF.
-      frm2_chkNAS_FotoJpeg.Checked = Global.bolNasFotoPNG;
-      frm2_chkNAS_FotoJpeg.Checked = Global.bolNasFotoTIFF;
+      frm2_chkNAS_FotoPng.Checked = Global.bolNasFotoPNG;
+      frm2_chkNAS_FotoTiff.Checked = Global.bolNasFotoTIFF;
       frm2_chkNAS_FotoMove.Checked = Global.bolNasFotoMove;
       frm2_edNAS_FilterFileName.Text = Global.strNasFilterFile;
       // Runs the handler once so controls that depend on the folder-time option match the loaded
