@@ -349,7 +349,6 @@ namespace Smart_Home_Center
             int iHoehe = (int)Math.Round(bmp.Width * dSin + bmp.Height * dCos);
 
             Bitmap bmpRotiert = new Bitmap(iBreite, iHoehe);
-            bmpRotiert.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
             using (Graphics g = Graphics.FromImage(bmpRotiert))
             {
                 g.Clear(Color.White);

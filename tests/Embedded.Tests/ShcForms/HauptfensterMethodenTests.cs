@@ -20,7 +20,7 @@ namespace Embedded.Tests.ShcForms
         public HauptfensterMethodenTests()
         {
             Directory.CreateDirectory(tmp);
-            Global.ProgPfad = AppDomain.CurrentDomain.BaseDirectory;
+            Global.ProgPfad = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
             main = new Form1_Main();
         }
 
