@@ -126,7 +126,7 @@ public class DT_DynamicControl
                     // int.
                     dynamic_controlBox.Tag = subIndex;
                     dynamic_controlBox.Font = new Font("Roboto", 9);
-                    dynamic_controlBox.ForeColor = DT.COLOR_DEFAULT_FORECOLOR_CONTROLS;
+                    dynamic_controlBox.ForeColor = FENLAVIA.COLOR_DEFAULT_FORECOLOR_CONTROLS;
                     dynamic_controlBox.Location = new Point(start_x, start_y);
                     dynamic_controlBox.Size = new Size(size, 26);
                     dynamic_controlBox.Visible = true;
@@ -145,7 +145,7 @@ public class DT_DynamicControl
                     dynamic_controlBox.Name = content;
                     dynamic_controlBox.Tag = subIndex;
                     dynamic_controlBox.Font = new Font("Roboto", 9);
-                    dynamic_controlBox.ForeColor = DT.COLOR_DEFAULT_FORECOLOR_CONTROLS;
+                    dynamic_controlBox.ForeColor = FENLAVIA.COLOR_DEFAULT_FORECOLOR_CONTROLS;
                     dynamic_controlBox.Location = new Point(start_x, start_y);
                     dynamic_controlBox.Size = new Size(size, 26);
                     dynamic_controlBox.Visible = true;
@@ -164,7 +164,7 @@ public class DT_DynamicControl
                     dynamic_controlBox.Name = content;
                     dynamic_controlBox.Tag = subIndex;
                     dynamic_controlBox.Font = new Font("Roboto", 9);
-                    dynamic_controlBox.ForeColor = DT.COLOR_DEFAULT_FORECOLOR_CONTROLS;
+                    dynamic_controlBox.ForeColor = FENLAVIA.COLOR_DEFAULT_FORECOLOR_CONTROLS;
                     dynamic_controlBox.Location = new Point(start_x, start_y);
                     dynamic_controlBox.Size = new Size(size, 26);
                     dynamic_controlBox.Visible = true;
@@ -183,7 +183,7 @@ public class DT_DynamicControl
                     dynamic_controlBox.Name = content;
                     dynamic_controlBox.Tag = subIndex;
                     dynamic_controlBox.Font = new Font("Roboto", 9);
-                    dynamic_controlBox.ForeColor = DT.COLOR_DEFAULT_FORECOLOR_CONTROLS;
+                    dynamic_controlBox.ForeColor = FENLAVIA.COLOR_DEFAULT_FORECOLOR_CONTROLS;
                     dynamic_controlBox.BackColor = Color.WhiteSmoke;
                     dynamic_controlBox.Location = new Point(start_x, start_y);
                     dynamic_controlBox.Visible = true;

@@ -62,7 +62,7 @@ public class DT_FLASH_UTILITIES
             if(FTDI_User_Byte_6 == 1) {
                 ee = 2;
             }
-            OpenDeviceHandle = DeLibNETExtended.DapiProgDeviceEx2( moduleOpenMode, moduleID, moduleNr, exbuffer, ee, 3 | flash_debug_mode, strFlashFilename, 0);
+            OpenDeviceHandle = DeLibNETExtended.DapiProgDeviceEx2( (uint)moduleOpenMode, moduleID, moduleNr, exbuffer, ee, 3 | flash_debug_mode, strFlashFilename, 0);
 
             if (OpenDeviceHandle != 0)
             {

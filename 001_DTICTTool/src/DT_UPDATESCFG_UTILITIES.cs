@@ -670,7 +670,7 @@ public class DT_UPDATESCFG_UTILITIES
         FirmwareInfos.SubmoduleNr = submodule_nr;
 
         //--- show Firmwareversion and build date
-        CheckFirmwareFileAndAge(ref FirmwareInfos, DT_DebugLog.DebugWriteLine);
+        CheckFirmwareFileAndAge(ref FirmwareInfos, s => DT_DebugLog.DebugWriteLine(s));
 
         return 0;   // OK
     }
@@ -735,7 +735,7 @@ public class DT_UPDATESCFG_UTILITIES
         }
 
         //--- show Firmwareversion and build date ---
-        CheckFirmwareFileAndAge(ref FirmwareInfos, DT_DebugLog.DebugWriteLine);
+        CheckFirmwareFileAndAge(ref FirmwareInfos, s => DT_DebugLog.DebugWriteLine(s));
         FirmwareInfos.IsSubmodule = false;
 
         string st_date_wo_ms;

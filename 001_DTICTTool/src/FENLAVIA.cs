@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
 using System.Threading;
-using ZedGraph;
 using System.IO;
 
 public class FENLAVIA
@@ -87,7 +86,7 @@ public class FENLAVIA
     public class ETH : DT_ETH { }                               // FENLAVIA.ETH
     public class BordConf : DT_BoardConfig { }                  // FENLAVIA.BordConf
     public class EmbeddedParameter : DeLib.DeLibNETEmbeddedParameter { }                        // FENLAVIA.EmbeddedParameter
-    public class CommunicationParameter : DT_COMMUNICATION_PARAMETER { }   // FENLAVIA.CommunicationParameter
+    public class CommunicationParameter : DT_ICT_Tool.DT_COMMUNICATION_PARAMETER { }   // FENLAVIA.CommunicationParameter
     public class DELIB_TCP : DELIB_TCP_DIRECT { }                          // FENLAVIA.DELIB_TCP
     public class IPXML : DT_ICT_IPXML { }                                  // FENLAVIA.IPXML
     public class ENC : DT_EncryptionUtils { }                              // FENLAVIA.ENC

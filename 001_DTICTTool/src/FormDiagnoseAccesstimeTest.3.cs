@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using DT_ICT_Tool.Backend;
-using DT_ICT_Tool.Backend.API_Device;
-using DT_ICT_Tool.Helpers;
-using ZedGraph;
 
 public partial class FormDiagnoseAccesstimeTest : FormDiagnoseBase
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DeLib;
-using DT_ICT.source.Tools.Functions;
 
 public partial class FormDiagnoseAccesstimeTest:FormDiagnoseBase
 {

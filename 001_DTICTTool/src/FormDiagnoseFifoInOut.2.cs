@@ -7,13 +7,21 @@ using System.Security.Principal;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
-using ZedGraph;
 
 /// <summary>
 /// Diagnose FIFO-In und Fifo-Out
 /// </summary>
 public partial class FormDiagnoseFifoInOut : FormDiagnoseBase
 {
+    /// <summary>One status snapshot of an input FIFO and its I/O module, filled by fifo_task_in.</summary>
+    struct Struct_FifoStatus_FifoIN
+    {
+        public uint counter, bytesfree, bytesfiforead, bytesmodulein;
+        public uint iomod_bytes_available, iomod_bytes_free;
+        public uint iomod_stat_tx_cnt, iomod_stat_tx_err_cnt, iomod_stat_rx_cnt, iomod_stat_rx_err_cnt;
+        public uint fifostatus;
+    }
+
     #region private
 
     /// <summary>

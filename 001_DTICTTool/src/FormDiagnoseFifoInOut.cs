@@ -5,7 +5,6 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing;
-using ZedGraph;
 
 /***************************************************************************************************************************************
 -----> START OF CLASS
@@ -340,7 +339,7 @@ public partial class FormDiagnoseFifoInOut : FormDiagnoseBase
             // Probes submodule numbers 0..15. Only those with ScanOK are added, so a combobox
             // item's index equals the submodule number only when there are no gaps. The item text
             // holds the real number.
-            SubmodulInfo info = DT_SUBMODULE_UTILITIES.SubmoduleGetInfos(constructor.handle, submodule_nr, false);
+            DT_SUBMODULE_UTILITIES.SubmoduleInfos info = DT_SUBMODULE_UTILITIES.SubmoduleGetInfos(constructor.handle, submodule_nr, false);
             if (info.ScanOK == true)
             {
                 for (int i = 0; i < SUBMODUL_COUNT_MAX; i++)

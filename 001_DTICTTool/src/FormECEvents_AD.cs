@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 //Support functions
-using FENLAVIA.FormUtils;
-using FENLAVIA.MultilanguageUtils;
-using FENLAVIA.DebugUtils;
-using FENLAVIA.ValidationUtils;
 
 public class FormECEvents_AD
 {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ICT_Functions;
+using static ICT_Functions;
 using static DT_StringUtils;
 using Properties = dt_ict_tool.Properties;
 

@@ -1,10 +1,10 @@
-using ICT_Functions;
+using static ICT_Functions;
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Linq;
-using DELIB_UTILITIES;
-using CONFIG;
+using static DELIB_UTILITIES;
+using static CONFIG;
 using System.Windows.Forms;
 
 public class ICT_LogUtils
@@ -145,7 +145,7 @@ public class ICT_LogUtils
         }
 
         // Das Modul muss enabled sein, damit eine Nachricht versendet werden kann.
-        if (FormMain.module.MS_moduleStatus != DeLib.DapiModuleStatus.DAPI_MODULESTATUS_ENABLED)
+        if (FormMain.module.MS_moduleStatus != DT_ModuleSelector.Module_Status.Open)
         {
             return; // Wenn das Modul nicht ahktiv ist, dann wird einfach keine Nachricht gesendet.
         }

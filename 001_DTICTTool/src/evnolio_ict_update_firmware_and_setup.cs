@@ -376,7 +376,7 @@ public class evnolio_ict_update_firmware_and_setup
         Init.NoButton("");
         Buttons.Text("", "OK###OK", "");
         ProgBar.Show(true);
-        Buttons.Event(null, button_okay_click);
+        Buttons.Event(null, button_okay_click, null);
 
         TextSet("Das neuste Firmware-Flashfile-Paket wird von www.evnolio.example heruntergeladen und in Ihrem Installationsverzeichnis entpackt" + "###" +
                 "The latest firmware flash file package is downloaded from www.evnolio.example and unpacked in your installation directory");

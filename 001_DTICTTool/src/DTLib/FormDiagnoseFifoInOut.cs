@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-namespace DTLib
-{
     public partial class FormDiagnoseFifoInOut : FormDiagnoseBase
     {
 
@@ -250,4 +248,3 @@ namespace DTLib
             return 0;
         }
     }
-}
