@@ -89,7 +89,7 @@ namespace DeLib
                         return Put("DELIB\\Modules\\" + value + "\\", buf, buflen);
                     case DAPI_INTERN_CMD_MODULE_ID_FROM_BOOTLOADER_ID:
                         uint id = ((buflen << 8) | (value & 0xFF)) - BOOTLOADER_ID_BASE;
-                        return ModuleName(id) != "" || id == DT_MODULE_IDS.USB_OPTOIN_8_RELAIS_8 ? id : 0;
+                        return ModuleName(id) != "" ? id : 0;
                     case DT_INTERN_CMD.GET_MODULE_NAME_ADVANCED:
                         string name = ModuleName(value);
                         if (name == "")

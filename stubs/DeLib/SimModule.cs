@@ -269,7 +269,12 @@ namespace DeLib
             {
                 if (IsOut)
                 {
-                    if (data.Count < BytesPerSample) { underrun = data.Count == 0 ? underrun || txCnt > 0 : true; pendingSamples = 0; break; }
+                    if (data.Count < BytesPerSample)
+                    {
+                        if (txCnt > 0 || data.Count > 0) underrun = true;      // ran dry after data came
+                        pendingSamples = 0;
+                        break;
+                    }
                     for (uint c = 0; c < ChannelCount; c++)
                     {
                         uint value = (uint)(data.Dequeue() | (data.Dequeue() << 8));
