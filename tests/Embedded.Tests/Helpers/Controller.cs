@@ -24,31 +24,42 @@ namespace Embedded.Tests.Helpers
 
         public Controller()
         {
-            // <root>/tests/Embedded.Tests/bin/<Configuration>/net48/
-            var testDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
-            string configuration = testDir.Parent.Name;
-            string root = testDir.Parent.Parent.Parent.Parent.Parent.FullName;
+            // the test dll lies in <root>/tests/Embedded.Tests/bin/<Configuration>/net48/...
+            string testDir = AppDomain.CurrentDomain.BaseDirectory;
+            string[] parts = testDir.Split('/', '\\');
+            string configuration = parts[Array.LastIndexOf(parts, "bin") + 1];
+            var rootDir = new DirectoryInfo(testDir);
+            while (!File.Exists(Path.Combine(rootDir.FullName, "Embedded.sln")))
+                rootDir = rootDir.Parent;
+            string root = rootDir.FullName;
             string dll = Path.Combine(root, "stubs", "SmartHomeController", "bin", configuration, "net10.0", "SmartHomeController.dll");
             var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet", "\"" + dll + "\"")
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = root,
             };
+            if (Answers(8444))
+                throw new InvalidOperationException("port 8444 is taken: stop the controller stand-in that runs there");
             process = Process.Start(start);
             process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
             process.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
-            foreach (int port in new[] { 8443, 8444, 8446 })
-                for (var until = DateTime.Now.AddSeconds(30); ; Thread.Sleep(200))
+            var until = DateTime.Now.AddSeconds(30);
+            while (!(Answers(8443) && Answers(8444) && Answers(8446)))
+            {
+                if (process.HasExited || DateTime.Now > until)
                 {
-                    try { using (new TcpClient("127.0.0.1", port)) break; }
-                    catch (SocketException) when (!process.HasExited && DateTime.Now < until) { }
-                    catch (SocketException)
-                    {
-                        Dispose();
-                        lock (output) throw new InvalidOperationException($"controller stand-in {dll} does not answer on {port}:\n{output}");
-                    }
+                    Dispose();
+                    lock (output) throw new InvalidOperationException($"controller stand-in {dll} does not answer:\n{output}");
                 }
+                Thread.Sleep(200);
+            }
+        }
+
+        private static bool Answers(int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return true; }
+            catch (SocketException) { return false; }
         }
 
         /// <summary>
