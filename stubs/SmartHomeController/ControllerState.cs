@@ -208,6 +208,9 @@ sealed class ControllerState
         return (204, null);
     }
 
+    /// <summary>Writes fields of an automation rule or user-defined state. 200, not 204: the
+    /// tiles that toggle them count success only on "Status: 200/202/204" in BOSCH's reply text,
+    /// which BOSCH writes for a 2xx other than 204.</summary>
     (int, string?) Change(JsonObject? target, JsonObject change)
     {
         if (target == null)
@@ -216,7 +219,7 @@ sealed class ControllerState
             if (key != "id" && key != "@type")
                 target[key] = value?.DeepClone();
         Emit(target);
-        return (204, null);
+        return (200, null);
     }
 
     /// <summary>Triggers a scenario or automation rule: applies the actions it defines.</summary>
