@@ -389,8 +389,8 @@ namespace Smart_Home_Center
 
                     string strTxt = JsonFunktionen.JsonBshMessagesToText(strResult);
                     // The text is split on line breaks and the count of parts decides the symbol
-                    // colour. A count above zero turns the symbol red.
-                    int anzUnreadText = strTxt.Split(new[] { Environment.NewLine }, StringSplitOptions.None).Length;
+                    // colour. A count above zero (any message) turns the symbol red.
+                    int anzUnreadText = strTxt.Length == 0 ? 0 : strTxt.Split(new[] { Environment.NewLine }, StringSplitOptions.None).Length;
 
                     // wenn min. eine neue Message so wird der Symbol in der Statusleiste rot
                     frm1_symbMitteilungen.ForeColor = (anzUnreadText > 0) ? Color.Red : Color.Black;
