@@ -81,7 +81,7 @@ namespace Smart_Home_Center
                     string strPasswordEncrypted = iniFile.Read("BOSCH", "ZertifikatPasswort", "").Trim();
                     if (strPasswordEncrypted.Length > 0)
                     {
-                        strPasswort = CoderEncoder.Encoder.Decodierung(0, strPasswordEncrypted, "<CERT_PASSWORD_KEY>");
+                        strPasswort = CoderEncoder.Encoder.Decodierung(0, strPasswordEncrypted, "<CERT_PASSW_KEY>");
                     }
                     if (Global.ProgDebug && !Global.ProgDebugOnce)
                     {
@@ -406,7 +406,7 @@ namespace Smart_Home_Center
                     string strPasswordEncrypted = iniFile.Read("BOSCH", "ZertifikatPasswort", "").Trim();
                     if (strPasswordEncrypted.Length > 0)
                     {
-                        strPasswort = CoderEncoder.Encoder.Decodierung(0, strPasswordEncrypted, "<CERT_PASSWORD_KEY>");
+                        strPasswort = CoderEncoder.Encoder.Decodierung(0, strPasswordEncrypted, "<CERT_PASSW_KEY>");
                     }
                 }
 
@@ -697,14 +697,14 @@ namespace Smart_Home_Center
                 string strPassword = iniFile.Read("BOSCH", "ControllerPasswort", "").Trim();
                 if (strPassword.Length > 0)
                 {
-                    strPassword = CoderEncoder.Encoder.Decodierung(0, strPassword, "<CONTROLLER_PASSWORD_KEY>");
+                    strPassword = CoderEncoder.Encoder.Decodierung(0, strPassword, "<CONTROLLER_PASSWORDKEY>");
                 }
                 strPassword = Convert.ToBase64String(Encoding.UTF8.GetBytes(strPassword));
 
                 string strCertPassword = iniFile.Read("BOSCH", "ZertifikatPasswort", "").Trim();
                 if (strCertPassword.Length > 0)
                 {
-                    strCertPassword = CoderEncoder.Encoder.Decodierung(0, strCertPassword, "<CERT_PASSWORD_KEY>");
+                    strCertPassword = CoderEncoder.Encoder.Decodierung(0, strCertPassword, "<CERT_PASSW_KEY>");
                 }
 
                 Global.MainForm.frm1_stbInfo.Text = "";
@@ -869,7 +869,7 @@ namespace Smart_Home_Center
                     string strUkodiert = iniFile.Read("BOSCH", "ZertifikatPasswort", "").Trim();
                     if (strUkodiert.Length > 0)
                     {
-                        strPassword = CoderEncoder.Encoder.Decodierung(0, strUkodiert, "<CERT_PASSWORD_KEY>");
+                        strPassword = CoderEncoder.Encoder.Decodierung(0, strUkodiert, "<CERT_PASSW_KEY>");
                     }
                     if (Global.ProgDebug && !Global.ProgDebugOnce)
                     {
@@ -1278,7 +1278,7 @@ namespace Smart_Home_Center
 
                 try
                 {
-                    strCertPassword = CoderEncoder.Encoder.Decodierung(0, strCertPassword, "<CERT_PASSWORD_KEY>");
+                    strCertPassword = CoderEncoder.Encoder.Decodierung(0, strCertPassword, "<CERT_PASSW_KEY>");
                 }
                 catch (Exception ex)
                 {
@@ -1567,7 +1567,7 @@ namespace Smart_Home_Center
             // Passwort entschlüsseln falls vorhanden
             if (strPassword.Length > 0)
             {
-                strPassword = CoderEncoder.Encoder.Decodierung(0, strPassword, "<CERT_PASSWORD_KEY>");
+                strPassword = CoderEncoder.Encoder.Decodierung(0, strPassword, "<CERT_PASSW_KEY>");
             }
 
             // Zertifikatspfad vorbereiten

@@ -48,7 +48,7 @@ public static class CertificateValidator
 
                 // The stored value is encoded; it is trimmed before decoding so stray whitespace
                 // in the INI file does not corrupt the result.
-                strPassword = CoderEncoder.Encoder.Decodierung(0, strPassword, "<DECODE_KEY>");
+                strPassword = CoderEncoder.Encoder.Decodierung(0, strPassword, "<CERT_PASSW_KEY>");
 
             }
 

@@ -191,7 +191,7 @@ namespace Smart_Home_Center
             // keeps its previous value.
             if (strHash.Length > 0)
             {
-                Global.strBshPassCert = CoderEncoder.Encoder.Decodierung(0, strHash, "<DECODING_KEY>");
+                Global.strBshPassCert = CoderEncoder.Encoder.Decodierung(0, strHash, "<CERT_PASSW_KEY>");
             }
 
             // Räume INI laden

@@ -173,7 +173,7 @@ namespace Smart_Home_Center
 				{
 					// The stored certificate password is kept encoded in the program INI. An empty
 					// entry skips decoding and stays empty.
-					password = CoderEncoder.Encoder.Decodierung(0, password, "CODIER_KEY_PLACEHOLDER");
+					password = CoderEncoder.Encoder.Decodierung(0, password, "<CERT_PASSW_KEY>");
 				}
 
 				if (Global.ProgDebug)
@@ -456,7 +456,7 @@ namespace Smart_Home_Center
 				//.. Programmausgabe --> Textdatei, Tabelle, EMail, Sound
 				// --> Einstellungen aus aktuellem Foto lesen
 				iniDatei = Global.PfadKonfig + frm1_lblFoto_FotoAktuell.Text.Replace(".", "-") + ".ini";
-				iniFile = new IniFile(iniDatei);
+				var iniFile = new IniFile(iniDatei);
 				// bool.Parse throws on any INI value other than "True" or "False" in any casing.
 				// The catch block then shows the error, and the labels below this point stay
 				// unchanged.

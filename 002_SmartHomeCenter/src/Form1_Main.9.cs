@@ -736,7 +736,7 @@ namespace Smart_Home_Center
                     // Alle anderen Felder
 
                     frm1_edFoto_FotoAuswahl.Text = iniFile.Read("ZAEHLERSTAND", "Foto", "Test.png");
-                    frm1_edFoto_OrdnerFotos.Text = iniFile.Read("ZAEHLERSTAND", "Ordner", Global.ProgPfad + "Fotos\\");
+                    frm1_edFoto_OrdnerFotos.Text = iniFile.Read("ZAEHLERSTAND", "Ordner", Global.ProgPfad + "Fotos\\").Replace('\\', Path.DirectorySeparatorChar);
                     frm1_edNAS_OrdnerFotos.Text = frm1_edFoto_OrdnerFotos.Text;
 
                     frm1_edFoto_KoordX.Text = iniFile.Read("ZAEHLERSTAND", "KoordX", "100");

@@ -41,13 +41,13 @@ public partial class Form1_Main : Form
         {
             // Credentials are stored encoded in the ini file and decoded only when a value is
             // present, so an empty entry stays empty.
-            strBenutzer = CoderEncoder.Encoder.Decodierung(0, strBenutzer, "<USER_DECODE_KEY>");
+            strBenutzer = CoderEncoder.Encoder.Decodierung(0, strBenutzer, "<EMAIL-USER-KEY>");
         }
 
         string strPasswort = iniFile.Read("EMAIL", "Passwort", "");
         if (strPasswort.Length > 0)
         {
-            strPasswort = CoderEncoder.Encoder.Decodierung(0, strPasswort, "<PASSWORD_DECODE_KEY>");
+            strPasswort = CoderEncoder.Encoder.Decodierung(0, strPasswort, "<EMAIL-PASS-KEY>");
         }
 
         string strBetreff = $"{Global.ProgName} ({ProgVersion}) - Zählerstandserkennung";

@@ -37,7 +37,7 @@ namespace Smart_Home_Center
             Global.strBshPassCert = frm2_edBSH_ZertifikatPasswort.Text.Trim();
             // The certificate password is stored only in encoded form; the plain text stays in
             // Global.strBshPassCert for the running session.
-            string strA = CoderEncoder.Encoder.Codierung(0, Global.strBshPassCert, "BSH_KEY_PLACEHOLDER");
+            string strA = CoderEncoder.Encoder.Codierung(0, Global.strBshPassCert, "<CERT_PASSW_KEY>");
             Global.bolBshAktiv = frm2_chkBSH_Aktivierung.Checked;
             Global.strBshIP = frm2_edBSH_ControllerIP.Text.Trim();
 
@@ -103,8 +103,8 @@ namespace Smart_Home_Center
             string strUP = frm2_edEmail_ServerPW.Text.Trim();
             // User name and password are encoded with different keys, so each must be decoded with
             // its matching key when read back.
-            strUA = CoderEncoder.Encoder.Codierung(0, strUA, "MAIL_KEY_PLACEHOLDER");
-            strUP = CoderEncoder.Encoder.Codierung(0, strUP, "SMTP_KEY_PLACEHOLDER");
+            strUA = CoderEncoder.Encoder.Codierung(0, strUA, "<EMAIL-USER-KEY>");
+            strUP = CoderEncoder.Encoder.Codierung(0, strUP, "<EMAIL-PASS-KEY>");
             iniFile.Write("EMAIL", "Absender", frm2_edEmail_Absender.Text.Trim());
             iniFile.Write("EMAIL", "Empfaenger", frm2_edEmail_Empfaenger.Text.Trim());
             iniFile.Write("EMAIL", "VersandSMTP", frm2_chkEmail_VersandSmtp.Checked.ToString());

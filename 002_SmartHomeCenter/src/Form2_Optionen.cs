@@ -36,7 +36,7 @@ namespace Smart_Home_Center
       // An empty stored value is left empty rather than passed to the decoder; the same rule holds
       // for the mail user and password below.
       if (strPassw.Length > 0)
-        strPassw = CoderEncoder.Encoder.Decodierung(0, strPassw, "<CERT_PASSWORD_KEY>");
+        strPassw = CoderEncoder.Encoder.Decodierung(0, strPassw, "<CERT_PASSW_KEY>");
       bool bolNoService = Boolean.Parse(iniFile.Read("BOSCH", "GeraeteNoService", "false"));
       Global.strBshCertPem = iniFile.Read("BOSCH", "ZertifikatClientPem", "client-cert.pem").Trim();
       Global.strBshCertPfx = iniFile.Read("BOSCH", "ZertifikatClientPfx", "client-cert+key.pfx").Trim();
@@ -95,9 +95,9 @@ namespace Smart_Home_Center
       string strBenu = iniFile.Read("EMAIL", "Benutzer", "").Trim();
       string strPW = iniFile.Read("EMAIL", "Passwort", "").Trim();
       if (strBenu.Length > 0)
-        strBenu = CoderEncoder.Encoder.Decodierung(0, strBenu, "<MAIL_USER_KEY>");
+        strBenu = CoderEncoder.Encoder.Decodierung(0, strBenu, "<EMAIL-USER-KEY>");
       if (strPW.Length > 0)
-        strPW = CoderEncoder.Encoder.Decodierung(0, strPW, "<MAIL_PASSWORD_KEY>");
+        strPW = CoderEncoder.Encoder.Decodierung(0, strPW, "<EMAIL-PASS-KEY>");
       //---
       frm2_edEmail_Absender.Text = iniFile.Read("EMAIL", "Absender", "noreply@mailer.example").Trim();
       frm2_edEmail_Empfaenger.Text = iniFile.Read("EMAIL", "Empfaenger", "").Trim();
@@ -215,6 +215,8 @@ namespace Smart_Home_Center
       // less lands on the first entry.
       frm2_cbTimer_JedeMinute.SelectedIndex = Math.Max(0, Global.intTimerMinX - 1);
       frm2_cbTimer_JedeStunde.SelectedIndex = Math.Max(0, Global.intTimerStdX - 1);
+      frm2_edTimer_Ueberschritten.Text = Global.decTimerUeber.ToString();
+      frm2_edTimer_Differenz.Text = Global.decTimerDiff.ToString();
       //--- Senden Daten -----------------------------
       frm2_chkNAS_Aktivierung.Checked = Global.bolNasAktiv;
       frm2_edNAS_Ordner.Text = Global.strNasOrdner;
@@ -289,7 +291,7 @@ namespace Smart_Home_Center
       string strCertPw = frm2_edBSH_ZertifikatPasswort.Text.Trim();
       // The typed password is encoded with the same key used to decode it on load, so
       // ClientZertifikat receives it in its stored form.
-      strCertPw = CoderEncoder.Encoder.Codierung(0, strCertPw, "<CERT_PASSWORD_KEY>");
+      strCertPw = CoderEncoder.Encoder.Codierung(0, strCertPw, "<CERT_PASSW_KEY>");
       string strCertPfx = frm2_edBSH_ZertifikatClient.Text.Trim();
 
       MessageBox.Show("Client Zertifikat Prüfung:\n\n" +

@@ -458,12 +458,12 @@ namespace Smart_Home_Center
                     // The user name and password are stored encoded in the ini file. They are only
                     // decoded when not empty, so empty values stay empty.
                     strUser = CoderEncoder.Encoder.Decodierung(
-                            0, strUser, "<USER_KEY_PLACEHOLDER>");
+                            0, strUser, "<EMAIL-USER-KEY>");
                 }                                                                           // end if
                 if (strPasswd.Length > 0)
                 {
                     strPasswd = CoderEncoder.Encoder.Decodierung(
-                            0, strPasswd, "<PASSWORD_KEY_PLACEHOLDER>");
+                            0, strPasswd, "<EMAIL-PASS-KEY>");
                 }                                                                           // end if
                 strEmpfaenger           = iniFile.Read("EMAIL", "Empfaenger", "").Trim();
                 strAbsender             = iniFile.Read("EMAIL", "Absender", "noreply@mailhost.example").Trim();
