@@ -278,7 +278,6 @@ partial class FormDiagnoseAccesstimeTest
         //
         // label_r
         //
-        label_r.BackColor = Color.Gainsboro;
         label_r.Location = new Point(70, 108);
         label_r.Name = "label_r";
         label_r.Size = new Size(45, 103);
@@ -547,7 +546,6 @@ partial class FormDiagnoseAccesstimeTest
         //
         // label_w
         //
-        label_w.BackColor = Color.Gainsboro;
         label_w.Location = new Point(70, 213);
         label_w.Name = "label_w";
         label_w.Size = new Size(45, 103);
@@ -816,7 +814,6 @@ partial class FormDiagnoseAccesstimeTest
         //
         // label_rw
         //
-        label_rw.BackColor = Color.Gainsboro;
         label_rw.Location = new Point(70, 318);
         label_rw.Name = "label_rw";
         label_rw.Size = new Size(45, 103);
@@ -1218,9 +1215,9 @@ partial class FormDiagnoseAccesstimeTest
         // label_gray_box
         //
         label_gray_box.BackColor = Color.Gainsboro;
-        label_gray_box.Location = new Point(64, 76);
+        label_gray_box.Location = new Point(136, 76);
         label_gray_box.Name = "label_gray_box";
-        label_gray_box.Size = new Size(742, 350);
+        label_gray_box.Size = new Size(670, 350);
         label_gray_box.TabIndex = 109;
         //
         // FormDiagnoseAccesstimeTest
