@@ -38,6 +38,25 @@ namespace Smart_Home_Center
             grd.Columns.AddRange(cols);
         }
 
+        // Mono 6.8 hängt bei Rows.Add(werte) die Zeile vor ihren Werten an, so dass SelectionChanged
+        // der ersten Zeile leere Zellen liest (.NET setzt die Werte vorher); diese Zeilenliste tut es wie .NET.
+        private sealed class PlanGrid : DataGridView
+        {
+            protected override DataGridViewRowCollection CreateRowsInstance() => new PlanRows(this);
+
+            private sealed class PlanRows : DataGridViewRowCollection
+            {
+                public PlanRows(DataGridView grd) : base(grd) { }
+
+                public override int Add(params object[] values)
+                {
+                    var row = (DataGridViewRow)DataGridView.RowTemplate.Clone();
+                    row.CreateCells(DataGridView, values);
+                    return Add(row);
+                }
+            }
+        }
+
         private static DataGridViewColumn Col(DataGridViewColumn col, string name, string header)
         {
             col.Name = name;
@@ -98,7 +117,7 @@ namespace Smart_Home_Center
             Put(tab, frm18_lblEtage_Anzahl = new Label(), nameof(frm18_lblEtage_Anzahl), "Anzahl:", 220, 123, 200, 20);
             PutIcon(tab, frm18_imgEtage_ExportTab = new PictureBox(), nameof(frm18_imgEtage_ExportTab), 476, 120);
             PutIcon(tab, frm18_imgEtage_ExportTXT = new PictureBox(), nameof(frm18_imgEtage_ExportTXT), 506, 120);
-            PutGrid(tab, frm18_grdEtage_Raeume = new DataGridView(), nameof(frm18_grdEtage_Raeume),
+            PutGrid(tab, frm18_grdEtage_Raeume = new PlanGrid(), nameof(frm18_grdEtage_Raeume),
                 Col(frm18_grdEtage_colSymbol = new DataGridViewImageColumn(), nameof(frm18_grdEtage_colSymbol), "Symbol"),
                 Col(frm18_grdEtage_colEtage = new DataGridViewTextBoxColumn(), nameof(frm18_grdEtage_colEtage), "Etage"),
                 Col(frm18_grdEtage_colName = new DataGridViewTextBoxColumn(), nameof(frm18_grdEtage_colName), "Raum"),
@@ -139,13 +158,13 @@ namespace Smart_Home_Center
             PutIcon(tab, frm18_imgRaum_ExportTab = new PictureBox(), nameof(frm18_imgRaum_ExportTab), 476, 120);
             PutIcon(tab, frm18_imgRaum_ExportTXT = new PictureBox(), nameof(frm18_imgRaum_ExportTXT), 506, 120);
             // Die Spalten frm18_grdRaeume_col* gehören zu dieser Raumliste (Symbol, Etage, Name, ID, IconKey).
-            PutGrid(tab, frm18_grdRaum_Raeume = new DataGridView(), nameof(frm18_grdRaum_Raeume),
+            PutGrid(tab, frm18_grdRaum_Raeume = new PlanGrid(), nameof(frm18_grdRaum_Raeume),
                 Col(frm18_grdRaeume_colIcon = new DataGridViewImageColumn(), nameof(frm18_grdRaeume_colIcon), "Symbol"),
                 Col(frm18_grdRaeume_colEtage = new DataGridViewTextBoxColumn(), nameof(frm18_grdRaeume_colEtage), "Etage"),
                 Col(frm18_grdRaeume_colName = new DataGridViewTextBoxColumn(), nameof(frm18_grdRaeume_colName), "Raum"),
                 Col(frm18_grdRaeume_colID = new DataGridViewTextBoxColumn(), nameof(frm18_grdRaeume_colID), "Raum ID"),
                 Col(frm18_grdRaeume_colIconKey = new DataGridViewTextBoxColumn(), nameof(frm18_grdRaeume_colIconKey), "Icon Key"));
-            PutGrid(tab, frm18_grdRaum_Geraete = new DataGridView(), nameof(frm18_grdRaum_Geraete),
+            PutGrid(tab, frm18_grdRaum_Geraete = new PlanGrid(), nameof(frm18_grdRaum_Geraete),
                 Col(frm18_grdRaum_Geraete_colSymbol = new DataGridViewImageColumn(), nameof(frm18_grdRaum_Geraete_colSymbol), "Symbol"),
                 Col(frm18_grdRaum_Geraete_colName = new DataGridViewTextBoxColumn(), nameof(frm18_grdRaum_Geraete_colName), "Gerät"),
                 Col(frm18_grdRaum_Geraete_colModell = new DataGridViewTextBoxColumn(), nameof(frm18_grdRaum_Geraete_colModell), "Modell"),

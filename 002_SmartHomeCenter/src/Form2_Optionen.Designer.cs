@@ -173,7 +173,7 @@ namespace Smart_Home_Center
             Row(tab, frm2_lblBSH_Aktivierung = new Label(), nameof(frm2_lblBSH_Aktivierung), "Aktivierung:", frm2_chkBSH_Aktivierung = new CheckBox(), nameof(frm2_chkBSH_Aktivierung), 15, 320);
             Row(tab, frm2_lblBSH_ControllerTyp = new Label(), nameof(frm2_lblBSH_ControllerTyp), "Controller Typ:", frm2_chkBSH_ControllerTyp = new ComboBox(), nameof(frm2_chkBSH_ControllerTyp), 45, 320);
             frm2_chkBSH_ControllerTyp.DropDownStyle = ComboBoxStyle.DropDownList;
-            frm2_chkBSH_ControllerTyp.Items.AddRange(new object[] { "Smart Home Controller", "Smart Home Controller II" });
+            frm2_chkBSH_ControllerTyp.Items.AddRange(new object[] { "SHC", "SHC_2" });
             Row(tab, frm2_lblBSH_ControllerIP = new Label(), nameof(frm2_lblBSH_ControllerIP), "Controller IP:", frm2_edBSH_ControllerIP = new TextBox(), nameof(frm2_edBSH_ControllerIP), 75, 200);
             Put(tab, frm2_btnBSH_PingIP = new Button(), nameof(frm2_btnBSH_PingIP), "Ping IP", 440, 74, 100, 25);
             Put(tab, frm2_btnBSH_Version = new Button(), nameof(frm2_btnBSH_Version), "Version", 550, 74, 140, 25);
@@ -316,6 +316,8 @@ namespace Smart_Home_Center
             Title(tab, frm2_lblTimer_SollWert = new Label(), nameof(frm2_lblTimer_SollWert), "Sollwert", 20, 235);
             Row(tab, frm2_lblTimer_OverValue = new Label(), nameof(frm2_lblTimer_OverValue), "Wert überschritten:", frm2_edTimer_Ueberschritten = new TextBox(), nameof(frm2_edTimer_Ueberschritten), 260, 150);
             Row(tab, frm2_lblTimer_DiffLastValue = new Label(), nameof(frm2_lblTimer_DiffLastValue), "Differenz zum letzten Wert:", frm2_edTimer_Differenz = new TextBox(), nameof(frm2_edTimer_Differenz), 290, 150);
+            // Load setzt beide Felder nicht; OK liest sie mit decimal.Parse.
+            frm2_edTimer_Ueberschritten.Text = frm2_edTimer_Differenz.Text = "0";
             Put(tab, frm2_lblAktFoto = new Label(), nameof(frm2_lblAktFoto), "Aktuelles Foto:", 20, 333, 200, 20);
             Put(tab, frm2_lblTimer_FotoAktuell = new Label(), nameof(frm2_lblTimer_FotoAktuell), "", 230, 333, 400, 20);
             PutIcon(tab, frm2_imgTimer_FotoAktuell = new PictureBox(), nameof(frm2_imgTimer_FotoAktuell), 640, 330);
