@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Embedded.Tests.Helpers;
+using Smart_Home_Center;
+using Xunit;
+
+namespace Embedded.Tests.ShcDesigners
+{
+    /// <summary>Plans window: a room frame drawn in the floor plan editor is stored and read back.</summary>
+    public class PlaeneTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "shc_plaene_" + Guid.NewGuid().ToString("N")) + "/";
+
+        public PlaeneTests()
+        {
+            Directory.CreateDirectory(dir + "Konfiguration");
+            Directory.CreateDirectory(dir + "Pläne");
+            File.WriteAllText(dir + "Konfiguration/BOSCH_Smart_Home_Pläne.ini",
+                "[ETAGEN]\nAnzahl=1\nEtage1=EG\n[RAEUME]\nAnzahl=1\nRaum1=EG;Wohnzimmer\n");
+            using (var bmp = new Bitmap(400, 300))
+                bmp.Save(dir + "Pläne/Etagenplan EG.png", System.Drawing.Imaging.ImageFormat.Png);
+            Global.ProgPfad = dir;
+            Global.PfadKonfig = dir + "Konfiguration/";
+            Global.PfadPlaene = dir + "Pläne/";
+            Global.intRowHoehe = 30;
+            Global.strColDefault = Global.strColName = Global.strColRaum = Global.strColModell = Global.strColDeviceID = "Black";
+            Global.dictRaumdaten.Clear();
+            Global.dictRaumdaten["hz_1"] = new RaumInfo("Wohnzimmer", "icon_room");
+        }
+
+        public void Dispose() => Directory.Delete(dir, true);
+
+        private static T Get<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private static void Mouse(Control c, string method, int x, int y) =>
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+
+        [Fact]
+        public void A_room_frame_drawn_in_the_floor_plan_editor_is_written_and_read_back()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                using (var frm = new Form18_Plaene(0, "", null))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    var plan = Get<PictureBox>(frm, "frm18_picEtage_Plan");
+                    // Load selected the only room, so its floor plan is shown and the editor knows the room.
+                    Assert.NotNull(plan.Image);
+                    Get<Button>(frm, "frm18_btnPlanEditor").PerformClick();
+                    Mouse(plan, "OnMouseDown", 40, 30);
+                    Mouse(plan, "OnMouseMove", 240, 180);
+                    Mouse(plan, "OnMouseUp", 240, 180);
+                }
+                string[] pos = new IniFile(dir + "Konfiguration/BOSCH_Smart_Home_Pläne.ini").Read("POSITIONEN_ETAGEN", "hz_1", "").Split(';');
+                Assert.Equal(5, pos.Length);
+                Assert.Equal("Wohnzimmer", pos[4]);
+                Assert.True(int.Parse(pos[2]) > 20 && int.Parse(pos[3]) > 20);
+
+                using (var frm = new Form18_Plaene(0, "", null))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    var read = Get<Dictionary<string, Form18_Plaene.EtagenPosition>>(frm, "dictEtagenPositionen")["hz_1"];
+                    Assert.Equal(string.Join(";", pos), $"{read.X};{read.Y};{read.B};{read.H};{read.Name}");
+                }
+                Assert.DoesNotContain("FEHLER", dialogs.Captions);
+            }
+        }
+    }
+}
