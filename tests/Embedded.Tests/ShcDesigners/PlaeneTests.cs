@@ -14,6 +14,7 @@ namespace Embedded.Tests.ShcDesigners
     public class PlaeneTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "shc_plaene_" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly string[] pfade = { Global.ProgPfad, Global.PfadKonfig, Global.PfadPlaene };
 
         public PlaeneTests()
         {
@@ -32,7 +33,11 @@ namespace Embedded.Tests.ShcDesigners
             Global.dictRaumdaten["hz_1"] = new RaumInfo("Wohnzimmer", "icon_room");
         }
 
-        public void Dispose() => Directory.Delete(dir, true);
+        public void Dispose()
+        {
+            (Global.ProgPfad, Global.PfadKonfig, Global.PfadPlaene) = (pfade[0], pfade[1], pfade[2]);
+            Directory.Delete(dir, true);
+        }
 
         private static T Get<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

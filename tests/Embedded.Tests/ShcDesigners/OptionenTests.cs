@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Embedded.Tests.Helpers;
+using Smart_Home_Center;
+using Xunit;
+
+namespace Embedded.Tests.ShcDesigners
+{
+    /// <summary>Options window on a main window built from the shipped configuration, saving to a copy of its INI.</summary>
+    public class OptionenTests : IDisposable
+    {
+        private readonly string tmp = Path.Combine(Path.GetTempPath(), "shc_opt_" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly string konfig;
+        private readonly Form1_Main main;
+
+        public OptionenTests()
+        {
+            Global.ProgPfad = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
+            main = new Form1_Main();
+            konfig = Global.PfadKonfig;
+            Directory.CreateDirectory(tmp + "Sound");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Konfiguration", "Smart_Home_Center.ini"), tmp + "Smart_Home_Center.ini");
+            File.WriteAllBytes(tmp + "Sound/Alarm01.wav", new byte[44]);
+            Global.PfadKonfig = tmp;
+            Global.PfadSound = tmp + "Sound/";
+        }
+
+        public void Dispose()
+        {
+            Global.PfadKonfig = konfig;
+            main.Dispose();
+            Directory.Delete(tmp, true);
+        }
+
+        private static T Get<T>(Form2_Optionen form, string name) =>
+            (T)typeof(Form2_Optionen).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private Form2_Optionen Open(int tab)
+        {
+            var frm = new Form2_Optionen(tab, "", main);
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        [Fact]
+        public void Ok_writes_the_settings_of_every_tab_and_a_new_window_loads_them()
+        {
+            using (new Dialogs())
+            {
+                using (var frm = Open(1))
+                {
+                    Assert.Equal("E-Mail", Get<TabControl>(frm, "frm2_tabReiter").SelectedTab.Text);
+                    Get<TextBox>(frm, "frm2_edEmail_Absender").Text = "test@localhost";
+                    Get<CheckBox>(frm, "frm2_chkAllgemein_SymbolAlarm").Checked = true;
+                    Get<ComboBox>(frm, "frm2_cbAusgabe_RelaisNr").SelectedIndex = 5;
+                    Get<Button>(frm, "frm2_btnOK").PerformClick();
+                }
+                var ini = new IniFile(tmp + "Smart_Home_Center.ini");
+                Assert.Equal("test@localhost", ini.Read("EMAIL", "Absender", ""));
+                Assert.Equal("True", ini.Read("ALLGEMEIN", "PruefAlarmsystem", ""));
+                Assert.Equal("6", ini.Read("AUSGABE", "RelaisNr", ""));
+
+                using (var frm = Open(8))
+                {
+                    Assert.Equal("Ausgabe", Get<TabControl>(frm, "frm2_tabReiter").SelectedTab.Text);
+                    Assert.Equal("test@localhost", Get<TextBox>(frm, "frm2_edEmail_Absender").Text);
+                    Assert.True(Get<CheckBox>(frm, "frm2_chkAllgemein_SymbolAlarm").Checked);
+                    Assert.Equal("6", Get<ComboBox>(frm, "frm2_cbAusgabe_RelaisNr").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void Standard_fills_the_defaults_of_the_shown_tab_only()
+        {
+            using (var dialogs = new Dialogs(DialogResult.OK))
+            using (var frm = Open(7))
+            {
+                Get<TextBox>(frm, "frm2_edEmail_Absender").Text = "bleibt@localhost";
+                Get<Button>(frm, "frm2_btnStandard").PerformClick();
+                Assert.Equal(new[] { "Information" }, dialogs.Captions);
+                Assert.Equal("999999999", Get<TextBox>(frm, "frm2_edTimer_Ueberschritten").Text);
+                Assert.Equal("feste Uhrzeit", Get<ComboBox>(frm, "frm2_cbTimer_Zyklus").Text);
+                Assert.Equal("5 Minuten", Get<ComboBox>(frm, "frm2_cbTimer_JedeMinute").Text);
+                Assert.Equal("bleibt@localhost", Get<TextBox>(frm, "frm2_edEmail_Absender").Text);
+            }
+        }
+    }
+}
