@@ -41,6 +41,7 @@ namespace Smart_Home_Center
                 frm11_lblInfo.Text = "";
             }
             frm11_stbInfo.Text = "  " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + ": Daten vom BSH-Controller";
+            ActiveControl = frm11_btnBeenden;
         }
 
         private void frm11_btnKopieren_Click(object sender, EventArgs e)

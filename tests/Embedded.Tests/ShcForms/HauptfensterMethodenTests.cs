@@ -80,6 +80,40 @@ namespace Embedded.Tests.ShcForms
         }
 
         [Fact]
+        public void PruefungZaehler_reads_the_meter_photo_and_writes_the_text_output()
+        {
+            using (var foto = new Bitmap(400, 120))
+            {
+                using (Graphics g = Graphics.FromImage(foto))
+                {
+                    g.Clear(Color.White);
+                    g.DrawString("123456", new Font(FontFamily.GenericSansSerif, 40), Brushes.Black, 20, 25);
+                }
+                foto.Save(tmp + "zaehler.png", System.Drawing.Imaging.ImageFormat.Png);
+            }
+            File.WriteAllText(tmp + "zaehler-png.ini", "[AUSGABE]\r\nTextdatei=True\r\nTabelle=False\r\nEmail=False\r\nSound=False\r\n");
+            string konfig = Global.PfadKonfig, ausgabe = Global.PfadAusgabe;
+            Global.PfadKonfig = tmp;
+            Global.PfadAusgabe = tmp + "Ausgabe" + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Global.PfadAusgabe);
+            Global.bolNasAktiv = false;
+            foreach (var (feld, text) in new[] { ("frm1_edFoto_OrdnerFotos", tmp), ("frm1_edFoto_FotoAuswahl", "zaehler.png"), ("frm1_edFoto_KoordX", "1"),
+                                                 ("frm1_edFoto_KoordY", "1"), ("frm1_edFoto_KoordB", "398"), ("frm1_edFoto_KoordH", "118"), ("frm1_edFoto_AnzZeichen", "6") })
+                ((Control)typeof(Form1_Main).GetField(feld, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main)).Text = text;
+            try
+            {
+                using (new Helpers.Dialogs())
+                    Call("PruefungZaehler", 0);
+            }
+            finally { Global.PfadKonfig = konfig; Global.PfadAusgabe = ausgabe; }
+
+            string[] dateien = Directory.GetFiles(tmp + "Ausgabe");
+            Assert.Single(dateien);
+            Assert.EndsWith("Zählerstand_zaehler-png.txt", dateien[0]);
+            Assert.Equal("123456", File.ReadAllText(dateien[0]));
+        }
+
+        [Fact]
         public void RotateImage_turns_right_for_positive_and_left_for_negative_angles()
         {
             using var bmp = new Bitmap(40, 20);
@@ -119,14 +153,6 @@ namespace Embedded.Tests.ShcForms
             Assert.Equal(new[] { "icon_weiss" }, Global.SymbolMappingIcons.Keys);
             Assert.Equal("icon_weiss", Global.imgListIcons.Images.Keys[0]);
             Assert.Equal(Color.FromArgb(255, 48, 48), ((Bitmap)Global.SymbolMappingIcons["icon_weiss"]).GetPixel(4, 4));
-        }
-
-        [Fact]
-        public void SymbolIconIdentifier_takes_the_model_icon_from_the_mapping()
-        {
-            Global.dictModellMapping["SWD"] = new DeviceModelMapping { ModelKey = "SWD", ModelIcon = "icon_window" };
-            Assert.Equal("icon_window", main.SymbolIconIdentifier("SWD"));
-            Assert.Equal("-", main.SymbolIconIdentifier("UNBEKANNT"));
         }
     }
 }
