@@ -56,6 +56,8 @@ namespace Embedded.Tests.ShcStart
             // the photo settings of the program INI are written back as read, not as defaults
             Assert.Equal("False", ini.Read("ALLGEMEIN", "AutomatischAktuell", ""));
             Assert.Equal("Wasseruhr.jpg", ini.Read("ZAEHLERSTAND", "Foto", ""));
+            // GDI+ loads the photo from this folder: no Windows separators
+            Assert.Equal(dir + "Fotos/", ini.Read("ZAEHLERSTAND", "Ordner", ""));
         }
 
         [Fact]
