@@ -568,4 +568,54 @@ public partial class FormDiagnoseAccesstimeTest : FormDiagnoseBase
     }
 
     #endregion
+
+    #region Host
+
+    /// <summary>Start: takes the run count, delay and endless flag from the page and starts the state machine anew.</summary>
+    public override uint FrmSubSpecialTimerOpen(ref string err_text)
+    {
+        global_max_count = DT_FormUtils.ControlAndList_GetIndex(comboBox_AccessTestMaxCount, arrayComboVal_max_counter);
+        global_delay_time = (int)DT_FormUtils.ControlAndList_GetIndex(comboBox_delay_time_ms, comboVal_delay_time);
+        global_isEndlessRun = (bool)DT_FormUtils.GetControlVal(checkBox_endless_run);
+        global_current_state = 0;
+        global_access_count = 0;
+        GUIResetArrayValues();
+        GUIResetLabel();
+        dtTimerTotalTimer = new DT_Timer();
+        dtTimerTotalTimer.TimerStart();
+        return 0;
+    }
+
+    /// <summary>One step of the state machine of the test mode (1 register, 2 digital).</summary>
+    public override uint FrmSubSpecialTimerCall(bool is_state_continue_after_timer_close, ref string err_text)
+    {
+        if (constructor.TreeViewVars.accesstimetest_mode == 1)
+            SM_Register();
+        else if (constructor.TreeViewVars.accesstimetest_mode == 2)
+            SM_Digital();
+        else
+            FrmSubCmdToMainSpecialTimerStop();
+        return 0;
+    }
+
+    public override uint FrmSubSpecialTimerClose(bool is_state_continue_after_timer_close, ref string err_text)
+    {
+        FrmSubTimerCall();
+        dtTimerTotalTimer = null;
+        return 0;
+    }
+
+    /// <summary>Total test time and number of runs while the test runs.</summary>
+    public override uint FrmSubTimerCall()
+    {
+        DT_Timer total = dtTimerTotalTimer;
+        if (total != null)
+        {
+            DT_FormUtils.SetControl(label_total_test_time, total.TimeGetDifferenceSinceStartAsString());
+            DT_FormUtils.SetControl(label_total_cnt, global_access_count.ToString());
+        }
+        return 0;
+    }
+
+    #endregion
 }

@@ -215,6 +215,8 @@ public partial class FormDiagnoseAccesstimeTest:FormDiagnoseBase
     public FormDiagnoseAccesstimeTest(FormMainDiagnose.Form_Constructor_Struct form_constructor)
     {
         InitializeComponent();
+        button_accessTimeStart.Click += (s, e) => FrmSubCmdToMainSpecialTimerStart();
+        button_accessTimeStop.Click += (s, e) => FrmSubCmdToMainSpecialTimerStop();
 
         Location = form_constructor.form_location;
         form_constructor.version_nr = VERSION_NR;

@@ -11,8 +11,8 @@ public class FormDiagnoseBase : Form
 {
     public FormMainDiagnose.Form_Constructor_Struct constructor;
 
-    /// <summary>Raised when the page asks its host to stop the running special timer.</summary>
-    public event EventHandler CmdToMainSpecialTimerStop;
+    /// <summary>Raised when the page asks its host to start (its Start button) or stop the special timer.</summary>
+    public event EventHandler CmdToMainSpecialTimerStart, CmdToMainSpecialTimerStop;
 
     public virtual uint FrmSubInitForm(FormMainDiagnose.Form_Constructor_Struct form_constructor, ref string err_text)
     {
@@ -29,6 +29,11 @@ public class FormDiagnoseBase : Form
     public virtual uint FrmSubSpecialTimerClose(bool is_state_continue_after_timer_close, ref string err_text) { return 0; }
     public virtual uint FrmSubSpecialTimerCall(bool is_state_continue_after_timer_close, ref string err_text) { return 0; }
     public virtual uint FrmSubTimerCall() { return 0; }
+
+    public void FrmSubCmdToMainSpecialTimerStart()
+    {
+        CmdToMainSpecialTimerStart?.Invoke(this, EventArgs.Empty);
+    }
 
     public void FrmSubCmdToMainSpecialTimerStop()
     {

@@ -222,6 +222,8 @@ public partial class FormDiagnoseFifoInOut : FormDiagnoseBase
     {
         // Designer controls must exist before any of them are sized or given text below.
         InitializeComponent();
+        buttonFifoStart.Click += (s, e) => FrmSubCmdToMainSpecialTimerStart();
+        buttonFifoStop.Click += (s, e) => FrmSubCmdToMainSpecialTimerStop();
         this.Location = form_constructor.form_location;
         // Reports this form's version back through the shared constructor struct.
         form_constructor.version_nr = VERSION_NR;

@@ -7,13 +7,45 @@ using System.Windows.Forms;
 /// DIR_ID_ACTIONS: ACTION_COUNT slots of ACTION_SIZE bytes, byte 0 the action type, the rest as
 /// the action's page writes it.
 /// </summary>
-public class FormECActions : FormMainSub
+public class FormECActions : FormMainEC
 {
     public const uint DIR_ID_ACTIONS = 0x40;
-    public const int ACTION_COUNT = 16, ACTION_SIZE = 16;
+    public const int ACTION_COUNT = SLOT_COUNT, ACTION_SIZE = SLOT_SIZE;
     public const byte ACTION_NONE = 0, ACTION_DO = 1, ACTION_DA = 2, ACTION_DO_DURATION = 3, ACTION_TX = 4;
 
     public static uint global_handle;
+
+    public FormECActions(uint handle, byte type)
+        : base(handle, DIR_ID_ACTIONS, DT_Text.TREEVIEW_NAME_EC, ICT_FileUtils.FormECActions, DT_Text.GUI_DESCRIPTION_ACTION,
+               new[] { "Keine Aktion###No action", "DO", "D/A", "DO Dauer###DO duration", "CAN TX" })
+    {
+        global_handle = handle;
+        ModuleRead(-1);
+        comboBox_slot.SelectedIndex = SlotFind(type);
+        if (table[comboBox_slot.SelectedIndex * SLOT_SIZE] != type) TypeShow(type, new byte[SLOT_SIZE]);
+    }
+
+    protected override object PageNew(byte type)
+    {
+        switch (type)
+        {
+            case ACTION_DO: return new FormECAction_DO();
+            case ACTION_DA: return new FormECActions_DA();
+            case ACTION_DO_DURATION: return new FormECActions_DO_duration();
+            case ACTION_TX: return new FormECActions_TX();
+        }
+        return null;
+    }
+
+    protected override void PageCreate()
+    {
+        page.GUICreateForm(this, lbl, dynamicControl);
+    }
+
+    protected override string SlotText(byte[] slot)
+    {
+        return GetActionText(slot);
+    }
 
     public static void comboBox_SelectedIndexChanged(object sender, EventArgs e)
     {

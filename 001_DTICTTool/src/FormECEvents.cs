@@ -2,11 +2,48 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-/// <summary>Event page host of FormMainEC: what the event pages (A/D, DI flip-flop, DO readback) share.</summary>
-public class FormECEvents : FormMainSub
+/// <summary>
+/// Event host of FormMainEC: the module's events (A/D threshold, DI flip-flop, DO readback) in
+/// configuration block DIR_ID_EVENTS, byte 0 of a slot the event type; and what the event pages share.
+/// </summary>
+public class FormECEvents : FormMainEC
 {
+    public const uint DIR_ID_EVENTS = 0x41;
+    public const byte EVENT_NONE = 0, EVENT_AD = 1, EVENT_DI_FF = 2, EVENT_DO_RB = 3;
+
     public static uint global_handle;
-    public static DT_Label lbl = new DT_Label();
+    public static new DT_Label lbl = new DT_Label();
+
+    public FormECEvents(uint handle, byte type)
+        : base(handle, DIR_ID_EVENTS, DT_Text.TREEVIEW_NAME_EC, ICT_FileUtils.FormECEvents, DT_Text.GUI_DESCRIPTION_EVENT_TYPE,
+               new[] { "Kein Event###No event", "A/D", "DI Flip-Flop###DI flip-flop", "DO Readback###DO readback" })
+    {
+        global_handle = handle;
+        ModuleRead(-1);
+        comboBox_slot.SelectedIndex = SlotFind(type);
+        if (table[comboBox_slot.SelectedIndex * SLOT_SIZE] != type) TypeShow(type, new byte[SLOT_SIZE]);
+    }
+
+    protected override object PageNew(byte type)
+    {
+        switch (type)
+        {
+            case EVENT_AD: return new FormECEvents_AD();
+            case EVENT_DI_FF: return new FormECEvents_DI_FF();
+            case EVENT_DO_RB: return new FormECEvents_DO_RB();
+        }
+        return null;
+    }
+
+    protected override void PageCreate()
+    {
+        page.GUICreateForm(handle, this, lbl, dynamicControl);
+    }
+
+    protected override DT_Label NewLabel()
+    {
+        return lbl = new DT_Label();
+    }
 
     /// <summary>A changed input can be saved: enables the save button.</summary>
     public static void comboBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -121,9 +121,10 @@ public class ICT_MSGBOX : Form
                 ButtonsText("Info###Info", "Wiederholen###Retry", "Abbrechen###Abort");
                 break;
         }
+        // The callers take OK for "yes" (MSGBOXWait.Text.YesNo(...) == DialogResult.OK).
         bool yes_no = kind == ICT_Functions.ICT_MSGBOX_Buttons.YesNo || kind == ICT_Functions.ICT_MSGBOX_Buttons.InfoYesNo;
         bool retry = kind == ICT_Functions.ICT_MSGBOX_Buttons.InfoRetryAbort;
-        results[1] = yes_no ? DialogResult.Yes : retry ? DialogResult.Retry : DialogResult.OK;
+        results[1] = retry ? DialogResult.Retry : DialogResult.OK;
         results[2] = yes_no ? DialogResult.No : retry ? DialogResult.Abort : DialogResult.Cancel;
         InfoBoxShow(kind != ICT_Functions.ICT_MSGBOX_Buttons.OK);
     }
