@@ -67,6 +67,8 @@ public class CONFIG
                             Directory.CreateDirectory("data");
                         }
                     }
+                    if (path_uint == USE_PATH_C)
+                        Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "EVNOLIO"));
                     File.Create(filePath).Close();
                 }             
             }

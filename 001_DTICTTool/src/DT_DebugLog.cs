@@ -67,7 +67,7 @@ public class DT_DebugLog
         string SourceFilePath = "";
         if (sourceFilePath != null)
         {
-            string[] strings = sourceFilePath.Split('\\');
+            string[] strings = sourceFilePath.Split('\\', '/');
             SourceFilePath = strings.Last();
         }
 

@@ -503,7 +503,7 @@ public class evnolio_ict_update_firmware_and_setup
                                     }
                                     catch (Exception ex0)
                                     {
-                                        dir_name = DateTime.Now.ToShortDateString();
+                                        dir_name = DateTime.Now.ToString("yyyy.MM.dd_HH.mm");
                                     }
 
                                     if (Directory.Exists(flash_file_dir))
