@@ -40,7 +40,7 @@ public class DT_FLASH_UTILITIES
         callbackFunctionLog("ModuleID = " + moduleID.ToString());
         callbackFunctionLog("ModuleNr = " + moduleNr.ToString());
  
-        strFlashFilename = "flash_files\\" + DT_UPDATESCFG_UTILITIES.GetFlashFirmwareFileName( moduleID, FTDI_User_Byte_6);
+        strFlashFilename = "flash_files/" + DT_UPDATESCFG_UTILITIES.GetFlashFirmwareFileName( moduleID, FTDI_User_Byte_6);
         callbackFunctionLog("Filename= " + strFlashFilename);
 
         UInt32 led;

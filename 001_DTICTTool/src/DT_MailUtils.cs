@@ -11,6 +11,9 @@ public class DT_MailUtils
     public const string MAIL_ADDR_SENDER = "EVNOLIO C# AutoMail<no_reply@company.example>";
     // Same as normal mail, but user mail client added here
     public const string MAIL_ADDR_SENDER_SOFTWARE = "EVNOLIO C# Software Error<no_reply@company.example>";
+    // The mail servers (placeholders of the company's servers), settable for another server
+    public static string SMTP_HOST = "mail.company.example", SMTP_HOST_NO_REPLY = "smtp.company.example";
+    public static int SMTP_PORT = 25, SMTP_PORT_NO_REPLY = 587;
     /// <summary>
     /// Returns 0 on success and 1 on any failure. The cause is discarded.
     /// </summary>
@@ -20,8 +23,8 @@ public class DT_MailUtils
         {
             SmtpClient SmtpServer = new SmtpClient();
             // Port 25 without SSL. The 10000 ms timeout caps a blocked send at 10 s.
-            SmtpServer.Port = 25;
-            SmtpServer.Host = "mail.company.example";
+            SmtpServer.Port = SMTP_PORT;
+            SmtpServer.Host = SMTP_HOST;
             SmtpServer.Timeout = 10000;
             SmtpServer.DeliveryMethod = SmtpDeliveryMethod.Network;
             SmtpServer.UseDefaultCredentials = false;
@@ -51,8 +54,8 @@ public class DT_MailUtils
         try
         {
             SmtpClient SmtpServer = new SmtpClient();
-            SmtpServer.Port = 587;
-            SmtpServer.Host = "smtp.company.example";
+            SmtpServer.Port = SMTP_PORT_NO_REPLY;
+            SmtpServer.Host = SMTP_HOST_NO_REPLY;
             SmtpServer.Timeout = 10000;
             SmtpServer.DeliveryMethod = SmtpDeliveryMethod.Network;
             SmtpServer.UseDefaultCredentials = false;

@@ -8,7 +8,7 @@ using DeLib;
 
 public class DT_UPDATESCFG_UTILITIES
 {
-    public const string FILENAME_FLASH_FILES_DIR = "flash_files\\";
+    public const string FILENAME_FLASH_FILES_DIR = "flash_files/";
     public const string FILENAME_UPDATES_CFG = "flash_files\\updates.cfg";
 
 
