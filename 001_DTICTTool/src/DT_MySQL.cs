@@ -17,12 +17,12 @@ public class DT_MySQL
     }
     private Constructor constructor;
 
-    // Login/Password
-    private const string CONST_SERVER = "mysql.example";
-    private const string CONST_PORT = "3306";
-    private const string CONST_DATABASE = "<DATABASE>";
-    private const string CONST_USER = "<USER>";
-    private const string CONST_PW = "<PASSWORD>";
+    // Login/Password (placeholders of the product database, settable for another server)
+    public static string CONST_SERVER = "mysql.example";
+    public static string CONST_PORT = "3306";
+    public static string CONST_DATABASE = "<DATABASE>";
+    public static string CONST_USER = "<USER>";
+    public static string CONST_PW = "<PASSWORD>";
 
     private MySqlConnection connection;
 
