@@ -92,6 +92,10 @@ namespace Embedded.Tests.DtJobs
                 Assert.Equal(0u, DeLibNET.DapiDAGet(h, 1));
                 DT_BoardConfig.DA.DASetFactoryDefaultsToOutputs(h, 9);
                 Assert.Equal(DeLibErrorCodes.DAPI_ERR_ILLEGAL_CHANNEL, DeLibNET.DapiGetLastErrorAndClear());
+                DeLibNET.DapiCnt48ModeSet(h, 1, 0x1234);
+                DT_BoardConfig.RO.CNT48.E2ChannelConfigSave(h, 1);
+                DT_BoardConfig.RO.PT100.E2ChannelCorrectureGainWrite(h, 1, 0x0102);
+                Assert.Equal(0u, DeLibNET.DapiGetLastErrorAndClear());
 
                 byte[] watchdog = Enumerable.Range(0, 1024).Select(i => (byte)(i * 7)).ToArray();
                 DT_BoardConfig.WATCHDOG.WatchdogConfigErase(h);
@@ -212,6 +216,14 @@ namespace Embedded.Tests.DtJobs
             var range = new object[] { cb, 20u, 8u, 0, 0 };
             Names("GetLoopValuesFromComboBox", range);
             Assert.Equal(new object[] { 16, 20 }, range.Skip(3));
+
+            using (var form = new Form())
+            {
+                for (int i = 0; i < 8; i++) form.Controls.Add(new Label { Name = "label" + i });
+                form.Show();
+                Names("Showhideform", form, 8, new[] { "label" }, 20u, 2u);
+                Assert.Equal(new[] { true, true, true, true, false, false, false, false }, form.Controls.Cast<Control>().Select(c => c.Visible));
+            }
 
             Names("FillComboBoxWithChannelNames", cb, 8u, 8u);
             Assert.Single(cb.Items);
