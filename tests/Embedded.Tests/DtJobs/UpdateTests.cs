@@ -56,6 +56,7 @@ namespace Embedded.Tests.DtJobs
                 Assert.Contains("successfully downloaded", ICT_Functions.MSGBOX.TextGet());
                 Assert.Contains("FIRMWARE/new_date=01.03.2024 12:00:00", Ini(box));
                 Assert.Contains("FIRMWARE/download_remember=1", Ini(box));
+                File.Delete(Path.Combine(Path.GetTempPath(), "EVNOLIO", "flash_files.zip"));
             }
         }
 
@@ -117,6 +118,7 @@ namespace Embedded.Tests.DtJobs
                 evnolio_ict_update_firmware_and_setup.CompareCurrentDELIBVersionWithInternetWithMSGBox(false);
                 Assert.True(DtSandbox.Pump(() => !FormMain.module.global_ms_threads_pause));
                 Assert.Equal(3, dialogs.Captions.Count);
+                File.Delete(Path.Combine(Path.GetTempPath(), "EVNOLIO", Environment.Is64BitProcess ? "delib_install_x64.exe" : "delib_install.exe"));
 
                 // "don't ask again" for this version, then offline: a forced check says the newest is installed
                 CONFIG.Ini.SetEntry.Bool(FENLAVIA.ConfigIniConst.DELIB_DOWNLOAD_REMEMBER, false);
