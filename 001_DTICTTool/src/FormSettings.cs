@@ -31,9 +31,11 @@ public class FormSettings : FormMainSub
     public readonly Label label_registry = new Label();
     readonly DT_Buttons button_save = new DT_Buttons();
 
-    /// <summary>Writes the missing defaults and applies language and debug log switch.</summary>
+    /// <summary>The settings file (%LOCALAPPDATA%\EVNOLIO\ict_config.ini): made if missing, missing defaults written, language and debug log switch applied.</summary>
     public static void ConfigIniLoad()
     {
+        CONFIG.Ini.SetFileName(FENLAVIA.ConfigIniConst.TEXT_FILENAME);
+        CONFIG.Ini.CheckIfFileExistsOrCreate();
         string value = "";
         for (int i = 0; i < INI_DEFAULTS.GetLength(0); i++)
             CONFIG.Ini.GetValueOrWriteDefaultIfNotExist.String(INI_DEFAULTS[i, 0], ref value, INI_DEFAULTS[i, 1]);

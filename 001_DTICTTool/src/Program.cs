@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 
 static class Program
@@ -24,10 +23,6 @@ static class Program
         }
         FENLAVIA.is_evnolio_intern_or_produkion_or_debug = FENLAVIA.is_EVNOLIOProduction || FENLAVIA.is_EVNOLIOInternTest || FENLAVIA.isDebugMode;
 
-        // The settings file and the debug log live in %LOCALAPPDATA%\EVNOLIO.
-        Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "EVNOLIO"));
-        CONFIG.Ini.SetFileName(FENLAVIA.ConfigIniConst.TEXT_FILENAME);
-        CONFIG.Ini.CheckIfFileExistsOrCreate();
         FormSettings.ConfigIniLoad();
         DT_DebugLog.DebugInit("ICT-Tool");
 

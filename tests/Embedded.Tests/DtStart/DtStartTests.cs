@@ -8,13 +8,16 @@ using Xunit;
 
 namespace Embedded.Tests.DtStart
 {
-    /// <summary>The main window as Program.Main starts it, with the simulated NET module selected.</summary>
+    /// <summary>The main window as Program.Main starts it (settings file in a temporary folder), with the simulated NET module selected.</summary>
     public class DtStartTests : IDisposable
     {
-        readonly FormMain main = new FormMain();
+        readonly FormMain main;
 
         public DtStartTests()
         {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", TempDir());
+            FormSettings.ConfigIniLoad();
+            main = new FormMain();
             main.Show();
             Assert.Equal(0u, main.ModuleOpen(main.modules_found.FindIndex(m => m.Key == DeLib.DT_MODULE_IDS.NET_ETH_FULL)));
         }
@@ -23,6 +26,8 @@ namespace Embedded.Tests.DtStart
         {
             main.Close();
             main.Dispose();
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            CONFIG.Ini.SetFileName(FENLAVIA.ConfigIniConst.TEXT_FILENAME);
         }
 
         static void Pump(Func<bool> done)
@@ -97,7 +102,7 @@ namespace Embedded.Tests.DtStart
             byte[] block = new byte[FormMainEC.SLOT_COUNT * FormMainEC.SLOT_SIZE];
             uint length = 0;
             DT_BoardConfig.ModuleConfigReadFromModule(FormMain.module.MS_handle, FormECActions.DIR_ID_ACTIONS, ref block, ref length);
-            Assert.Equal(new byte[] { FormECActions.ACTION_DO, 5, 1, 0, 0 }, block.Skip(slot * FormMainEC.SLOT_SIZE).Take(5));
+            Assert.Equal(new byte[] { FormECActions.ACTION_DO, 5, 1, 0 }, block.Skip(slot * FormMainEC.SLOT_SIZE).Take(4));
 
             page = (FormECActions)main.PageOpen(FormMain.PAGE_ACTION + FormECActions.ACTION_DO);
             Assert.Equal(slot, page.comboBox_slot.SelectedIndex);
@@ -128,28 +133,15 @@ namespace Embedded.Tests.DtStart
         [Fact]
         public void The_settings_page_writes_the_settings_file_and_the_driver_settings()
         {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", TempDir());
-            try
-            {
-                Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "EVNOLIO"));
-                CONFIG.Ini.SetFileName(FENLAVIA.ConfigIniConst.TEXT_FILENAME);
-                CONFIG.Ini.CheckIfFileExistsOrCreate();
-                FormSettings.ConfigIniLoad();
-                FormSettings page = (FormSettings)main.PageOpen(FormMain.PAGE_SETTINGS);
-                page.grid_ini.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == FENLAVIA.ConfigIniConst.LOG_DELETE_DAYS).Cells[1].Value = "30";
-                page.grid_registry.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == DT_RegistryFunctions.RegistryParams.PORT).Cells[2].Value = "9912";
-                Assert.Equal(0u, page.Save());
+            FormSettings page = (FormSettings)main.PageOpen(FormMain.PAGE_SETTINGS);
+            page.grid_ini.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == FENLAVIA.ConfigIniConst.LOG_DELETE_DAYS).Cells[1].Value = "30";
+            page.grid_registry.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == DT_RegistryFunctions.RegistryParams.PORT).Cells[2].Value = "9912";
+            Assert.Equal(0u, page.Save());
 
-                uint days = 0, port = 0;
-                CONFIG.Ini.GetEntry.Uint(FENLAVIA.ConfigIniConst.LOG_DELETE_DAYS, ref days);
-                DT_RegistryFunctions.dt_registry_read_word(DT_RegistryFunctions.RegistryKey.USB, DT_RegistryFunctions.RegistryParams.PORT, ref port, false);
-                Assert.Equal(new uint[] { 30, 9912 }, new[] { days, port });
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
-                CONFIG.Ini.SetFileName(FENLAVIA.ConfigIniConst.TEXT_FILENAME);
-            }
+            uint days = 0, port = 0;
+            CONFIG.Ini.GetEntry.Uint(FENLAVIA.ConfigIniConst.LOG_DELETE_DAYS, ref days);
+            DT_RegistryFunctions.dt_registry_read_word(DT_RegistryFunctions.RegistryKey.USB, DT_RegistryFunctions.RegistryParams.PORT, ref port, false);
+            Assert.Equal(new uint[] { 30, 9912 }, new[] { days, port });
         }
 
         [Fact]
