@@ -121,6 +121,7 @@ public class ICT_MSGBOX : Form
                 ButtonsText("Info###Info", "Wiederholen###Retry", "Abbrechen###Abort");
                 break;
         }
+        ButtonsShow(buttons[0].Text != "", buttons[1].Text != "", buttons[2].Text != "");
         // The callers take OK for "yes" (MSGBOXWait.Text.YesNo(...) == DialogResult.OK).
         bool yes_no = kind == ICT_Functions.ICT_MSGBOX_Buttons.YesNo || kind == ICT_Functions.ICT_MSGBOX_Buttons.InfoYesNo;
         bool retry = kind == ICT_Functions.ICT_MSGBOX_Buttons.InfoRetryAbort;
@@ -144,15 +145,12 @@ public class ICT_MSGBOX : Form
             if (enable[i].HasValue) buttons[i].Enabled = enable[i].Value;
     }
 
-    /// <summary>Texts in both languages; a button with a text is shown, one with "" hidden.</summary>
+    /// <summary>Texts in both languages; which buttons show is ButtonsShow's (the callers set both).</summary>
     public void ButtonsText(string info, string ok, string cancel)
     {
         string[] texts = { info, ok, cancel };
         for (int i = 0; i < buttons.Length; i++)
-        {
             buttons[i].Text = DT_StringUtils.GetStringByLanguage(texts[i] ?? "");
-            buttons[i].Visible = buttons[i].Text != "";
-        }
     }
 
     /// <summary>Own click handlers for the buttons; null keeps a button's answer.</summary>

@@ -151,8 +151,8 @@ namespace Embedded.Tests.DtStart
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (ICT_MSGBOX box in Application.OpenForms.OfType<ICT_MSGBOX>().Where(f => f.Visible).ToList())
-                        box.Controls.OfType<Button>().First(b => b.Text == DT_StringUtils.GetStringByLanguage(DT_Text.CTRL_BUTTON_YES)).PerformClick();
+                    foreach (ICT_MSGBOX box in Application.OpenForms.OfType<ICT_MSGBOX>().Where(f => f.Visible && f.Modal).ToList())
+                        box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == DT_StringUtils.GetStringByLanguage(DT_Text.CTRL_BUTTON_YES))?.PerformClick();
                 };
                 timer.Start();
                 Assert.Equal(DialogResult.OK, ICT_Functions.MSGBOXWait.Text.YesNo("Weiter?###Continue?"));
