@@ -193,9 +193,15 @@ public class FormMainDiagnose : FormMainSub
             ICT_Functions.MSGBOXWait.Text.OK(DT_Text.WARNING_PROGRESS_IS_RUNNING);
             return;
         }
-        closing = true;
-        timer.Stop();
         ICT_LogUtils.DebugMessageFormClose();
         base.OnFormClosing(e);
+    }
+
+    /// <summary>Ends both timers with the page.</summary>
+    protected override void Dispose(bool disposing)
+    {
+        closing = true;
+        timer.Dispose();
+        base.Dispose(disposing);
     }
 }

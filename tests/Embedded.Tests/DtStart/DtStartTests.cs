@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Embedded.Tests.Helpers;
 using Xunit;
@@ -36,7 +37,7 @@ namespace Embedded.Tests.DtStart
             while (!done() && sw.ElapsedMilliseconds < 20000)
             {
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(5);
+                Thread.Sleep(5);
             }
             Assert.True(done());
         }
@@ -147,7 +148,7 @@ namespace Embedded.Tests.DtStart
         [Fact]
         public void The_yes_button_of_a_question_answers_OK_as_its_callers_expect()
         {
-            using (Timer timer = new Timer { Interval = 50 })
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
