@@ -13,10 +13,11 @@ namespace Embedded.Tests.DtStart
     public class DtStartTests : IDisposable
     {
         readonly FormMain main;
+        readonly string data = TempDir();
 
         public DtStartTests()
         {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", TempDir());
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
             FormSettings.ConfigIniLoad();
             main = new FormMain();
             main.Show();
@@ -29,6 +30,7 @@ namespace Embedded.Tests.DtStart
             main.Dispose();
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
             CONFIG.Ini.SetFileName(FENLAVIA.ConfigIniConst.TEXT_FILENAME);
+            Directory.Delete(data, true);
         }
 
         static void Pump(Func<bool> done)
@@ -128,6 +130,7 @@ namespace Embedded.Tests.DtStart
             finally
             {
                 Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
             }
         }
 
