@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace Embedded.Tests.DtJobs
@@ -9,7 +10,7 @@ namespace Embedded.Tests.DtJobs
     /// <summary>
     /// Stand-in for the maker's download site in tests. The tool's fixed https addresses
     /// (https://www.evnolio.example/...) stay as they are; inside the test process only, they are
-    /// handed to an HTTP listener on 127.0.0.1 that serves the files a test puts here, with their
+    /// handed to a small HTTP server on 127.0.0.1 that serves the files a test puts here, with their
     /// Last-Modified date (other paths: 404). With no site running they can't be reached, as on a
     /// machine without internet.
     /// </summary>
@@ -27,18 +28,13 @@ namespace Embedded.Tests.DtJobs
         /// <summary>Makes sure the site's addresses lead here (to no site) and not to the network.</summary>
         public static void Offline() { port = 1; }
 
-        private readonly HttpListener listener = new HttpListener();
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         private readonly Dictionary<string, KeyValuePair<byte[], DateTime>> files = new Dictionary<string, KeyValuePair<byte[], DateTime>>();
 
         public MakerSite()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int free = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            listener.Prefixes.Add("http://127.0.0.1:" + free + "/");
             listener.Start();
-            port = free;
+            port = ((IPEndPoint)listener.LocalEndpoint).Port;
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
@@ -47,32 +43,43 @@ namespace Embedded.Tests.DtJobs
             lock (files) files[path] = new KeyValuePair<byte[], DateTime>(content, lastModified);
         }
 
+        /// <summary>One GET per connection: the file at the request's path, or 404.</summary>
         private void Serve()
         {
-            while (listener.IsListening)
+            while (true)
             {
-                HttpListenerContext context;
-                try { context = listener.GetContext(); }
+                TcpClient client;
+                try { client = listener.AcceptTcpClient(); }
                 catch (Exception) { return; }
-                KeyValuePair<byte[], DateTime> file;
-                bool found;
-                lock (files) found = files.TryGetValue(context.Request.Url.AbsolutePath, out file);
-                HttpListenerResponse response = context.Response;
-                if (!found) response.StatusCode = 404;
-                else
+                using (client)
                 {
-                    response.Headers.Set("Last-Modified", file.Value.ToUniversalTime().ToString("R"));
-                    response.ContentLength64 = file.Key.Length;
-                    response.OutputStream.Write(file.Key, 0, file.Key.Length);
+                    NetworkStream stream = client.GetStream();
+                    var request = new StringBuilder();
+                    var buffer = new byte[4096];
+                    while (!request.ToString().Contains("\r\n\r\n"))
+                    {
+                        int n = stream.Read(buffer, 0, buffer.Length);
+                        if (n <= 0) break;
+                        request.Append(Encoding.ASCII.GetString(buffer, 0, n));
+                    }
+                    string[] line = request.ToString().Split(' ');
+                    KeyValuePair<byte[], DateTime> file = default(KeyValuePair<byte[], DateTime>);
+                    bool found;
+                    lock (files) found = line.Length > 1 && files.TryGetValue(line[1], out file);
+                    byte[] body = found ? file.Key : new byte[0];
+                    string head = (found ? "HTTP/1.1 200 OK\r\nLast-Modified: " + file.Value.ToUniversalTime().ToString("R") : "HTTP/1.1 404 Not Found") +
+                                  "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
+                    byte[] bytes = Encoding.ASCII.GetBytes(head);
+                    stream.Write(bytes, 0, bytes.Length);
+                    stream.Write(body, 0, body.Length);
                 }
-                response.Close();
             }
         }
 
         public void Dispose()
         {
             Offline();
-            listener.Close();
+            listener.Stop();
         }
     }
 }
