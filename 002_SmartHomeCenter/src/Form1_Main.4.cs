@@ -226,7 +226,7 @@ namespace Smart_Home_Center
 
                     using (Bitmap bmpAusschnitt = bmpFoto.Clone(rectAusschnitt, bmpFoto.PixelFormat))
                     {
-                        bmpAusschnitt.Save(Global.ProgPfad + "Temp\\OCR_FotoOriginal_" + strDateiKennung + ".jpg");
+                        bmpAusschnitt.Save((Global.ProgPfad + "Temp\\OCR_FotoOriginal_" + strDateiKennung + ".jpg").Replace('\\', Path.DirectorySeparatorChar));
 
                         // Unchecked "rotate left" uses the slider value as given, checked negates
                         // it, so one slider covers both directions.
@@ -237,7 +237,7 @@ namespace Smart_Home_Center
                             frm1_btnFoto_Erkennung.Enabled = true;
                             return;
                         }
-                        bmpRotiert.Save(Global.ProgPfad + "Temp\\OCR_FotoRotiert_" + strDateiKennung + ".jpg");
+                        bmpRotiert.Save((Global.ProgPfad + "Temp\\OCR_FotoRotiert_" + strDateiKennung + ".jpg").Replace('\\', Path.DirectorySeparatorChar));
 
                         Bitmap bmpBearbeitet;
                         if (bolGaussGlaettung)
@@ -252,7 +252,7 @@ namespace Smart_Home_Center
                         {
                             bmpBearbeitet = PreprocessImage(bmpRotiert, bolGraustufen, bolKontrast);
                         }
-                        bmpBearbeitet.Save(Global.ProgPfad + "Temp\\OCR_FotoAusschnitt_" + strDateiKennung + ".jpg");
+                        bmpBearbeitet.Save((Global.ProgPfad + "Temp\\OCR_FotoAusschnitt_" + strDateiKennung + ".jpg").Replace('\\', Path.DirectorySeparatorChar));
 
                         // Digit detection works on a copy, so whatever it does to its bitmap
                         // leaves bmpBearbeitet unchanged for display and for the saved
@@ -273,7 +273,7 @@ namespace Smart_Home_Center
                             bmpZaehlerfeld = bmpKopie.Clone(rectZiffern, bmpKopie.PixelFormat);
                         }
                         frm1_picFoto_Ziffernfeld.Image = bmpZaehlerfeld;
-                        bmpZaehlerfeld.Save(Global.ProgPfad + "Temp\\OCR_FotoZählerfeld_" + strDateiKennung + ".jpg");
+                        bmpZaehlerfeld.Save((Global.ProgPfad + "Temp\\OCR_FotoZählerfeld_" + strDateiKennung + ".jpg").Replace('\\', Path.DirectorySeparatorChar));
                         frm1_lblFoto_InfoZaehlerstand.Text = $"B/H: {bmpZaehlerfeld.Width} / {bmpZaehlerfeld.Height}";
 
                         using (TesseractEngine ocrEngine = new TesseractEngine(paraTesseractOrdner, "eng", EngineMode.Default))

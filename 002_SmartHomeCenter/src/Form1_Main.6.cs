@@ -30,7 +30,7 @@ public partial class Form1_Main : Form
         // Reset values for recognition; the region is X 150, Y 600, width 730, height 160 pixels
         // with 6 expected characters.
         frm1_edFoto_FotoAuswahl.Text = "Test.png";
-        frm1_edFoto_OrdnerFotos.Text = Global.ProgPfad + @"Fotos\";
+        frm1_edFoto_OrdnerFotos.Text = (Global.ProgPfad + @"Fotos\").Replace('\\', Path.DirectorySeparatorChar);
         frm1_edNAS_OrdnerFotos.Text = Global.PfadFotos;
         frm1_chkFoto_AutomAktuell.Checked = true;
         frm1_chkFoto_Graustufen.Checked = true;

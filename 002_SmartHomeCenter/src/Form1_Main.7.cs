@@ -45,7 +45,7 @@ namespace Smart_Home_Center
                 }
 
                 //-- Pfad und Datei aufteilen --
-                strOrdner = Path.GetDirectoryName(strPfad) + @"\";
+                strOrdner = Path.GetDirectoryName(strPfad) + Path.DirectorySeparatorChar;
                 strFile = Path.GetFileName(strPfad);
 
                 //debug

@@ -539,7 +539,11 @@ namespace Smart_Home_Center
 				frm1_tabReiter.SelectedIndex = 6;
 			}
 
-			frm1_menuNAS_Erkennen_Click(null, EventArgs.Empty);
+			foreach (string strFoto in Directory.GetFiles(Global.PfadFotos))
+			{
+				frm1_edFoto_FotoAuswahl.Text = Path.GetFileName(strFoto);
+				frm1_btnFoto_Erkennung_Click(this, EventArgs.Empty);
+			}
 		}
 
 		private void frm1_menuNAS_OrdnerQuelle_Click(object sender, EventArgs e)

@@ -541,7 +541,7 @@ namespace Smart_Home_Center
                         }
                         Logbuch.LogbuchEintrag(1, "", "Prüfung Uhrzeit durchgeführt:" + Global.ProgFotoAktuell, true);
                         break;
-                    case "alle x. minute(n)":
+                    case "alle x minuten":
                         frm1_stbInfo.Text = "Prüfung auf alle " + Global.intTimerMinX + " Minute(n): " + currentTime.ToString().Substring(0, 8);
                         // The time is measured from the last executed check. Ticks that return
                         // early do not move dtLetztePruefung forward.
@@ -550,7 +550,7 @@ namespace Smart_Home_Center
                             return; // Noch nicht ausführen – warten bis x Minuten vergangen sind
                         }
                         break;
-                    case "alle x. stunde(n)":
+                    case "alle x stunden":
                         frm1_stbInfo.Text = "Prüfung auf alle " + Global.intTimerStdX + " Stunde(n): " + currentTime.ToString().Substring(0, 8);
                         if ((DateTime.Now - Global.dtLetztePruefung).TotalHours < Global.intTimerStdX)
                         {
@@ -736,7 +736,7 @@ namespace Smart_Home_Center
                     // Alle anderen Felder
 
                     frm1_edFoto_FotoAuswahl.Text = iniFile.Read("ZAEHLERSTAND", "Foto", "Test.png");
-                    frm1_edFoto_OrdnerFotos.Text = iniFile.Read("ZAEHLERSTAND", "Ordner", Global.ProgPfad + "Fotos\\");
+                    frm1_edFoto_OrdnerFotos.Text = iniFile.Read("ZAEHLERSTAND", "Ordner", (Global.ProgPfad + "Fotos\\").Replace('\\', Path.DirectorySeparatorChar));
                     frm1_edNAS_OrdnerFotos.Text = frm1_edFoto_OrdnerFotos.Text;
 
                     frm1_edFoto_KoordX.Text = iniFile.Read("ZAEHLERSTAND", "KoordX", "100");
