@@ -38,6 +38,7 @@ namespace Embedded.Tests.ShcRelayMail
             leds.Images.Clear();
             leds.Images.Add("led_rot_ohne_hg.png", Farbe(Color.Red));
             leds.Images.Add("led_grün_ohne_hg.png", Farbe(Color.Lime));
+            string pfadSound = Global.PfadSound;
             Color Led(string item) => ((Bitmap)Feld<ToolStripMenuItem>(main, item).Image).GetPixel(8, 8);
             try
             {
@@ -56,7 +57,7 @@ namespace Embedded.Tests.ShcRelayMail
 
                 // the toolbar button opens the Options on tab Relais; its load reads the relays back
                 Global.bolRelaisAktiv = true;
-                Global.PfadSound = sound;
+                (pfadSound, Global.PfadSound) = (Global.PfadSound, sound);
                 using var dialogs = new Dialogs();
                 using var opt = new Form2_Optionen(3, "", main);
                 opt.Show();
@@ -78,7 +79,7 @@ namespace Embedded.Tests.ShcRelayMail
             }
             finally
             {
-                Global.bolRelaisAktiv = false;
+                (Global.bolRelaisAktiv, Global.PfadSound) = (false, pfadSound);
                 Directory.Delete(sound, true);
             }
         }
