@@ -77,6 +77,7 @@ public partial class Form1_Main : Form
             strFoto = frm1_edFoto_FotoAuswahl.Text.Trim();
             strStat = frm1_lblFoto_Zaehlerstand.Text.Trim();
 
+            iniFile = new IniFile(Global.PfadKonfig + Global.ProgName + ".ini");
             strUser = iniFile.Read("EMAIL", "Benutzer", "").Trim();
             strPass = iniFile.Read("EMAIL", "Passwort", "").Trim();
             // Stored user and password are encoded in the INI and decoded only when non-empty.
