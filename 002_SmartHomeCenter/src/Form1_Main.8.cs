@@ -508,6 +508,7 @@ namespace Smart_Home_Center
 				}
 				frm1_lblNAS_OrdnerBeispiel.Text = strZielordnerAnzeige;
 
+				frm1_edNAS_OrdnerQuelle.Text = Global.strNasOrdner;
 				frm1_lblNAS_FilterFileName.Text = Global.strNasFilterFile;
 				frm1_lblNAS_DateienMove.Text = (Global.bolNasFotoMove == true ?
 						"Ja, Dateien verschieben in Zielordner" :
@@ -539,6 +540,7 @@ namespace Smart_Home_Center
 				frm1_tabReiter.SelectedIndex = 6;
 			}
 
+			frm1_edFoto_OrdnerFotos.Text = Global.PfadFotos;
 			foreach (string strFoto in Directory.GetFiles(Global.PfadFotos))
 			{
 				frm1_edFoto_FotoAuswahl.Text = Path.GetFileName(strFoto);

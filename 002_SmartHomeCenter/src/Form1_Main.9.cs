@@ -541,7 +541,7 @@ namespace Smart_Home_Center
                         }
                         Logbuch.LogbuchEintrag(1, "", "Prüfung Uhrzeit durchgeführt:" + Global.ProgFotoAktuell, true);
                         break;
-                    case "alle x. minute(n)":
+                    case "alle x minuten":
                         frm1_stbInfo.Text = "Prüfung auf alle " + Global.intTimerMinX + " Minute(n): " + currentTime.ToString().Substring(0, 8);
                         // The time is measured from the last executed check. Ticks that return
                         // early do not move dtLetztePruefung forward.
@@ -550,7 +550,7 @@ namespace Smart_Home_Center
                             return; // Noch nicht ausführen – warten bis x Minuten vergangen sind
                         }
                         break;
-                    case "alle x. stunde(n)":
+                    case "alle x stunden":
                         frm1_stbInfo.Text = "Prüfung auf alle " + Global.intTimerStdX + " Stunde(n): " + currentTime.ToString().Substring(0, 8);
                         if ((DateTime.Now - Global.dtLetztePruefung).TotalHours < Global.intTimerStdX)
                         {
