@@ -66,7 +66,7 @@ namespace Smart_Home_Center
             iniFile = new IniFile(strPfad);
             // Output and photo folders may be overridden in the INI. The other folders are always
             // fixed below the program path.
-            Global.PfadAusgabe = iniFile.Read("ORDNER", "Ausgabe", Global.ProgPfad + "Ausgabe\\");
+            Global.PfadAusgabe = iniFile.Read("ORDNER", "Ausgabe", Global.ProgPfad + "Ausgabe\\").Replace('\\', Path.DirectorySeparatorChar);
             Global.PfadFotos = iniFile.Read("ORDNER", "Fotos", Global.ProgPfad + "Fotos\\").Replace('\\', Path.DirectorySeparatorChar);
             Global.PfadKonfig = Global.ProgPfad + "Konfiguration\\";
             Global.PfadSymbol = (Global.ProgPfad + "Symbole\\").Replace('\\', Path.DirectorySeparatorChar);
