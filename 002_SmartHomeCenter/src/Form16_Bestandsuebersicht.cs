@@ -558,9 +558,8 @@ namespace Smart_Home_Center
                             if (line.Length > 0)
                             {
                                 tmpSplit = line.Split(separator, StringSplitOptions.None);
-                                // Scene and state lines need at least three fields: field 0 goes
-                                // to Name, field 1 to the Device-ID column and field 2 is the icon
-                                // key.
+                                // Scene lines need at least three fields: field 0 goes to Name,
+                                // field 1 to the Device-ID column and field 2 is the icon key.
                                 if (tmpSplit.Length >= 3)
                                 {
                                     strid = tmpSplit[0];
@@ -619,11 +618,13 @@ namespace Smart_Home_Center
                             if (line.Length > 0)
                             {
                                 tmpSplit = line.Split(separator, StringSplitOptions.None);
-                                if (tmpSplit.Length >= 3)
+                                // A state line is "name;id;False;icon" like an automation line,
+                                // so the icon key is field 3.
+                                if (tmpSplit.Length >= 4)
                                 {
                                     strid = tmpSplit[0];
                                     strname = tmpSplit[1];
-                                    strserial = tmpSplit[2];
+                                    strserial = tmpSplit[3];
 
                                     // Symbole über Key aus Dictionary holen
                                     Image img = Global.SymbolMappingIcons["icon_scenario"];

@@ -105,7 +105,7 @@ namespace Smart_Home_Center
       frm17_cbFilterZuordnung.Items.Add(new Global.ComboItemRaum { RaumKZ = "", RaumName = "Räume", RaumIcon = frm17_imgListZuordnung.Images[2] });
       frm17_cbFilterZuordnung.Items.Add(new Global.ComboItemRaum { RaumKZ = "", RaumName = "Szenarien", RaumIcon = frm17_imgListZuordnung.Images[3] });
       frm17_cbFilterZuordnung.Items.Add(new Global.ComboItemRaum { RaumKZ = "", RaumName = "Zustände", RaumIcon = frm17_imgListZuordnung.Images[4] });
-      int iIndex = frm17_cbFilterZuordnung.Items.IndexOf( strZuordnung);
+      int iIndex = frm17_cbFilterZuordnung.Items.Cast<Global.ComboItemRaum>().ToList().FindIndex(i => i.RaumName == strZuordnung);
       // If the passed name is not found, the second entry is used.
       if (iIndex == -1) { iIndex = 1; }
       // The designer wires SelectedIndexChanged to the refresh handler. It is detached here so

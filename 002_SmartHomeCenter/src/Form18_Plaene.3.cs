@@ -714,8 +714,8 @@ namespace Smart_Home_Center
                 }
             }
 
-            // Raum-Für Etagenplan
-            frm18_imgRaum_AktualisierenPlan_Click(null, EventArgs.Empty);
+            // Etagenplan neu laden
+            frm18_imgEtage_AktualisierenPlan_Click(null, EventArgs.Empty);
 
             frm18_stbInfo.Text = $"{DateTime.Now:dd.MM.yyyy HH:mm:ss}: Alle Raumpositionen für Etage <{strEtage}> gelöscht.";
 

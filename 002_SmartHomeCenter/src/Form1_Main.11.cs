@@ -542,6 +542,7 @@ namespace Smart_Home_Center
             this.frm1_imgBSH_ExportTab.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.frm1_imgBSH_ExportTab.TabIndex = 802;
             this.frm1_imgBSH_ExportTab.TabStop = false;
+            this.frm1_imgBSH_ExportTab.Click += new EventHandler(frm1_menuExport_Raumdaten_Click);
 
 
             //----------------------------------------------------------------------------------

@@ -356,6 +356,7 @@ namespace Smart_Home_Center
             frm1_imgSzenarien_ExportTab.SizeMode = PictureBoxSizeMode.StretchImage;
             frm1_imgSzenarien_ExportTab.TabIndex = 802;
             frm1_imgSzenarien_ExportTab.TabStop = false;
+            frm1_imgSzenarien_ExportTab.Click += frm1_menuBericht_ExportSzenarien_Click;
 
             frm1_panSzenarien_SymboleOben.BackColor = Color.White;
             frm1_panSzenarien_SymboleOben.Controls.Add(frm1_lblSzenarien_InfoClick);
@@ -543,6 +544,7 @@ namespace Smart_Home_Center
             frm1_imgAutomationen_ExportTab.SizeMode = PictureBoxSizeMode.StretchImage;
             frm1_imgAutomationen_ExportTab.TabIndex = 802;
             frm1_imgAutomationen_ExportTab.TabStop = false;
+            frm1_imgAutomationen_ExportTab.Click += frm1_menuExport_Automationsdaten_Click;
 
             frm1_panAutomationen_SymboleOben.BackColor = Color.White;
             frm1_panAutomationen_SymboleOben.Controls.Add(frm1_lblAutomation_InfoClick);

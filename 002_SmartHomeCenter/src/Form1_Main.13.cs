@@ -157,6 +157,7 @@ frm1_imgZustaende_ExportTab.Size                  = new System.Drawing.Size(32, 
 frm1_imgZustaende_ExportTab.SizeMode              = PictureBoxSizeMode.StretchImage;
 frm1_imgZustaende_ExportTab.TabIndex              = 802;
 frm1_imgZustaende_ExportTab.TabStop               = false;
+frm1_imgZustaende_ExportTab.Click                 += new System.EventHandler(this.frm1_menuExport_Zustandsdaten_Click);
 frm1_panZustaende_SymboleOben.BackColor           = System.Drawing.Color.White;
 frm1_panZustaende_SymboleOben.Controls.Add(frm1_lblZustand_InfoClick);
 frm1_panZustaende_SymboleOben.Controls.Add(frm1_lblZustaende_Anzahl);

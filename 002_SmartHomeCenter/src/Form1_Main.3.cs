@@ -66,14 +66,14 @@ namespace Smart_Home_Center
             iniFile = new IniFile(strPfad);
             // Output and photo folders may be overridden in the INI. The other folders are always
             // fixed below the program path.
-            Global.PfadAusgabe = iniFile.Read("ORDNER", "Ausgabe", Global.ProgPfad + "Ausgabe\\");
+            Global.PfadAusgabe = iniFile.Read("ORDNER", "Ausgabe", Global.ProgPfad + "Ausgabe\\").Replace('\\', Path.DirectorySeparatorChar);
             Global.PfadFotos = iniFile.Read("ORDNER", "Fotos", Global.ProgPfad + "Fotos\\").Replace('\\', Path.DirectorySeparatorChar);
-            Global.PfadKonfig = Global.ProgPfad + "Konfiguration\\";
+            Global.PfadKonfig = (Global.ProgPfad + "Konfiguration\\").Replace('\\', Path.DirectorySeparatorChar);
             Global.PfadSymbol = (Global.ProgPfad + "Symbole\\").Replace('\\', Path.DirectorySeparatorChar);
-            Global.PfadLog = Global.ProgPfad + "Logbuch\\";
+            Global.PfadLog = (Global.ProgPfad + "Logbuch\\").Replace('\\', Path.DirectorySeparatorChar);
             Global.PfadPlaene = (Global.ProgPfad + "Pläne\\").Replace('\\', Path.DirectorySeparatorChar);
-            Global.PfadSound = Global.ProgPfad + "Sound\\";
-            Global.PfadExport = Global.ProgPfad + "Export\\";
+            Global.PfadSound = (Global.ProgPfad + "Sound\\").Replace('\\', Path.DirectorySeparatorChar);
+            Global.PfadExport = (Global.ProgPfad + "Export\\").Replace('\\', Path.DirectorySeparatorChar);
 
             // bool.Parse accepts only "true" or "false" in any letter case. Any other text throws
             // here.

@@ -456,7 +456,8 @@ namespace Smart_Home_Center
 				//.. Programmausgabe --> Textdatei, Tabelle, EMail, Sound
 				// --> Einstellungen aus aktuellem Foto lesen
 				iniDatei = Global.PfadKonfig + frm1_lblFoto_FotoAktuell.Text.Replace(".", "-") + ".ini";
-				iniFile = new IniFile(iniDatei);
+				// Without a photo INI the options dialog keeps AUSGABE in the program INI.
+				iniFile = new IniFile(File.Exists(iniDatei) ? iniDatei : Global.PfadKonfig + Global.ProgName + ".ini");
 				// bool.Parse throws on any INI value other than "True" or "False" in any casing.
 				// The catch block then shows the error, and the labels below this point stay
 				// unchanged.
@@ -464,7 +465,7 @@ namespace Smart_Home_Center
 				bolTabelle = bool.Parse(iniFile.Read("AUSGABE", "Tabelle", "False"));
 				bolEmail = bool.Parse(iniFile.Read("AUSGABE", "Email", "False"));
 				bolSound = bool.Parse(iniFile.Read("AUSGABE", "Sound", "True"));
-				bolRelais = bool.Parse(iniFile.Read("AUSGABE", "Relaiskarte", "False"));
+				bolRelais = bool.Parse(iniFile.Read("AUSGABE", "Relais", "False"));
 				bolBSH = bool.Parse(iniFile.Read("AUSGABE", "BSH_System", "False"));
 
 				// Anzeige

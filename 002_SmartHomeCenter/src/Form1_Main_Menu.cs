@@ -51,7 +51,7 @@ public partial class Form1_Main : Form
     *******************************************************************************/
     private void frm1_menuDatei_OrdnerFotos_Click(object sender, EventArgs e)
     {
-        string strPfad = frm1_edFoto_OrdnerFotos.Text.Trim();
+        string strPfad = frm1_edFoto_OrdnerFotos.Text.Trim().Replace('\\', Path.DirectorySeparatorChar);
         // The path comes from the edit box, so it can differ from the configured folders; an empty
         // box opens Explorer's default view.
         System.Diagnostics.Process.Start(@"Explorer", strPfad);

@@ -46,8 +46,8 @@ namespace Smart_Home_Center
 
 
         /// <summary>
-        /// strGruppe is shown as the group name and saved as its Name. iGruppe selects the
-        /// favourites file and must be 1 to 5 for loading and saving.
+        /// strGruppe is shown as the group name; saving keeps the Name in the file. iGruppe selects
+        /// the favourites file and must be 1 to 5 for loading and saving.
         /// </summary>
         public Form24_FavoritenSortieren(string strGruppe, int iGruppe)
         {
@@ -214,6 +214,8 @@ namespace Smart_Home_Center
                 Application.DoEvents();
 
                 // === 4. Alte Datei löschen ===
+                // The shown text carries the view number ("1: Name"), so the stored name is kept.
+                strGruppe = iniFile.Read("FAVORITEN", "Name", strGruppe);
                 File.Delete(strFileFavIni);
                 Application.DoEvents();
 

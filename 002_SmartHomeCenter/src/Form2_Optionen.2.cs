@@ -40,13 +40,14 @@ namespace Smart_Home_Center
             string strA = CoderEncoder.Encoder.Codierung(0, Global.strBshPassCert, "BSH_KEY_PLACEHOLDER");
             Global.bolBshAktiv = frm2_chkBSH_Aktivierung.Checked;
             Global.strBshIP = frm2_edBSH_ControllerIP.Text.Trim();
+            Global.strBshTyp = frm2_chkBSH_ControllerTyp.Text.Trim();
 
             Global.strBshCertPfx = frm2_edBSH_ZertifikatClient.Text.Trim();
             // Unlike the other text fields, the API version is taken untrimmed.
             Global.strBshAPI = frm2_edBSH_RestApiVersion.Text;
 
             iniFile.Write("BOSCH", "Aktivierung", Global.bolBshAktiv.ToString());
-            iniFile.Write("BOSCH", "ControllerTyp", frm2_chkBSH_ControllerTyp.Text.Trim());
+            iniFile.Write("BOSCH", "ControllerTyp", Global.strBshTyp);
             iniFile.Write("BOSCH", "ControllerIP", Global.strBshIP);
             iniFile.Write("BOSCH", "ZertifikatPasswort", strA);
             iniFile.Write("BOSCH", "ZertifikatClientPfx", Global.strBshCertPfx);

@@ -111,12 +111,12 @@ namespace Smart_Home_Center
       // the loaded value without waiting for a user edit.
       frm2_edEmail_Empfaenger_TextChanged(this, EventArgs.Empty);
       //--- Ordner -----------------------------------
-      frm2_edPfade_Ausgabe.Text = iniFile.Read("ORDNER", "Ausgabe", Global.ProgPfad + "Ausgabe\\");
-      frm2_edPfade_Fotos.Text = Global.ProgPfad + "Fotos\\";
+      frm2_edPfade_Ausgabe.Text = iniFile.Read("ORDNER", "Ausgabe", Global.ProgPfad + "Ausgabe\\").Replace('\\', Path.DirectorySeparatorChar);
+      frm2_edPfade_Fotos.Text = (Global.ProgPfad + "Fotos\\").Replace('\\', Path.DirectorySeparatorChar);
       frm2_edPfade_Konfiguration.Text = Global.PfadKonfig;
       frm2_edPfade_Logbuch.Text = Global.PfadLog;
-      frm2_edPfade_Programm.Text = Global.ProgPfad;
-      frm2_edPfade_Temp.Text = Global.ProgPfad + "Temp\\";
+      frm2_edPfade_Programm.Text = Global.ProgPfad.Replace('\\', Path.DirectorySeparatorChar);
+      frm2_edPfade_Temp.Text = (Global.ProgPfad + "Temp\\").Replace('\\', Path.DirectorySeparatorChar);
 
       //--- Relaiskarte ------------------------------
       string RelaisModell = iniFile.Read("RELAISKARTE", "Modell", "EVNOLIO GmbH - USB Relais Modul 8-Port").Trim();
@@ -211,6 +211,10 @@ namespace Smart_Home_Center
       frm2_cbTimer_Zyklus.SelectedIndex = Math.Max(0, frm2_cbTimer_Zyklus.Items.IndexOf(Global.strTimerZyklus));
       //---
       frm2_dateTimer_UhrzeitFest.Value = DateTime.Today.Add(TimeSpan.TryParse(Global.timTimerUhrFest.ToString(), out var ts) ? ts : new TimeSpan(4, 0, 0));
+      frm2_dateTimer_UhrzeitVon.Value = DateTime.Today.Add(Global.timTimerUhrVon);
+      frm2_dateTimer_UhrzeitBis.Value = DateTime.Today.Add(Global.timTimerUhrBis);
+      frm2_edTimer_Ueberschritten.Text = Global.decTimerUeber.ToString();
+      frm2_edTimer_Differenz.Text = Global.decTimerDiff.ToString();
       // Minute and hour values are 1-based while the combo indexes are 0-based; a value of 0 or
       // less lands on the first entry.
       frm2_cbTimer_JedeMinute.SelectedIndex = Math.Max(0, Global.intTimerMinX - 1);
