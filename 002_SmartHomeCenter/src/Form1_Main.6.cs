@@ -30,7 +30,7 @@ public partial class Form1_Main : Form
         // Reset values for recognition; the region is X 150, Y 600, width 730, height 160 pixels
         // with 6 expected characters.
         frm1_edFoto_FotoAuswahl.Text = "Test.png";
-        frm1_edFoto_OrdnerFotos.Text = Global.ProgPfad + @"Fotos\";
+        frm1_edFoto_OrdnerFotos.Text = (Global.ProgPfad + @"Fotos\").Replace('\\', Path.DirectorySeparatorChar);
         frm1_edNAS_OrdnerFotos.Text = Global.PfadFotos;
         frm1_chkFoto_AutomAktuell.Checked = true;
         frm1_chkFoto_Graustufen.Checked = true;
@@ -77,6 +77,7 @@ public partial class Form1_Main : Form
             strFoto = frm1_edFoto_FotoAuswahl.Text.Trim();
             strStat = frm1_lblFoto_Zaehlerstand.Text.Trim();
 
+            iniFile = new IniFile(Global.PfadKonfig + Global.ProgName + ".ini");
             strUser = iniFile.Read("EMAIL", "Benutzer", "").Trim();
             strPass = iniFile.Read("EMAIL", "Passwort", "").Trim();
             // Stored user and password are encoded in the INI and decoded only when non-empty.

@@ -173,7 +173,7 @@ namespace Smart_Home_Center
 				{
 					// The stored certificate password is kept encoded in the program INI. An empty
 					// entry skips decoding and stays empty.
-					password = CoderEncoder.Encoder.Decodierung(0, password, "CODIER_KEY_PLACEHOLDER");
+					password = CoderEncoder.Encoder.Decodierung(0, password, "<CERT_PASSW_KEY>");
 				}
 
 				if (Global.ProgDebug)
@@ -457,7 +457,7 @@ namespace Smart_Home_Center
 				// --> Einstellungen aus aktuellem Foto lesen
 				iniDatei = Global.PfadKonfig + frm1_lblFoto_FotoAktuell.Text.Replace(".", "-") + ".ini";
 				// Without a photo INI the options dialog keeps AUSGABE in the program INI.
-				iniFile = new IniFile(File.Exists(iniDatei) ? iniDatei : Global.PfadKonfig + Global.ProgName + ".ini");
+				var iniFile = new IniFile(File.Exists(iniDatei) ? iniDatei : Global.PfadKonfig + Global.ProgName + ".ini");
 				// bool.Parse throws on any INI value other than "True" or "False" in any casing.
 				// The catch block then shows the error, and the labels below this point stay
 				// unchanged.
@@ -509,6 +509,7 @@ namespace Smart_Home_Center
 				}
 				frm1_lblNAS_OrdnerBeispiel.Text = strZielordnerAnzeige;
 
+				frm1_edNAS_OrdnerQuelle.Text = Global.strNasOrdner;
 				frm1_lblNAS_FilterFileName.Text = Global.strNasFilterFile;
 				frm1_lblNAS_DateienMove.Text = (Global.bolNasFotoMove == true ?
 						"Ja, Dateien verschieben in Zielordner" :
@@ -540,7 +541,12 @@ namespace Smart_Home_Center
 				frm1_tabReiter.SelectedIndex = 6;
 			}
 
-			frm1_menuNAS_Erkennen_Click(null, EventArgs.Empty);
+			frm1_edFoto_OrdnerFotos.Text = Global.PfadFotos;
+			foreach (string strFoto in Directory.GetFiles(Global.PfadFotos))
+			{
+				frm1_edFoto_FotoAuswahl.Text = Path.GetFileName(strFoto);
+				frm1_btnFoto_Erkennung_Click(this, EventArgs.Empty);
+			}
 		}
 
 		private void frm1_menuNAS_OrdnerQuelle_Click(object sender, EventArgs e)
