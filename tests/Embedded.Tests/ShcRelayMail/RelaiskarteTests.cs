@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Embedded.Tests.Helpers;
@@ -28,9 +27,6 @@ namespace Embedded.Tests.ShcRelayMail
         [Fact]
         public void Menu_and_options_tab_switch_the_relays_that_the_card_reads_back()
         {
-            string sound = Path.Combine(Path.GetTempPath(), "shc_relais_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(sound);
-            File.WriteAllText(sound + "Alarm01.wav", "");
             Global.ProgPfad = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
             using var main = new Form1_Main();
             // the LED images are blank placeholders: give the two the handlers use a colour
@@ -38,7 +34,6 @@ namespace Embedded.Tests.ShcRelayMail
             leds.Images.Clear();
             leds.Images.Add("led_rot_ohne_hg.png", Farbe(Color.Red));
             leds.Images.Add("led_grün_ohne_hg.png", Farbe(Color.Lime));
-            string pfadSound = Global.PfadSound;
             Color Led(string item) => ((Bitmap)Feld<ToolStripMenuItem>(main, item).Image).GetPixel(8, 8);
             try
             {
@@ -55,9 +50,8 @@ namespace Embedded.Tests.ShcRelayMail
                 Assert.Equal(Color.Lime.ToArgb(), Led("frm1_menuRelais_Test8").ToArgb());
                 Feld<ToolStripMenuItem>(main, "frm1_menuRelais_Test6").PerformClick();
 
-                // the toolbar button opens the Options on tab Relais; its load reads the relays back
+                // as the toolbar button Relaiskarte: Options on tab 3; its load reads the relays back
                 Global.bolRelaisAktiv = true;
-                (pfadSound, Global.PfadSound) = (Global.PfadSound, sound);
                 using var dialogs = new Dialogs();
                 using var opt = new Form2_Optionen(3, "", main);
                 opt.Show();
@@ -79,8 +73,7 @@ namespace Embedded.Tests.ShcRelayMail
             }
             finally
             {
-                (Global.bolRelaisAktiv, Global.PfadSound) = (false, pfadSound);
-                Directory.Delete(sound, true);
+                Global.bolRelaisAktiv = false;
             }
         }
     }

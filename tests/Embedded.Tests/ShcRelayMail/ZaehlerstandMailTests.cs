@@ -30,8 +30,9 @@ namespace Embedded.Tests.ShcRelayMail
             try
             {
                 Global.PfadKonfig = tmp;
-                // as at the start, the last INI read before is the photo's (Form1_Main.8.cs)
-                main.frm1_menuKonfig_Parameter_Click(null, EventArgs.Empty);
+                // the start ends with the favourite groups, read from their own INI files (Form1_Main.2.2.cs)
+                Feld<PictureBox>(main, "frm1_imgFavoriten_Laden").Tag = "99";
+                typeof(Form1_Main).GetMethod("frm1_imgFavoriten_Laden_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
                 Feld<TextBox>(main, "frm1_edFoto_FotoAuswahl").Text = "Wasseruhr.jpg";
                 Feld<Label>(main, "frm1_lblFoto_Zaehlerstand").Text = "012345";
                 using (var dialogs = new Dialogs(DialogResult.OK))
