@@ -1598,11 +1598,11 @@ namespace Smart_Home_Center
                         return $"WARNUNG: Zertifikat geladen, aber kein privater Schlüssel enthalten.\nEs kann nicht für REST-API verwendet werden.";
                     }
 
-                    strDetails = $"Betreff:\n{clientCert.SubjectName}\n\n";
+                    strDetails = $"Betreff:\n{clientCert.Subject}\n\n";
                     strDetails += $"Aussteller:\n{clientCert.Issuer}\n\n";
                     strDetails += $"Gültig bis: {clientCert.NotAfter:d}\n\n";
                     strDetails += $"Serial Nr.: {clientCert.SerialNumber}\n\n";
-                    strDetails += $"Algorithmus {clientCert.SignatureAlgorithm}\n\n";
+                    strDetails += $"Algorithmus {clientCert.SignatureAlgorithm.FriendlyName}\n\n";
                     strDetails += $"Version: {clientCert.Version}\n\n";
 
                     return $"OK: Zertifikat geladen\n\n{strDetails}";
@@ -1769,7 +1769,7 @@ namespace Smart_Home_Center
                 }
 
                 // Info aus JSON extrahieren
-                strInfo1 = JsonFunktionen.JsonGetValueFromElement(evItem, "state");
+                strInfo1 = JsonFunktionen.JsonGetValueFromElement(evItem, "enabled");
                 strInfo1 = strInfo1 == "true" ? "Aktiv" : "Inaktiv";
 
                 // 🔹 Farben anpassen, wenn inaktiv

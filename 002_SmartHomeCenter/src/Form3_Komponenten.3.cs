@@ -111,11 +111,10 @@ namespace Smart_Home_Center
                 frm3_grdGeraete_Liste.SuspendLayout();
                 Cursor.Current = Cursors.WaitCursor;
                 Application.DoEvents();
-                // The loop starts at 1, so entry 0 of the device list is never shown. Blank
-                // entries are skipped, but each non-blank entry must have at least six
+                // Blank entries are skipped, but each non-blank entry must have at least six
                 // ';'-separated fields (0..5), or indexing throws and the catch shows the error
                 // box.
-                for (int i = 1; i < Global.strGeraeteListe.Count; i++)
+                for (int i = 0; i < Global.strGeraeteListe.Count; i++)
                 {
                     string[] lstParts = Global.strGeraeteListe[i].Split(';');
                     if (!string.IsNullOrWhiteSpace(Global.strGeraeteListe[i]))
@@ -708,9 +707,9 @@ namespace Smart_Home_Center
                         img = Global.SymbolMappingIcons[strSymbolKey];
                     }
                     img = Grafiken.GrafikKonvertFarbe(img, Color.FromArgb(255, 255, 255), 100 + Global.intKachelGamma);
-                    // The room key is written to both column 0 and column 4. Column 3, the icon
-                    // key, is only visible in debug mode.
-                    _ = frm3_grdRaeume_Liste.Rows.Add(strRaumKZ, img, strRaumName, strSymbol, strRaumKZ);
+                    // The room key is written to column 0. Column 3, the icon key, is only visible
+                    // in debug mode.
+                    _ = frm3_grdRaeume_Liste.Rows.Add(strRaumKZ, img, strRaumName, strSymbol);
                     _ = frm3_cbGeraete_FilterRaeume.Items.Add(new Global.ComboItemRaum { RaumKZ = strRaumKZ, RaumName = strRaumName, RaumIcon = img });
                     _ = frm3_cbFensterTueren_FilterRaeume.Items.Add(new Global.ComboItemRaum { RaumKZ = strRaumKZ, RaumName = strRaumName, RaumIcon = img });
                     _ = frm3_cbRollladen_FilterRaeume.Items.Add(new Global.ComboItemRaum { RaumKZ = strRaumKZ, RaumName = strRaumName, RaumIcon = img });

@@ -360,7 +360,7 @@ namespace Smart_Home_Center
             fonText = blnBold ? new Font(e.SubItem.Font, FontStyle.Bold) : e.SubItem.Font;
 
             e.Graphics.FillRectangle(new SolidBrush(clrBack), e.Bounds);
-            TextRenderer.DrawText(e.Graphics, e.SubItem.Text, fonText, e.Bounds, clrText);
+            TextRenderer.DrawText(e.Graphics, e.SubItem.Text, fonText, e.Bounds, clrText, TextFormatFlags.VerticalCenter);
         }
 
         private void frm3_lvEinzeln_GeraetDaten_DoubleClick(object sender, EventArgs e)
