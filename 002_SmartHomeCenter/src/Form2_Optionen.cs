@@ -213,8 +213,6 @@ namespace Smart_Home_Center
       frm2_dateTimer_UhrzeitFest.Value = DateTime.Today.Add(TimeSpan.TryParse(Global.timTimerUhrFest.ToString(), out var ts) ? ts : new TimeSpan(4, 0, 0));
       frm2_dateTimer_UhrzeitVon.Value = DateTime.Today.Add(Global.timTimerUhrVon);
       frm2_dateTimer_UhrzeitBis.Value = DateTime.Today.Add(Global.timTimerUhrBis);
-      frm2_edTimer_Ueberschritten.Text = Global.decTimerUeber.ToString();
-      frm2_edTimer_Differenz.Text = Global.decTimerDiff.ToString();
       // Minute and hour values are 1-based while the combo indexes are 0-based; a value of 0 or
       // less lands on the first entry.
       frm2_cbTimer_JedeMinute.SelectedIndex = Math.Max(0, Global.intTimerMinX - 1);

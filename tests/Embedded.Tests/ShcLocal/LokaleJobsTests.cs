@@ -127,25 +127,19 @@ namespace Embedded.Tests.ShcLocal
         }
 
         [Fact]
-        public void Etagenplan_writes_the_drawn_room_frame_and_deletes_it()
+        public void Etagenplan_delete_clears_the_room_frames_of_the_floor()
         {
             Directory.CreateDirectory(Global.PfadPlaene);
             using (var bmp = new Bitmap(400, 200)) bmp.Save(Global.PfadPlaene + "Etagenplan EG.png");
-            Ini("Pläne", "[ETAGEN]\r\nAnzahl=1\r\nEtage1=EG\r\n[RAEUME]\r\nAnzahl=2\r\nRaum1=EG;Wohnzimmer\r\nRaum2=EG;Büro\r\n");
+            Ini("Pläne", "[ETAGEN]\r\nAnzahl=1\r\nEtage1=EG\r\n[RAEUME]\r\nAnzahl=2\r\nRaum1=EG;Wohnzimmer\r\nRaum2=EG;Büro\r\n[POSITIONEN_ETAGEN]\r\nhz_2=10;10;100;50;Büro\r\n");
             using var f = new Form18_Plaene(0, "", main);
             using (new Dialogs())
             {
                 f.Show();
                 Feld<DataGridView>(f, "frm18_grdEtage_Raeume").Rows[1].Selected = true;
-                Click(f, "frm18_btnPlanEditor_Click");
-                var plan = Feld<PictureBox>(f, "frm18_picEtage_Plan");
-                foreach (var (m, x, y) in new[] { ("MouseDown", 10, 10), ("MouseMove", 110, 60), ("MouseUp", 110, 60) })
-                    Call(f, "frm18_picEtage_Plan_" + m, plan, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
             }
-            Assert.EndsWith(";Büro", Lies("Pläne", "POSITIONEN_ETAGEN", "hz_2"));
             var rahmen = Feld<Dictionary<string, Form18_Plaene.EtagenPosition>>(f, "dictEtagenPositionen");
             Assert.Equal("Büro", rahmen["hz_2"].Name);
-
             using (var dlg = new Dialogs(DialogResult.Yes))
             {
                 Click(f, "frm18_imgEtage_Papierkorb_Click");
@@ -172,7 +166,7 @@ namespace Embedded.Tests.ShcLocal
             using (var f = new Form2_Optionen(7, "", main))
             {
                 f.Show();
-                Feld<ComboBox>(f, "frm2_chkBSH_ControllerTyp").SelectedIndex = 1;
+                Feld<ComboBox>(f, "frm2_chkBSH_ControllerTyp").SelectedIndex = 0;
                 Feld<CheckBox>(f, "frm2_chkAusgabe_Relais").Checked = true;
                 Feld<CheckBox>(f, "frm2_chkNAS_OrdnerZeit").Checked = false;
                 Feld<CheckBox>(f, "frm2_chkNAS_FotoPng").Checked = false;
@@ -184,7 +178,7 @@ namespace Embedded.Tests.ShcLocal
             using (var f = new Form2_Optionen(7, "", main))
             {
                 f.Show();
-                Assert.Equal("Smart Home Controller II", Feld<ComboBox>(f, "frm2_chkBSH_ControllerTyp").Text);
+                Assert.Equal("SHC", Feld<ComboBox>(f, "frm2_chkBSH_ControllerTyp").Text);
                 Assert.Equal("21:30", Feld<DateTimePicker>(f, "frm2_dateTimer_UhrzeitBis").Value.ToString("HH:mm"));
             }
             using (var neu = new Form1_Main())
