@@ -229,6 +229,11 @@ namespace Smart_Home_Center
                         {
                             return FormatPower(dWert, iFkt == 1 ? true : false);
                         }
+                        else if (strApiCall == "multilevelswitch" || strApiCall == "valvetappet")
+                        {
+                            // Dimmer level and valve position already come in percent (0..100).
+                            return iFkt == 1 ? $"{dWert:F0}" : $@"{dWert:F0}%";
+                        }
                         else if (strFeldName.Contains("position") || strFeldName.Contains("level"))
                         {
                             // The raw value is read as a 0–1 fraction and inverted: 0.25 gives

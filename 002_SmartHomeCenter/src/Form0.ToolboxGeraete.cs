@@ -165,20 +165,21 @@ namespace Smart_Home_Center
                                     strPanel = "";
                                     // Keys are matched lower-case as "<api command>.<field key>",
                                     // so the mapping's casing does not matter. frm0_lblFieldKey
-                                    // keeps the key of the last field handled; Panels and the
-                                    // light toggle read it later.
+                                    // keeps the key of the last field handled; Panels reads it
+                                    // later, the light toggle the light field in frm0_panLicht.Tag.
                                     strField = apiCall.ApiCommandName.ToLower() + "." + fieldMapping.Key.ToLower();
                                     frm0_lblFieldKey.Text = strField;
                                     switch (strField)
                                     {
                                         case "cameralight.value":
                                         // Camera light and binary switch share the light panel:
-                                        // "true" becomes "An" and anything else "Aus", which
-                                        // Panels turns back into the lamp symbol.
+                                        // "true" or "ON" becomes "An" and anything else "Aus",
+                                        // which Panels turns back into the lamp symbol.
                                         case "binaryswitch.on":
                                             {
                                                 strWert = JsonFunktionen.JsonGetValueFromElement(root, fieldMapping.Key);
-                                                strCtrlWert = strWert == "true" ? "An" : "Aus";
+                                                strCtrlWert = strWert == "true" || strWert == "ON" ? "An" : "Aus";
+                                                frm0_panLicht.Tag = strField;
                                                 strCtrlInfo = "Ein/Aus";
                                                 strPanel = "light";
                                             }
@@ -558,13 +559,13 @@ namespace Smart_Home_Center
             {
                 string strJsonOrder = "";   // false / true
                 string strResponse = "";
-                var _strField = frm0_lblFieldKey.Text.Trim();
+                var _strField = (frm0_panLicht.Tag ?? "").ToString();
                 var _strDeviceName = frm0_lblGeraetName.Text;
                 // The state comes from the label text. The designer text "Licht ist ausgeschaltet"
                 // counts as off.
                 var _bolPower = frm0_lblLicht_InfoText.Text == "Lampe ist eingeschaltet";
-                // The endpoint follows frm0_lblFieldKey, the key of the last field handled in the
-                // refresh. Camera lights take "ON"/"OFF" strings, binary switches a JSON boolean.
+                // The endpoint follows the light field that the refresh stored in the Tag of
+                // frm0_panLicht. Camera lights take "ON"/"OFF" strings, binary switches a JSON boolean.
                 if (_strField == "cameralight.value")
                 {
                     if (_bolPower)

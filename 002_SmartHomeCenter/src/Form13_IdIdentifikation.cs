@@ -185,7 +185,7 @@ namespace Smart_Home_Center
 
                 // Felder aus INI-Datei lesen
                 strSuchen = iniFile.Read("ID-IDENTIFIKATION", "SuchenIn",
-                                        "devices;rooms;scenarios;automation/rules;userdefinedstates");
+                                        "device;room;scenario;automation/rules;userdefinedstate");
 
                 // Categories are queried in the order they appear in the INI value.
                 strFelder = strSuchen.Split(';');
@@ -410,14 +410,14 @@ namespace Smart_Home_Center
                 {
                     string aktuelleZeile = lines[lineIndex].Trim();
 
-                    // prüfen, ob die Zeile mit "id" beginnt
-                    if (aktuelleZeile.StartsWith("ID", StringComparison.OrdinalIgnoreCase))
+                    // prüfen, ob die Zeile mit "Suche nach ID" beginnt
+                    if (aktuelleZeile.StartsWith("Suche nach ID", StringComparison.OrdinalIgnoreCase))
                     {
                         // Dann alles nach dem Tab extrahieren
                         int tabIndex = aktuelleZeile.IndexOf('\t');    // Tab-Zeichen
                         if (tabIndex >= 0)
                         {
-                            string wertNachTab = aktuelleZeile.Substring(tabIndex + 1).Trim();
+                            string wertNachTab = aktuelleZeile.Substring(tabIndex + 1).Trim().TrimStart(':').Trim();
 
                             if (Global.ProgDebug)
                             {

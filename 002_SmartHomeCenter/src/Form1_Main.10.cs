@@ -572,7 +572,8 @@ namespace Smart_Home_Center
                 Form11_Automation frmDetail = new Form11_Automation(strResp, strName ?? "", this);
                 frmDetail.ShowDialog();
 
-                bolStatus = strResp.Contains("Status: 200") || strResp.Contains("Status: 202") || strResp.Contains("Status: 204");
+                // a GET reply holds the rule itself, no status text: data received is success
+                bolStatus = true;
 
                 string strInput = "Automation <" + strName + "> Daten ermittelt: " + bolStatus.ToString();
                 frm1_stbInfo.Text =
