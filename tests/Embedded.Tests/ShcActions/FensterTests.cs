@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Embedded.Tests.Helpers;
@@ -121,6 +122,46 @@ namespace Embedded.Tests.ShcActions
                 Assert.Equal(new[] { "Fenster Wohnzimmer GOOD", "Steckdose TV AVERAGE" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[4].Value).OrderBy(s => s));
             }
+        }
+
+        [Fact]
+        public void Messages_are_coloured_filtered_by_category_and_lead_to_their_device()
+        {
+            using (var dialogs = new Dialogs())
+            using (var form = new Form3_Komponenten(5, "", p.Main))
+            {
+                form.Show();
+                var text = Field<RichTextBox>(form, "frm3_rtfMitteilungen_Liste");
+                Assert.True(Until(() => text.Text.Contains("WARNING BATTERY_LOW")), text.Text);
+                text.Select(text.Text.IndexOf("WARNING"), 7);
+                Assert.Equal(Color.Olive.ToArgb(), text.SelectionColor.ToArgb());
+
+                var filter = Field<ComboBox>(form, "frm3_cbMitteilungen_Filter");
+                filter.SelectedItem = "INFO";
+                Assert.True(Until(() => text.Text.Contains("Es liegen aktuell keine Mitteilungen vor.")), text.Text);
+                filter.SelectedItem = "WARNING";
+                Assert.True(Until(() => text.Text.Contains("WARNING BATTERY_LOW")), text.Text);
+
+                text.SelectionStart = text.Text.IndexOf("hdm:");
+                Klick(form, "frm3_imgMitteilungen_GeraetEinzeln_Click");
+                var einzeln = Field<ListView>(form, "frm3_lvEinzeln_GeraetDaten");
+                Assert.True(Until(() => einzeln.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "Fenster Wohnzimmer")));
+                Assert.Equal(4, Field<TabControl>(form, "frm3_tabReiter").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void Single_device_view_shows_every_mapped_service_field()
+        {
+            foreach (var (id, felder) in new[] { (Kamera, "Licht=Aus Privatsphaere=No Private"),
+                                                  ("hdm:ZigBee:000d6f001122330c", "Seite 1 (SCENARIO)=Fernsehabend Seite 2 (DEVICE)=Stehlampe Büro Taste=LOWER_BUTTON Ereignis=PRESS_SHORT") })
+                using (var form = new Form3_Komponenten(4, id, p.Main))
+                {
+                    form.Show();
+                    var einzeln = Field<ListView>(form, "frm3_lvEinzeln_GeraetDaten");
+                    string Felder() => string.Join(" ", einzeln.Items.Cast<ListViewItem>().Skip(11).Select(i => i.Text + "=" + i.SubItems[1].Text));
+                    Assert.True(Until(() => Felder().Contains(felder)), Felder());
+                }
         }
     }
 }
