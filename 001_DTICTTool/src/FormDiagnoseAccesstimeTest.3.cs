@@ -567,6 +567,96 @@ public partial class FormDiagnoseAccesstimeTest : FormDiagnoseBase
         }
     }
 
+    /// <summary>
+    /// The submenu state machine for testing the D/A channels CH0..CH3, the columns of the analog
+    /// page: each channel is set to full scale and back, then again with a verify of the channel's
+    /// register after each set. No access mode reads an A/D channel, so the "Analog In" row stays
+    /// empty.
+    /// </summary>
+    public void SM_Analog()
+    {
+        string[] column = { "Bit1", "Bit8", "Bit16", "Bit32" };
+        string lbl_name;
+        uint ch = global_temp_adda_ch_nr;
+        switch (global_current_state)
+        {
+            case 0:
+                // Without D/A channels the timer stops and the state stays at 0.
+                if (global_channel_count == 0)
+                {
+                    FrmSubCmdToMainSpecialTimerStop();
+                    break;
+                }
+                for (int array_mode_count = 0; array_mode_count < 4; array_mode_count++)
+                {
+                    access_time_var[array_mode_count].accesstime_mode = 0;
+                }
+                global_temp_adda_ch_nr = 0;
+                global_current_state++;
+                break;
+            //------------------------------------------------Write test---------------------------------------------------------
+            case 1:
+                // One channel per call; after the last shown channel the verify section follows.
+                if (ch >= global_channel_count || ch >= column.Length)
+                {
+                    global_temp_adda_ch_nr = 0;
+                    global_current_state++;
+                    break;
+                }
+                lbl_name = "label_Write" + column[ch];
+                access_time_var[0].accesstime_address = ch;
+                access_time_var[1].accesstime_address = ch;
+                access_time_var[0].accesstime_value = uint.MaxValue / 0x10000;
+                access_time_var[1].accesstime_value = 0;
+                access_time_var[0].accesstime_mode = ACCMODE_DA;
+                access_time_var[1].accesstime_mode = ACCMODE_DA;
+                GUIChangeLabelColor(lbl_name, true);
+                AccessTimeTest(access_time_var, ref array_error_cnt_delib[1], ref array_error_cnt_readback[1],
+                    ref array_time_write_min[ch], ref array_time_write_max[ch], ref array_time_write_avg[ch],
+                    ref array_time_write_access[ch]);
+                GUIWriteTimeValuesToLabel(lbl_name, array_time_write_min[ch], array_time_write_avg[ch], array_time_write_max[ch], array_time_write_access[ch]);
+                GUIChangeLabelColor(lbl_name, false);
+                DT_FormUtils.SetControl(label_WriteDelibErrCnt, array_error_cnt_delib[1].ToString());
+                global_temp_adda_ch_nr++;
+                break;
+            //-------------------------------------------------Write + verify test-----------------------------------------------
+            case 2:
+                if (ch >= global_channel_count || ch >= column.Length)
+                {
+                    global_current_state++;
+                    break;
+                }
+                lbl_name = "label_ReadWrite" + column[ch];
+                // Full scale, its verify, zero, its verify: as the register read-back.
+                for (int array_mode_count = 0; array_mode_count < 4; array_mode_count++)
+                {
+                    access_time_var[array_mode_count].accesstime_address = ch;
+                    access_time_var[array_mode_count].accesstime_value = array_mode_count < 2 ? uint.MaxValue / 0x10000 : 0;
+                    access_time_var[array_mode_count].accesstime_mode = array_mode_count % 2 == 0 ? ACCMODE_DA : ACCMODE_DA_VERIFY;
+                }
+                GUIChangeLabelColor(lbl_name, true);
+                AccessTimeTest(access_time_var, ref array_error_cnt_delib[2], ref array_error_cnt_readback[2],
+                    ref array_time_readback_min[ch], ref array_time_readback_max[ch],
+                    ref array_time_readback_avg[ch], ref array_time_readback_access[ch]);
+                GUIWriteTimeValuesToLabel(lbl_name, array_time_readback_min[ch], array_time_readback_avg[ch], array_time_readback_max[ch], array_time_readback_access[ch]);
+                GUIChangeLabelColor(lbl_name, false);
+                DT_FormUtils.SetControl(label_ReadWriteDelibErrCnt, array_error_cnt_delib[2].ToString());
+                DT_FormUtils.SetControl(label_ReadRBVerifyErrCnt, array_error_cnt_readback[2].ToString());
+                global_temp_adda_ch_nr++;
+                break;
+            case 3:
+                if (!global_isEndlessRun)
+                {
+                    FrmSubCmdToMainSpecialTimerStop();
+                }
+                else
+                {
+                    global_current_state = 0;
+                }
+                break;
+        }
+    }
+
     #endregion
 
     #region Host
@@ -586,13 +676,15 @@ public partial class FormDiagnoseAccesstimeTest : FormDiagnoseBase
         return 0;
     }
 
-    /// <summary>One step of the state machine of the test mode (1 register, 2 digital).</summary>
+    /// <summary>One step of the state machine of the test mode (1 register, 2 digital, 3 analog).</summary>
     public override uint FrmSubSpecialTimerCall(bool is_state_continue_after_timer_close, ref string err_text)
     {
         if (constructor.TreeViewVars.accesstimetest_mode == 1)
             SM_Register();
         else if (constructor.TreeViewVars.accesstimetest_mode == 2)
             SM_Digital();
+        else if (constructor.TreeViewVars.accesstimetest_mode == 3)
+            SM_Analog();
         else
             FrmSubCmdToMainSpecialTimerStop();
         return 0;

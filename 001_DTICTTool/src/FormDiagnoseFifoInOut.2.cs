@@ -82,6 +82,24 @@ public partial class FormDiagnoseFifoInOut : FormDiagnoseBase
         }
     }
 
+    // Modi des Fifos je Richtung (Bits je Kanal), Werte wie DAPI_SPECIAL_SW_FIFO_IOMOD_SET_MODE sie nimmt
+    private void FillFifoModeCombobox(Control comboBox_Mode, ref List<uint> comboVal_Mode)
+    {
+        DT_FormUtils.ControlAndList_Clear(comboBox_Mode, ref comboVal_Mode);
+        if (is_fifo_out)
+        {
+            DT_FormUtils.ControlAndList_Add(comboBox_Mode, "16 Bit", ref comboVal_Mode, DELIB_UTILITIES.DAPI_SPECIAL_SW_FIFO_MODE_OUT_16BIT);
+            DT_FormUtils.ControlAndList_Add(comboBox_Mode, "8 Bit", ref comboVal_Mode, DELIB_UTILITIES.DAPI_SPECIAL_SW_FIFO_MODE_OUT_8BIT);
+            DT_FormUtils.ControlAndList_SetIndex(comboBox_Mode, comboVal_Mode, DELIB_UTILITIES.DAPI_SPECIAL_SW_FIFO_MODE_OUT_16BIT);
+        }
+        else
+        {
+            DT_FormUtils.ControlAndList_Add(comboBox_Mode, "16 Bit", ref comboVal_Mode, DELIB_UTILITIES.DAPI_SPECIAL_SW_FIFO_MODE_IN_16BIT);
+            DT_FormUtils.ControlAndList_Add(comboBox_Mode, "8 Bit", ref comboVal_Mode, DELIB_UTILITIES.DAPI_SPECIAL_SW_FIFO_MODE_IN_8BIT);
+            DT_FormUtils.ControlAndList_SetIndex(comboBox_Mode, comboVal_Mode, DELIB_UTILITIES.DAPI_SPECIAL_SW_FIFO_MODE_IN_16BIT);
+        }
+    }
+
     // Abfragen & Anzeigen
     // Rückgabewert:
     // ist 1- bei Fehlerfall

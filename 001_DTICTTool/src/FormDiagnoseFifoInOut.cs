@@ -317,8 +317,8 @@ public partial class FormDiagnoseFifoInOut : FormDiagnoseBase
 
         form_constructor.FlagFromSubForm.help_topic = ICT_FileUtils.FormDiagnoseFifoInOut;
 
-        // The lists must exist before FillFifoTodoCombobox, which receives them by ref and fills
-        // them.
+        // The lists must exist before FillFifoTodoCombobox and FillFifoModeCombobox, which receive
+        // them by ref and fill them.
         for (int i = 0; i < SUBMODUL_COUNT_MAX; i++)
         {
             comboVal_Mode[i] = new List<UInt32>();
@@ -333,6 +333,7 @@ public partial class FormDiagnoseFifoInOut : FormDiagnoseBase
         for (int i = 0; i < SUBMODUL_COUNT_MAX; i++)
         {
             FillFifoTodoCombobox(arraycomboBox_fifo_todo[i], ref comboVal_Todo[i]);
+            FillFifoModeCombobox(arraycomboBox_fifo_mode[i], ref comboVal_Mode[i]);
         }
 
         // ----- combox available submodules content

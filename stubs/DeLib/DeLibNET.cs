@@ -58,6 +58,11 @@ namespace DeLib
         public const uint DAPI_SPECIAL_SW_FIFO_IOMOD_GET_STAT_TX_ERR_CNT = 0x94;
         public const uint DAPI_SPECIAL_SW_FIFO_IOMOD_GET_STAT_RX_CNT = 0x95;
         public const uint DAPI_SPECIAL_SW_FIFO_IOMOD_GET_STAT_RX_ERR_CNT = 0x96;
+        // modes of DAPI_SPECIAL_SW_FIFO_IOMOD_SET_MODE: one value per channel, 16 or 8 bit, out (0..3) or in (4..7)
+        public const uint DAPI_SPECIAL_SW_FIFO_MODE_OUT_16BIT = 0x01;
+        public const uint DAPI_SPECIAL_SW_FIFO_MODE_OUT_8BIT = 0x02;
+        public const uint DAPI_SPECIAL_SW_FIFO_MODE_IN_16BIT = 0x11;
+        public const uint DAPI_SPECIAL_SW_FIFO_MODE_IN_8BIT = 0x12;
         // bits of DAPI_SPECIAL_SW_FIFO_GET_STATUS
         public const uint DAPI_SPECIAL_SW_FIFO_STATUS_IOMOD_ACTIVE = 0x01;
         public const uint DAPI_SPECIAL_SW_FIFO_STATUS_IO_ACTIVE = 0x02;
@@ -312,7 +317,7 @@ namespace DeLib
             With(handle, m =>
             {
                 CheckChannel(m, ch, 1, m.Profile.AO, "DapiDASet");
-                if (ch < m.Profile.AO) m.DA[ch] = data & 0xFFFF;
+                if (ch < m.Profile.AO) m.SetDA(ch, data);
             });
         }
 

@@ -2,7 +2,8 @@
 // simulated module in memory, one per present module (ID, number); every handle opened on it
 // reaches the same module. What the code writes it reads back; no hardware. Its digital inputs
 // are wired to its outputs of the same number (DI n reads DO n), and so are its A/D inputs to its
-// D/A outputs (A/D n reads the raw value of D/A n).
+// D/A outputs (A/D n reads the raw value of D/A n); D/A n also reads back as the word at register
+// 0x2000 + n * 8.
 using System;
 using System.Collections.Generic;
 
@@ -40,6 +41,13 @@ namespace DeLib
 
         /// <summary>Raw value (16 bit) at A/D channel ch.</summary>
         public uint AD(uint ch) { return ch < DA.Length ? DA[ch] : 0; }
+
+        /// <summary>Sets D/A channel ch and its register word.</summary>
+        public void SetDA(uint ch, uint value)
+        {
+            DA[ch] = value & 0xFFFF;
+            WriteMemory(0x2000 + ch * 8, 2, DA[ch]);
+        }
 
         public static ulong Bits(ulong source, uint ch, int width)
         {
@@ -101,9 +109,9 @@ namespace DeLib
                     if (par2 >= Profile.AO) return Fail(DeLibErrorCodes.DAPI_ERR_ILLEGAL_CHANNEL, "D/A channel " + par2);
                     switch (par1)
                     {
-                        case DeLibNET.DAPI_SPECIAL_DA_PAR_DA_LOAD_DEFAULT: DA[par2] = 0; DAMode[par2] = 0; return 0;
+                        case DeLibNET.DAPI_SPECIAL_DA_PAR_DA_LOAD_DEFAULT: SetDA(par2, 0); DAMode[par2] = 0; return 0;
                         case DeLibNET.DAPI_SPECIAL_DA_PAR_DA_SAVE_EEPROM_CONFIG: DASaved[par2] = DA[par2]; DAModeSaved[par2] = DAMode[par2]; return 0;
-                        case DeLibNET.DAPI_SPECIAL_DA_PAR_DA_LOAD_EEPROM_CONFIG: DA[par2] = DASaved[par2]; DAMode[par2] = DAModeSaved[par2]; return 0;
+                        case DeLibNET.DAPI_SPECIAL_DA_PAR_DA_LOAD_EEPROM_CONFIG: SetDA(par2, DASaved[par2]); DAMode[par2] = DAModeSaved[par2]; return 0;
                     }
                     return Fail("D/A par " + par1);
                 case DeLibNET.DAPI_SPECIAL_CMD_WRITE_EEPROM_PARAMETER:
@@ -226,7 +234,12 @@ namespace DeLib
         }
     }
 
-    /// <summary>One software FIFO of a simulated module: 0..3 write to an I/O module, 4..7 read from one.</summary>
+    /// <summary>
+    /// One software FIFO of a simulated module: 0..3 write to an I/O module, 4..7 read from one.
+    /// Samples move at the set frequency once both the FIFO (IOMOD_ACTIVATE) and its I/O
+    /// (IOMOD_IO_ACTIVATE) are active; a sample holds one value per channel, 16 or 8 bit by the
+    /// mode (D/A channels out, A/D channels in; 8 bit values are the upper byte).
+    /// </summary>
     internal class SimFifo
     {
         public const int Size = 16384;
@@ -235,7 +248,7 @@ namespace DeLib
         readonly Queue<byte> data = new Queue<byte>();
         readonly System.Diagnostics.Stopwatch clock = new System.Diagnostics.Stopwatch();
         double pendingSamples;
-        uint iomodule, channels, frequency, mode, bytesOut, txCnt, rxCnt, rxErrCnt;
+        uint iomodule, channels, frequency, mode, bytesOut, txCnt, txErrCnt, rxCnt, rxErrCnt;
         bool active, ioActive, overflow, underrun;
 
         public SimFifo(SimModule module, uint instance)
@@ -247,22 +260,30 @@ namespace DeLib
         bool IsOut { get { return instance < 4; } }
         uint ChannelStart { get { return channels & 0xFF; } }
         uint ChannelCount { get { uint end = (channels >> 8) & 0xFF; return end >= ChannelStart ? end - ChannelStart + 1 : 0; } }
-        uint BytesPerSample { get { return 2 * ChannelCount; } }
+        bool Is8Bit { get { return mode == DeLibNET.DAPI_SPECIAL_SW_FIFO_MODE_OUT_8BIT || mode == DeLibNET.DAPI_SPECIAL_SW_FIFO_MODE_IN_8BIT; } }
+        uint BytesPerSample { get { return (Is8Bit ? 1u : 2u) * ChannelCount; } }
 
+        /// <summary>Back to the state after power-on: inactive and empty; the settings stay.</summary>
         public void Clear()
         {
             data.Clear();
             pendingSamples = 0;
-            bytesOut = txCnt = rxCnt = rxErrCnt = 0;
-            overflow = underrun = false;
+            bytesOut = txCnt = txErrCnt = rxCnt = rxErrCnt = 0;
+            overflow = underrun = active = ioActive = false;
             clock.Reset();
-            if (active && (ioActive || IsOut)) clock.Start();
+        }
+
+        uint Activity()
+        {
+            if (!active || !ioActive) clock.Reset();
+            else if (!clock.IsRunning) clock.Restart();
+            return 0;
         }
 
         /// <summary>Moves the samples due since the last call between the FIFO and the I/O module.</summary>
         void Run()
         {
-            if (!active || !clock.IsRunning || BytesPerSample == 0) return;
+            if (!active || !ioActive || !clock.IsRunning || BytesPerSample == 0) return;
             pendingSamples += clock.Elapsed.TotalSeconds * frequency;
             clock.Restart();
             for (; pendingSamples >= 1; pendingSamples--)
@@ -271,29 +292,33 @@ namespace DeLib
                 {
                     if (data.Count < BytesPerSample)
                     {
-                        if (txCnt > 0 || data.Count > 0) underrun = true;      // ran dry after data came
+                        if (txCnt > 0 || data.Count > 0)        // ran dry after data came
+                        {
+                            underrun = true;
+                            txErrCnt += (uint)pendingSamples;
+                        }
                         pendingSamples = 0;
                         break;
                     }
                     for (uint c = 0; c < ChannelCount; c++)
                     {
-                        uint value = (uint)(data.Dequeue() | (data.Dequeue() << 8));
-                        if (ChannelStart + c < module.DA.Length) module.DA[ChannelStart + c] = value;
+                        uint value = Is8Bit ? (uint)data.Dequeue() << 8 : (uint)(data.Dequeue() | (data.Dequeue() << 8));
+                        if (ChannelStart + c < module.DA.Length) module.SetDA(ChannelStart + c, value);
                     }
-                    bytesOut += BytesPerSample;
                     txCnt++;
                 }
-                else if (ioActive)
+                else
                 {
                     if (data.Count + BytesPerSample > Size) { overflow = true; rxErrCnt++; continue; }
                     for (uint c = 0; c < ChannelCount; c++)
                     {
                         uint value = module.AD(ChannelStart + c);
-                        data.Enqueue((byte)value);
+                        if (!Is8Bit) data.Enqueue((byte)value);
                         data.Enqueue((byte)(value >> 8));
                     }
                     rxCnt++;
                 }
+                bytesOut += BytesPerSample;
             }
         }
 
@@ -320,14 +345,22 @@ namespace DeLib
             switch (sub)
             {
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_INIT_AND_CLEAR: Clear(); return 0;
-                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_ACTIVATE: active = true; if (IsOut) clock.Restart(); return 0;
-                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_DEACTIVATE: active = false; clock.Reset(); return 0;
-                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_IO_ACTIVATE: ioActive = true; clock.Restart(); return 0;
-                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_IO_DEACTIVATE: ioActive = false; if (!IsOut) clock.Reset(); return 0;
+                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_ACTIVATE: active = true; return Activity();
+                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_DEACTIVATE: active = false; return Activity();
+                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_IO_ACTIVATE: ioActive = true; return Activity();
+                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_IO_DEACTIVATE: ioActive = false; return Activity();
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_SET_IOMODULE: iomodule = value; return 0;
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_SET_CHANNEL: channels = value & 0xFFFF; return 0;
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_SET_FREQUENCY_HZ: frequency = value; return 0;
-                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_SET_MODE: mode = value; return 0;
+                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_SET_MODE:
+                    if (IsOut ? value != DeLibNET.DAPI_SPECIAL_SW_FIFO_MODE_OUT_16BIT && value != DeLibNET.DAPI_SPECIAL_SW_FIFO_MODE_OUT_8BIT
+                              : value != DeLibNET.DAPI_SPECIAL_SW_FIFO_MODE_IN_16BIT && value != DeLibNET.DAPI_SPECIAL_SW_FIFO_MODE_IN_8BIT)
+                    {
+                        DeLibNET.SetError(DeLibErrorCodes.DAPI_ERR_ILLEGAL_MODE, "SW-FIFO " + instance + ": mode 0x" + value.ToString("X"));
+                        return 0;
+                    }
+                    mode = value;
+                    return 0;
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_GET_STATUS:
                     return (active ? DeLibNET.DAPI_SPECIAL_SW_FIFO_STATUS_IOMOD_ACTIVE : 0)
                         | (ioActive ? DeLibNET.DAPI_SPECIAL_SW_FIFO_STATUS_IO_ACTIVE : 0)
@@ -341,10 +374,10 @@ namespace DeLib
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_MODE: return mode;
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_BYTES_PER_SAMPLE: return BytesPerSample;
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_GET_STATUS_BYTES_OUT: return bytesOut;
-                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_BYTES_AVAILABLE: return IsOut ? 0 : (uint)data.Count;
+                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_BYTES_AVAILABLE: return (uint)data.Count;
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_BYTES_FREE: return (uint)(Size - data.Count);
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_STAT_TX_CNT: return txCnt;
-                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_STAT_TX_ERR_CNT: return underrun ? 1u : 0u;
+                case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_STAT_TX_ERR_CNT: return txErrCnt;
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_STAT_RX_CNT: return rxCnt;
                 case DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_STAT_RX_ERR_CNT: return rxErrCnt;
             }
@@ -372,7 +405,7 @@ namespace DeLib
                 return new SimProfile { DI = 8, DO = 8 };
             return new SimProfile
             {
-                DI = 16, DO = 16, DICNT = 16, CNT48 = 2, PWM = 4, AD = 16, AO = 4, PT100 = 2, TTLIO = 8,
+                DI = 16, DIFF = 16, DO = 16, DICNT = 16, CNT48 = 2, PWM = 4, AD = 16, AO = 4, PT100 = 2, TTLIO = 8,
                 IoConfig = 0x1000, ProductFamily = 0x04, SWFeature1 = 0x300,
                 Submodules = new[] { new uint[] { 0xFE10, 0x7E10, 8, 8, 0 }, new uint[] { 0xFE11, 0x7E23, 0, 4, 0 }, new uint[] { 0xFE13, 0x7E30, 16, 0, 0 } },
             };
