@@ -57,8 +57,6 @@ public class DT_DebugLog
 
     }
 
-    private static string global_debug_text;
-
     public static void DebugWriteLine(string text, [CallerFilePath] string sourceFilePath = "", [CallerLineNumber] int lineNumber = 0, [CallerMemberName] string memberName = "")
     {
         DT_StringUtils.GetStringByLanguage(text);
@@ -84,13 +82,6 @@ public class DT_DebugLog
         string str = global_pipe + SourceFilePath_padded + "|" + global_programm_name_padded + "|" + text;
 
         Debug.WriteLine(str);
-
-        if(global_debug_text != null)
-        {
-            global_debug_text += "\n";
-        }
-        global_debug_text += DateTime.Now.ToString() + " ";
-        global_debug_text += str;
 
         // Datei
 

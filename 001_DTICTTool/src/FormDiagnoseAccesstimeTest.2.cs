@@ -148,19 +148,14 @@ public partial class FormDiagnoseAccesstimeTest : FormDiagnoseBase
             {
                 swMinMax.Reset();
                 swMinMax.Start();
-                // Only the first two slots restart the average stopwatch, while swAVG.Stop below
-                // runs after every slot. Time for slots with index 2 and 3 therefore falls outside
-                // the average, but their accesses still count in the divisor at the end.
-                if (index < 2)
-                {
-                    swAVG.Start();
-                }
+                // The average stopwatch runs during every slot, as its accesses all count in the
+                // divisor at the end.
+                swAVG.Start();
 
                 recheckWaitTime = true;
                 // This is a busy wait until global_delay_time has passed since swMinMax started.
-                // The delay therefore counts as part of each min/max sample, and with the index <
-                // 2 rule also in the average. Exactly one hardware call is made per slot, once the
-                // delay has passed.
+                // The delay therefore counts as part of each min/max sample and of the average.
+                // Exactly one hardware call is made per slot, once the delay has passed.
                 while (recheckWaitTime)
                 {
                     if (swMinMax.TimeGetDifferenceMS() >= global_delay_time)

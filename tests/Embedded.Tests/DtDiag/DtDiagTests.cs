@@ -111,14 +111,17 @@ namespace Embedded.Tests.DtDiag
             DeLibNET.DapiDASet(FormMain.module.MS_handle, 1, 0xABCD);
             Open(FormMain.PAGE_FIFO_IN);
             ((CheckBox)Find("checkBox_active0")).Checked = true;
-            Find("textBox_fifo_ch_end0").Text = "1";
+            Find("textBox_fifo_ch_end0").Text = "3";
+            Find("textBox_fifo_frequenz0").Text = "600";
             Click("buttonFifoStart");
-            Pump(() => host.special_timer_state == FormMainDiagnose.SPECIAL_TIMER_RUNNING && Number("label_fifostatus_bytesfifowritten0") > 100);
+            // 4800 bytes a second; the page reads up to 1000 bytes a tick and keeps up (no overflow, no lost sample)
+            Pump(() => Number("label_fifostatus_bytesfifowritten0") > 20000);
+            Assert.Equal(new[] { "0x0003", "0)" }, new[] { Find("label_zeile7_0").Text, Find("label_zeile6_0").Text.Split('(')[1] });
             Assert.Equal(DeLibNET.DAPI_SPECIAL_SW_FIFO_MODE_IN_16BIT, Fifo(DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_MODE, 4));
 
             Click("buttonFifoStop");
             Pump(() => !host.IsProcessActive);
-            Assert.Equal(0u, Number("label_fifostatus_bytesfifowritten0") % 4);
+            Assert.Equal(0u, Number("label_fifostatus_bytesfifowritten0") % 8);
             Assert.Equal(new uint[] { 0, 0 }, new[] { Fifo(DeLibNET.DAPI_SPECIAL_SW_FIFO_GET_STATUS, 4), Fifo(DeLibNET.DAPI_SPECIAL_SW_FIFO_IOMOD_GET_BYTES_AVAILABLE, 4) });
             DT_DebugLog.global_log_enable = false;
             Assert.Matches(@"\| 0x34\n[^\n]*\| 0x12\n[^\n]*\| 0xCD\n[^\n]*\| 0xAB\n", File.ReadAllText(log));
@@ -138,13 +141,13 @@ namespace Embedded.Tests.DtDiag
         [Fact]
         public void An_access_time_register_run_of_10_shows_min_avg_max_and_accesses_per_second_and_stops_by_itself()
         {
-            RunToEnd(FormMain.PAGE_ACCESS_REGISTER, 0);
+            RunToEnd(FormMain.PAGE_ACCESS_REGISTER, 1);                      // 1 ms before each access
             foreach (string row in new[] { "Read", "Write", "ReadWrite" })
                 foreach (string bits in new[] { "8", "16", "32", "64" })
                 {
                     string name = "label_" + row + "Bit" + bits;
-                    Assert.InRange(Ms(Find(name + "_MIN")), 0, Ms(Find(name + "_MAX")));
-                    Assert.InRange(Ms(Find(name + "_AVG")), 0, Ms(Find(name + "_MAX")));
+                    Assert.InRange(Ms(Find(name + "_MIN")), 1, Ms(Find(name + "_MAX")));
+                    Assert.InRange(Ms(Find(name + "_AVG")), Ms(Find(name + "_MIN")), Ms(Find(name + "_MAX")));
                     Assert.True(double.Parse(Find(name + "_ACCESS").Text) > 0);
                 }
             Assert.Equal("-", Find("label_ReadBit1_MIN").Text);
