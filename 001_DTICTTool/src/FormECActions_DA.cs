@@ -187,6 +187,8 @@ public class FormECActions_DA
 		string text;
 
 		FrmSubReadConfigFromModule(buffer);
+		// The raw value becomes the value in the mode's unit, as FrmSubWriteConfigToUI does.
+		DeLib.DeLibNET.DapiADDAConvertDatahex2Value(global_hexvalue_1, FormVar.mode_da, ref FormVar.value, ref global_unit_1);
 		text = DT_StringUtils.GetStringByLanguage("Kanal###Channel") + ": " + FormVar.channel.ToString()												  + " -> ";
 		text = text + DT_StringUtils.GetStringByLanguage("Modus###Mode") + ": 0x" + FormVar.mode_da.ToString("X" ) + ", "		  ;
 		text = text + DT_StringUtils.GetStringByLanguage("Wert###Value") + ": " + FormVar.value.ToString()      + ", "			  ;

@@ -221,7 +221,7 @@ namespace Embedded.Tests.DtDiag
         }
 
         [Fact]
-        public void The_A_D_event_and_the_D_A_action_refuse_an_empty_or_out_of_range_value_with_their_error_text()
+        public void The_A_D_event_and_the_D_A_action_refuse_an_empty_or_out_of_range_value_with_their_error_text_and_store_a_valid_one()
         {
             FormECEvents_AD ad = new FormECEvents_AD();
             FormMainEC page = (FormMainEC)main.PageOpen(FormMain.PAGE_EVENT + FormECEvents.EVENT_AD);
@@ -235,6 +235,10 @@ namespace Embedded.Tests.DtDiag
             page = (FormMainEC)main.PageOpen(FormMain.PAGE_ACTION + FormECActions.ACTION_DA);
             SaveRefused(page, da.GUI_INDEX_VALUE_1, " ", "Bitte einen Wert eingeben###Please enter a value");
             SaveRefused(page, da.GUI_INDEX_VALUE_1, "-1", "liegt nicht im Bereich###is not within the range");
+            // a valid value is stored; the slot list names it in the mode's unit
+            Ctrl(da.GUI_INDEX_VALUE_1).Text = "10";
+            FormMainEC.option_buttons.button_right.PerformClick();
+            Assert.Contains(DT_StringUtils.GetStringByLanguage("Wert###Value") + ": 10,", page.comboBox_slot.Text);
         }
 
         [Fact]
