@@ -100,10 +100,10 @@ public partial class Form1_Main : Form
                 // SMTP blocks the UI thread until it finishes or times out, hence the warning
                 // above.
                 Emails.EmailSendenSmtp(strUser.Trim(), strPass.Trim(), strServer.Trim(), int.Parse(strPort), bool.Parse(booSSL.ToString()),
-                                                        strFrom.Trim(), strTo.Trim(), "", "Foto     \t" + strFoto + "\nZählerstand\t" + strStat,
-                                                        "Zählerstand Foto: " + strFoto + "  " + Global.ProgName);
+                                                        strFrom.Trim(), strTo.Trim(), "", "Zählerstand Foto: " + strFoto + "  " + Global.ProgName,
+                                                        "Foto     \t" + strFoto + "\nZählerstand\t" + strStat);
             }
-            else Emails.EmailSendenMailto(strTo.Trim(), "", "Foto     \t" + strFoto + "\nZählerstand\t" + strStat, "Zählerstand Foto: " + strFoto + "  " + Global.ProgName);
+            else Emails.EmailSendenMailto(strTo.Trim(), "", "Zählerstand Foto: " + strFoto + "  " + Global.ProgName, "Foto     \t" + strFoto + "\nZählerstand\t" + strStat);
 
             // Statusanzeige
             frm1_stbInfo.Text = "  " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + ":   Zählerstand per E-Mail versendet";

@@ -417,8 +417,7 @@ namespace Smart_Home_Center
 						strTag = strTag.Replace(" / alle", " alle");
 						break;
 					case "alle x Stunden":
-						// The hourly mode reads the same intTimerMinX value as the minute mode.
-						strTag = strTag + "alle " + Global.intTimerMinX.ToString() + ". Stunde(n)";
+						strTag = strTag + "alle " + Global.intTimerStdX.ToString() + ". Stunde(n)";
 						strTag = strTag.Replace(" / alle", " alle");
 						break;
 				}

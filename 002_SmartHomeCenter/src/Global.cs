@@ -10,8 +10,8 @@ namespace Smart_Home_Center
         public static Form1_Main MainForm;
         public static Form4_BSH_Zertifikat form4BshZertifikat;
 
-        // Programm und Pfade (Ordner enden mit "\")
-        public static string ProgPfad = Application.StartupPath + "\\";
+        // Programm und Pfade (Ordner enden mit dem Trennzeichen)
+        public static string ProgPfad = Application.StartupPath + Path.DirectorySeparatorChar;
         public static string ProgName = "Smart_Home_Center";
         public static string ProgFotoAktuell = "";
         public static bool ProgDebug, ProgDebugOnce;

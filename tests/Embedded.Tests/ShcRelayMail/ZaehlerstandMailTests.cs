@@ -42,8 +42,8 @@ namespace Embedded.Tests.ShcRelayMail
                 }
                 var mail = Assert.Single(smtp.WaitFor(1));
                 Assert.Equal(("smarthome@localhost", "zaehler@smarthome.localdomain"), (mail.From, Assert.Single(mail.To)));
-                Assert.Equal("Foto     \tWasseruhr.jpg\nZählerstand\t012345", mail.Subject);
-                Assert.Equal("Zählerstand Foto: Wasseruhr.jpg  Smart_Home_Center", mail.Body);
+                Assert.Equal("Zählerstand Foto: Wasseruhr.jpg  Smart_Home_Center", mail.Subject);
+                Assert.Equal("Foto     \tWasseruhr.jpg\nZählerstand\t012345", mail.Body);
             }
             finally
             {
