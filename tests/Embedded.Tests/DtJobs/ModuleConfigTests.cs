@@ -187,8 +187,8 @@ namespace Embedded.Tests.DtJobs
                 uint h = box.Open(DT_MODULE_IDS.NET_ETH_FULL);
                 var cb = new ComboBox();
                 var kinds = (List<ModuleIO>)names.GetMethod("CheckConfigSubModule").Invoke(Activator.CreateInstance(names), new object[] { h, cb });
-                Assert.Equal(new[] { "Digital Input Counter", "PT 100", "Analog Output", "Analog Input", "Digital Input Counter 48Bit", "PWM", "TTL IO", "Digital Input", "Digital Output" }, cb.Items.Cast<string>());
-                Assert.Equal(new uint[] { 16, 2, 4, 16, 2, 4, 8, 16, 16 }, kinds.Select(k => k.amount_channel));
+                Assert.Equal(new[] { "Digital Input Counter", "PT 100", "Analog Output", "Analog Input", "Digital Input Counter 48Bit", "PWM", "TTL IO", "Digital Input", "Digital Output", "Digital Input FF" }, cb.Items.Cast<string>());
+                Assert.Equal(new uint[] { 16, 2, 4, 16, 2, 4, 8, 16, 16, 16 }, kinds.Select(k => k.amount_channel));
 
                 var args = new object[] { h, "io_di", "Pumpe", 2u, 0u };
                 Names("ModuleConfigWrite", args);
