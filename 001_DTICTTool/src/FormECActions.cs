@@ -20,9 +20,7 @@ public class FormECActions : FormMainEC
                new[] { "Keine Aktion###No action", "DO", "D/A", "DO Dauer###DO duration", "CAN TX" })
     {
         global_handle = handle;
-        ModuleRead(-1);
-        comboBox_slot.SelectedIndex = SlotFind(type);
-        if (table[comboBox_slot.SelectedIndex * SLOT_SIZE] != type) TypeShow(type, new byte[SLOT_SIZE]);
+        SlotOfTypeShow(type);
     }
 
     protected override object PageNew(byte type)

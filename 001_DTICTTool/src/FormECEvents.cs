@@ -19,9 +19,7 @@ public class FormECEvents : FormMainEC
                new[] { "Kein Event###No event", "A/D", "DI Flip-Flop###DI flip-flop", "DO Readback###DO readback" })
     {
         global_handle = handle;
-        ModuleRead(-1);
-        comboBox_slot.SelectedIndex = SlotFind(type);
-        if (table[comboBox_slot.SelectedIndex * SLOT_SIZE] != type) TypeShow(type, new byte[SLOT_SIZE]);
+        SlotOfTypeShow(type);
     }
 
     protected override object PageNew(byte type)

@@ -110,6 +110,14 @@ public abstract class FormMainEC : FormMainSub
         return 0;
     }
 
+    /// <summary>Reads the block and shows the slot of type (SlotFind); a slot without it gets the type's empty page.</summary>
+    protected void SlotOfTypeShow(byte type)
+    {
+        ModuleRead(-1);
+        comboBox_slot.SelectedIndex = SlotFind(type);
+        if (table[comboBox_slot.SelectedIndex * SLOT_SIZE] != type) TypeShow(type, new byte[SLOT_SIZE]);
+    }
+
     void SlotShow()
     {
         TypeShow(table[comboBox_slot.SelectedIndex * SLOT_SIZE], Slot(comboBox_slot.SelectedIndex));
