@@ -602,31 +602,7 @@ namespace Smart_Home_Center
 
                             // The colours are recalculated here so each tile's colouring follows
                             // the live value instead of the stored one.
-                            colVG = Color.FromName(Global.strColKachelVG);
-                            colHG = Color.FromName(Global.strColSymbHG);
-                            colGamma = colHG;
-
-                            if (Global.intKachelGamma > 0)
-                            {
-                                colGamma = Grafiken.GrafikKonvertHelligkeit(Color.FromName(Global.strColKachelHG), (float)(Global.intKachelGamma / 100f + 1f));
-                            }
-
-                            if (info1.ToLower().Contains("inaktiv"))
-                            {
-                                // Inaktiv
-                                colVG = Color.FromArgb(255, 140, 140, 140);
-                                colHG = Color.FromArgb(255, 200, 200, 200);
-                                colGamma = colHG;
-                            }
-
-                            kachel.BackColor = colGamma;
-                            kachel.ForeColor = colVG;
-
-                            kachel.frm9_imgZustandSymbol.BackColor = colHG;
-                            kachel.frm9_lblZustandInfo1.ForeColor = colVG;
-                            kachel.frm9_lblZustandInfo2.ForeColor = colVG;
-                            kachel.frm9_lblZustandName.ForeColor = colVG;
-                            kachel.frm9_lblZustandID.ForeColor = colVG;
+                            ZustandKachelFaerben(kachel, !info1.ToLower().Contains("inaktiv"));
                         }));
                     }
                 });

@@ -142,29 +142,12 @@ namespace Smart_Home_Center
                     return false;
                 }
 
-                // Kachel mit dem neuen Zustand anzeigen (Farben wie beim Aufbau der Zustandskacheln)
+                // Kachel mit dem neuen Zustand anzeigen
                 Form9_ZustandsKachel kachel = ZustandKachelMarkieren(strID);
                 if (kachel != null)
                 {
-                    Color colVG = Color.FromName(Global.strColKachelVG);
-                    Color colHG = Color.FromName(Global.strColSymbHG);
-                    Color colGamma = Global.intKachelGamma > 0
-                        ? Grafiken.GrafikKonvertHelligkeit(Color.FromName(Global.strColKachelHG), (float)(Global.intKachelGamma / 100f + 1f))
-                        : colHG;
-                    if (!bolStatus)
-                    {
-                        colVG = Color.FromArgb(255, 140, 140, 140);
-                        colHG = Color.FromArgb(255, 200, 200, 200);
-                        colGamma = colHG;
-                    }
                     kachel.ZustandInfo1 = bolStatus ? "Aktiv" : "Inaktiv";
-                    kachel.BackColor = colGamma;
-                    kachel.ForeColor = colVG;
-                    kachel.frm9_imgZustandSymbol.BackColor = colHG;
-                    kachel.frm9_lblZustandInfo1.ForeColor = colVG;
-                    kachel.frm9_lblZustandInfo2.ForeColor = colVG;
-                    kachel.frm9_lblZustandName.ForeColor = colVG;
-                    kachel.frm9_lblZustandID.ForeColor = colVG;
+                    ZustandKachelFaerben(kachel, bolStatus);
                 }
 
                 string strInfo = "Zustand <" + strName + "> Status gewechselt: " + (bolStatus ? "Aktiv" : "Inaktiv");
@@ -177,6 +160,29 @@ namespace Smart_Home_Center
                 MessageBox.Show("Form1::Kachel_ZustandWechseln:\n" + ex.Message, "FEHLER", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+        }
+
+        // Zustandskachel in den Kachelfarben zeichnen (Hintergrund mit Gamma), inaktiv in Grau
+        private void ZustandKachelFaerben(Form9_ZustandsKachel kachel, bool bolAktiv)
+        {
+            Color colVG = Color.FromName(Global.strColKachelVG);
+            Color colHG = Color.FromName(Global.strColSymbHG);
+            Color colGamma = Global.intKachelGamma > 0
+                ? Grafiken.GrafikKonvertHelligkeit(Color.FromName(Global.strColKachelHG), (float)(Global.intKachelGamma / 100f + 1f))
+                : colHG;
+            if (!bolAktiv)
+            {
+                colVG = Color.FromArgb(255, 140, 140, 140);
+                colHG = Color.FromArgb(255, 200, 200, 200);
+                colGamma = colHG;
+            }
+            kachel.BackColor = colGamma;
+            kachel.ForeColor = colVG;
+            kachel.frm9_imgZustandSymbol.BackColor = colHG;
+            kachel.frm9_lblZustandInfo1.ForeColor = colVG;
+            kachel.frm9_lblZustandInfo2.ForeColor = colVG;
+            kachel.frm9_lblZustandName.ForeColor = colVG;
+            kachel.frm9_lblZustandID.ForeColor = colVG;
         }
 
         // Zustandskachel mit der ID als aktive Kachel markieren
