@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Drawing.Drawing2D;
 
 namespace Smart_Home_Center
 {
@@ -55,56 +54,12 @@ namespace Smart_Home_Center
         #endregion
 
         /// <summary>
-        /// Aktive Kachel (BorderStyle FixedSingle) rot markieren, danach Schatten zeichnen
+        /// Aktive Kachel rot markieren, danach Schatten zeichnen (KachelZeichnung)
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (BorderStyle == BorderStyle.FixedSingle)
-            {
-                using (Pen pen = new Pen(Color.Red, 3))
-                {
-                    e.Graphics.DrawRectangle(pen, 1, 1, Width - 3, 3);
-                }
-            }
-
-            if (Global.bolKachelShadow == false)
-            {
-                return;
-            }
-
-            int ShadowSize = 8;
-            Color HG = Parent?.BackColor ?? this.BackColor;
-            Color ShadowStart = Color.FromArgb(40, Color.Silver);
-            Color ShadowEnd = Color.White;
-
-            using Pen pFrameBackground = new(HG, 1);
-            using Pen pBorderBackground = new(Color.FromName(Global.strColKachelHG), 1);
-
-            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-
-            // Schatten rechts und unten
-            using (var ihg = new LinearGradientBrush(new Rectangle(Width - ShadowSize, ShadowSize, ShadowSize, Height - ShadowSize), ShadowStart, ShadowEnd, 0.0f))
-            {
-                e.Graphics.FillRectangle(ihg, Width - ShadowSize, ShadowSize, ShadowSize, Height - ShadowSize);
-            }
-            using (var ihg = new LinearGradientBrush(new Rectangle(ShadowSize, Height - ShadowSize, Width - ShadowSize, ShadowSize), ShadowStart, ShadowEnd, 90.0f))
-            {
-                e.Graphics.FillRectangle(ihg, ShadowSize, Height - ShadowSize, Width - ShadowSize, ShadowSize);
-            }
-
-            // Ecken rechts oben und links unten im Hintergrund
-            using (SolidBrush br = new SolidBrush(HG))
-            {
-                e.Graphics.FillRectangle(br, Width - ShadowSize, 0, ShadowSize, ShadowSize);
-                e.Graphics.DrawRectangle(pFrameBackground, Width - ShadowSize, 0, ShadowSize, ShadowSize);
-                e.Graphics.FillRectangle(br, 0, Height - ShadowSize, ShadowSize, ShadowSize);
-                e.Graphics.DrawRectangle(pFrameBackground, 0, Height - ShadowSize, ShadowSize, ShadowSize);
-            }
-
-            e.Graphics.DrawLine(pBorderBackground, Width - ShadowSize, ShadowSize, Width - ShadowSize, Height - ShadowSize);
-            e.Graphics.DrawLine(pBorderBackground, 0, Height - ShadowSize, Width - ShadowSize, Height - ShadowSize);
+            KachelZeichnung.RahmenUndSchatten(this, e);
         }
     }
 }
