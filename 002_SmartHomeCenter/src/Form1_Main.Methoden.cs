@@ -269,7 +269,7 @@ namespace Smart_Home_Center
         }
 
         // =============================================================================================
-        // Zeitgesteuerte Prüfung: (NAS-Import,) Erkennung des aktuellen Fotos, Ausgabe laut Foto-INI
+        // Zeitgesteuerte Prüfung: (NAS-Import,) Erkennung des aktuellen Fotos, Ausgabe laut Foto-INI, sonst Programm-INI
         private void PruefungZaehler(int iFkt)
         {
             try
@@ -301,7 +301,9 @@ namespace Smart_Home_Center
                     strInfo += "  Differenz " + (decStand - decLetzterStand) + " größer " + Global.decTimerDiff;
                 decLetzterStand = decStand;
 
-                iniFile = new IniFile(Global.PfadKonfig + strFoto.Replace(".", "-") + ".ini");
+                // Without a photo INI the options dialog keeps AUSGABE in the program INI (as Form1_Main.8.cs reads it).
+                string iniDatei = Global.PfadKonfig + strFoto.Replace(".", "-") + ".ini";
+                var iniFile = new IniFile(File.Exists(iniDatei) ? iniDatei : Global.PfadKonfig + Global.ProgName + ".ini");
                 if (bool.Parse(iniFile.Read("AUSGABE", "Textdatei", "True")))
                     frm1_menuBearbeiten_ZaehlerTextdatei_Click(this, EventArgs.Empty);
                 if (bool.Parse(iniFile.Read("AUSGABE", "Tabelle", "False")))
@@ -322,6 +324,12 @@ namespace Smart_Home_Center
                 frm1_stbInfo.Text = "FEHLER PruefungZaehler: " + ex.Message;
                 Logbuch.LogbuchEintrag(1, "", "FEHLER Prüfung: " + ex.Message, true);
             }
+        }
+
+        // "Prüfung sofort": dieselbe Prüfung gleich, unabhängig vom Zeitplan
+        private void frm1_btnFoto_PruefungSofort_Click(object sender, EventArgs e)
+        {
+            PruefungZaehler(0);
         }
 
         // Zählerstand der letzten Prüfung (für die Differenz)

@@ -80,8 +80,11 @@ namespace Embedded.Tests.ShcForms
         }
 
         [Fact]
-        public void PruefungZaehler_reads_the_meter_photo_and_writes_the_text_output()
+        public void PruefungZaehler_writes_the_outputs_of_the_photo_ini_or_without_one_those_of_the_program_ini()
         {
+            string konfigTmp = tmp + "Konfiguration" + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(konfigTmp);
+            Directory.CreateDirectory(tmp + "Temp");
             using (var foto = new Bitmap(400, 120))
             {
                 using (Graphics g = Graphics.FromImage(foto))
@@ -91,26 +94,41 @@ namespace Embedded.Tests.ShcForms
                 }
                 foto.Save(tmp + "zaehler.png", System.Drawing.Imaging.ImageFormat.Png);
             }
-            File.WriteAllText(tmp + "zaehler-png.ini", "[AUSGABE]\r\nTextdatei=True\r\nTabelle=False\r\nEmail=False\r\nSound=False\r\n");
-            string konfig = Global.PfadKonfig, ausgabe = Global.PfadAusgabe;
-            Global.PfadKonfig = tmp;
-            Global.PfadAusgabe = tmp + "Ausgabe" + Path.DirectorySeparatorChar;
+            using var smtp = new Helpers.SmtpStub();
+            File.WriteAllText(konfigTmp + "zaehler-png.ini", "[AUSGABE]\r\nTextdatei=True\r\nTabelle=False\r\nEmail=False\r\nSound=False\r\n");
+            File.WriteAllText(konfigTmp + "Smart_Home_Center.ini", "[AUSGABE]\r\nTextdatei=False\r\nTabelle=True\r\nEmail=True\r\nSound=False\r\n[EMAIL]\r\nVersandSMTP=true\r\n" +
+                "Server=127.0.0.1\r\nPort=" + smtp.Port + "\r\nSSL_TLS=false\r\nAbsender=smarthome@localhost\r\nEmpfaenger=zaehler@smarthome.localdomain\r\n");
+            string prog = Global.ProgPfad, konfig = Global.PfadKonfig, ausgabe = Global.PfadAusgabe;
+            (Global.ProgPfad, Global.PfadKonfig, Global.PfadAusgabe) = (tmp, konfigTmp, tmp + "Ausgabe" + Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Global.PfadAusgabe);
             Global.bolNasAktiv = false;
             foreach (var (feld, text) in new[] { ("frm1_edFoto_OrdnerFotos", tmp), ("frm1_edFoto_FotoAuswahl", "zaehler.png"), ("frm1_edFoto_KoordX", "1"),
                                                  ("frm1_edFoto_KoordY", "1"), ("frm1_edFoto_KoordB", "398"), ("frm1_edFoto_KoordH", "118"), ("frm1_edFoto_AnzZeichen", "6") })
                 ((Control)typeof(Form1_Main).GetField(feld, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main)).Text = text;
+            string Ausgabe()
+            {
+                string datei = Assert.Single(Directory.GetFiles(tmp + "Ausgabe"));
+                Assert.EndsWith("Zählerstand_zaehler-png.txt", datei);
+                string text = File.ReadAllText(datei);
+                File.Delete(datei);
+                return text;
+            }
             try
             {
                 using (new Helpers.Dialogs())
                     Call("PruefungZaehler", 0);
-            }
-            finally { Global.PfadKonfig = konfig; Global.PfadAusgabe = ausgabe; }
+                Assert.Equal("123456", Ausgabe());
+                Assert.Empty(smtp.Received);
 
-            string[] dateien = Directory.GetFiles(tmp + "Ausgabe");
-            Assert.Single(dateien);
-            Assert.EndsWith("Zählerstand_zaehler-png.txt", dateien[0]);
-            Assert.Equal("123456", File.ReadAllText(dateien[0]));
+                // no photo INI: the choice of Options in the program INI; "Prüfung sofort" runs the same check
+                File.Delete(konfigTmp + "zaehler-png.ini");
+                var sofort = (Button)typeof(Form1_Main).GetField("frm1_btnFoto_PruefungSofort", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+                using (new Helpers.Dialogs())
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sofort, new object[] { EventArgs.Empty });
+                Assert.Equal("Zählerstand;123456;", Ausgabe());
+                Assert.Contains("Stand\t: 123456", Assert.Single(smtp.WaitFor(1)).Body);
+            }
+            finally { (Global.ProgPfad, Global.PfadKonfig, Global.PfadAusgabe) = (prog, konfig, ausgabe); }
         }
 
         [Fact]
