@@ -261,6 +261,8 @@ namespace Smart_Home_Center
                             // Content mit Zeilenumbrüchen JSON-Strings einlesen 
                             using JsonDocument doc = JsonDocument.Parse(strResponse);
                             JsonElement root = doc.RootElement;
+                            if (root.ValueKind == JsonValueKind.Object && root.TryGetProperty("name", out JsonElement name))
+                                strName = name.ToString();
 
                             if (bolJsonFormat)
                             {

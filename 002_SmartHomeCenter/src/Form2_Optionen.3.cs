@@ -364,10 +364,9 @@ namespace Smart_Home_Center
         // BSH SC: Eingabe von IP oder Hostname
         private void frm2_edBSH_ControllerIP_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, backspace and hyphen pass; letters and dots are rejected, so neither a
-            // dotted IP address nor most host names can be typed, although pasted text is not
-            // filtered.
-            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != '\b' && e.KeyChar != '-') // nur Ziffern (0-9), Zeichen [Backspace] sowie -
+            // Only digits, backspace, hyphen and dot pass; letters are rejected, so a dotted IP
+            // address can be typed but most host names can't, although pasted text is not filtered.
+            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != '\b' && e.KeyChar != '-' && e.KeyChar != '.') // nur Ziffern (0-9), Zeichen [Backspace] sowie - und .
             {
                 e.Handled = true;
             }

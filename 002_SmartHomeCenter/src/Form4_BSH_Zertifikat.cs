@@ -157,10 +157,7 @@ namespace Smart_Home_Center
 
                 string strInfo = "Client-Anmeldung <" + strClient + ">: " + strErgebnis;
                 frm4_edInfo.AppendText(strInfo + "\r\n");
-                if (!strErgebnis.StartsWith("OK"))
-                {
-                    frm4_stbInfo.Text = "  " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + ": " + strInfo;
-                }
+                frm4_stbInfo.Text = "  " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + ": " + strInfo;
                 Logbuch.LogbuchEintrag(0, "", strInfo, true);
             }
             catch (Exception ex)

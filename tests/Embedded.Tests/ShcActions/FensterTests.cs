@@ -100,6 +100,7 @@ namespace Embedded.Tests.ShcActions
                 Klick(form, "frm13_btnIdentifizieren_Click");
                 Assert.True(Until(() => text.Text.Contains("Antwort vom BSH-Controller")), text.Text);
                 Assert.Contains("'name': 'Fernsehabend'", text.Text);
+                Assert.EndsWith("ermittelt = Fernsehabend (803c05ac-5593-44c1-9fef-f857c73e5577)", Field<ToolStripStatusLabel>(form, "frm13_stbInfo").Text);
                 Assert.DoesNotContain("'@type': 'device'", text.Text);
 
                 Field<TextBox>(form, "frm13_edIdNummer").Text = Psm;

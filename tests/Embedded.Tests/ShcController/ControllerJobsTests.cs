@@ -161,6 +161,8 @@ namespace Embedded.Tests.ShcController
                 Assert.True(Until(() => info.Text.Contains("Client-Anmeldung")));
                 Assert.Contains("FEHLER HTTP 401", info.Text);
                 Assert.Contains("WRONG_SYSTEM_PASSWORD", info.Text);
+                var status = Field<ToolStripStatusLabel>(wizard, "frm4_stbInfo");
+                Assert.Contains("FEHLER HTTP 401", status.Text);
                 Assert.StartsWith("FEHLER: HTTP 401", Wait(BOSCH.BshControllerGet("rooms", "", "", "", "")));
 
                 SystemPassword(Controller.SystemPassword);
@@ -168,6 +170,7 @@ namespace Embedded.Tests.ShcController
                 Call(wizard, "frm4_btnAnmelden_Click", null, EventArgs.Empty);
                 Assert.True(Until(() => info.Text.Contains("Client-Anmeldung")));
                 Assert.Equal("Client-Anmeldung <PC_" + Environment.MachineName + ">: OK", info.Text.Trim());
+                Assert.EndsWith(": " + info.Text.Trim(), status.Text);
                 Assert.Contains("\"Wohnzimmer\"", Wait(BOSCH.BshControllerGet("rooms", "", "", "", "")));
 
                 // Controller Version, Controller Test, Client Zertifikat

@@ -56,12 +56,22 @@ namespace Embedded.Tests.ShcDesigners
                     Get<TextBox>(frm, "frm2_edEmail_Absender").Text = "test@localhost";
                     Get<CheckBox>(frm, "frm2_chkAllgemein_SymbolAlarm").Checked = true;
                     Get<ComboBox>(frm, "frm2_cbAusgabe_RelaisNr").SelectedIndex = 5;
+                    // typed key by key: the field's KeyPress filter lets digits and dots through
+                    var ip = Get<TextBox>(frm, "frm2_edBSH_ControllerIP");
+                    ip.Text = "";
+                    foreach (char c in "127.0.0.1x")
+                    {
+                        var e = new KeyPressEventArgs(c);
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ip, new object[] { e });
+                        if (!e.Handled) ip.Text += c;
+                    }
                     Get<Button>(frm, "frm2_btnOK").PerformClick();
                 }
                 var ini = new IniFile(tmp + "Smart_Home_Center.ini");
                 Assert.Equal("test@localhost", ini.Read("EMAIL", "Absender", ""));
                 Assert.Equal("True", ini.Read("ALLGEMEIN", "PruefAlarmsystem", ""));
                 Assert.Equal("6", ini.Read("AUSGABE", "RelaisNr", ""));
+                Assert.Equal("127.0.0.1", ini.Read("BOSCH", "ControllerIP", ""));
 
                 using (var frm = Open(8))
                 {
