@@ -109,7 +109,7 @@ namespace Smart_Home_Center
             frm1_btnFoto_PruefungSofort.TabIndex = 193;
             frm1_btnFoto_PruefungSofort.Text = "Prüfung sofort";
             frm1_btnFoto_PruefungSofort.UseVisualStyleBackColor = false;
-            frm1_btnFoto_PruefungSofort.Click += new System.EventHandler(frm1_btnFoto_PruefungSofort_Click);
+            frm1_btnFoto_PruefungSofort.Click += new System.EventHandler(frm1_menuKonfig_Pruefung_Click);
             frm1_imgFoto_PfeilRechts2.BackColor = System.Drawing.Color.White;
             frm1_imgFoto_PfeilRechts2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             frm1_imgFoto_PfeilRechts2.Image = (System.Drawing.Image)resources.GetObject("frm1_imgFoto_PfeilRechts2.Image");

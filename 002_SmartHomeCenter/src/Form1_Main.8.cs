@@ -524,6 +524,7 @@ namespace Smart_Home_Center
 		private void frm1_menuKonfig_Pruefung_Click(object sender, EventArgs e)
         {
 			frm1_stbInfo.Text = "  " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + ":   Manuelle Prüfung durchgeführt";
+			PruefungZaehler(0);
 		}
 
 

@@ -326,12 +326,6 @@ namespace Smart_Home_Center
             }
         }
 
-        // "Prüfung sofort": dieselbe Prüfung gleich, unabhängig vom Zeitplan
-        private void frm1_btnFoto_PruefungSofort_Click(object sender, EventArgs e)
-        {
-            PruefungZaehler(0);
-        }
-
         // Zählerstand der letzten Prüfung (für die Differenz)
         private decimal decLetzterStand = 0;
 
