@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -41,7 +40,7 @@ namespace Embedded.Tests.DtDiag
             main = new FormMain();
             main.Show();
             // a DELIB error left by an earlier test (the driver keeps one per process) would fail the open
-            DeLib.DeLibNET.DapiGetLastErrorAndClear();
+            DeLibNET.DapiGetLastErrorAndClear();
             Assert.Equal(0u, main.ModuleOpen(main.modules_found.FindIndex(m => m.Key == DT_MODULE_IDS.NET_ETH_FULL)));
         }
 
@@ -59,16 +58,7 @@ namespace Embedded.Tests.DtDiag
             Directory.Delete(data, true);
         }
 
-        static void Pump(Func<bool> done)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 30000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            Assert.True(done());
-        }
+        static void Pump(Func<bool> done) => Assert.True(DtJobs.DtSandbox.Pump(done));
 
         Control Find(string name) { return DT_FormUtils.GetElementByName(host.sub_form, name); }
         uint Number(string label) { uint.TryParse(Find(label).Text, out uint n); return n; }

@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Embedded.Tests.Helpers;
 using Xunit;
@@ -33,16 +31,7 @@ namespace Embedded.Tests.DtStart
             Directory.Delete(data, true);
         }
 
-        static void Pump(Func<bool> done)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 20000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            Assert.True(done());
-        }
+        static void Pump(Func<bool> done) => Assert.True(DtJobs.DtSandbox.Pump(done, 20000));
 
         static string TempDir()
         {

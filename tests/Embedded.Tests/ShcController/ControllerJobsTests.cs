@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Embedded.Tests.Helpers;
+using Embedded.Tests.ShcActions;
 using Smart_Home_Center;
 using Xunit;
+using static Embedded.Tests.ShcActions.Programm;
 
 namespace Embedded.Tests.ShcController
 {
@@ -77,23 +78,8 @@ namespace Embedded.Tests.ShcController
                 undo.Insert(0, () => controller.Stub(method, path.Replace("/arm", "/disarm"), undoBody));
         }
 
-        static object Call(object target, string name, params object[] args) =>
-            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-
-        static T Field<T>(object target, string name) =>
-            (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-
         // the jobs run on this thread's message loop: wait for them by pumping it
-        static bool Until(Func<bool> done, int seconds = 30)
-        {
-            var until = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
+        static bool Until(Func<bool> done, int seconds = 30) => Programm.Until(done, seconds);
 
         static T Wait<T>(Task<T> task)
         {
