@@ -286,7 +286,7 @@ namespace Smart_Home_Center
                 string strStand = frm1_lblFoto_Zaehlerstand.Text.Trim();
                 frm1_stbPruefZeit.Text = "Prüfung " + DateTime.Now.ToString("HH:mm");
 
-                if (strStand.Length == 0 || strStand.Contains("?"))
+                if (strStand.Length == 0 || strStand.Contains("?") || !File.Exists(Global.PfadFotos + strFoto))
                 {
                     Logbuch.LogbuchEintrag(1, "", "Prüfung ohne Zählerstand: " + strFoto, true);
                     return;

@@ -76,7 +76,7 @@ namespace Embedded.Tests.DtStart
                 host.Close();
             Assert.False(host.IsDisposed);
             ((Button)Find("button_accessTimeStop")).PerformClick();
-            Pump(() => !host.IsProcessActive);
+            Pump(() => !host.IsProcessActive && Find("button_accessTimeStart").Enabled);
             Assert.Equal(FormMainDiagnose.SPECIAL_TIMER_STOPPED, host.special_timer_state);
             Assert.True(Find("button_accessTimeStart").Enabled);
         }

@@ -127,6 +127,13 @@ namespace Embedded.Tests.ShcForms
                     typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sofort, new object[] { EventArgs.Empty });
                 Assert.Equal("Zählerstand;123456;", Ausgabe());
                 Assert.Contains("Stand\t: 123456", Assert.Single(smtp.WaitFor(1)).Body);
+
+                // a photo that isn't in the photo folder: no reading, so no output file and no mail
+                ((Control)typeof(Form1_Main).GetField("frm1_edFoto_FotoAuswahl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Text = "fehlt.png";
+                using (new Helpers.Dialogs())
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sofort, new object[] { EventArgs.Empty });
+                Assert.Empty(Directory.GetFiles(tmp + "Ausgabe"));
+                Assert.Single(smtp.Received);
             }
             finally { (Global.ProgPfad, Global.PfadKonfig, Global.PfadAusgabe) = (prog, konfig, ausgabe); }
         }
