@@ -19,6 +19,8 @@ namespace Embedded.Tests.DtStart
             FormSettings.ConfigIniLoad();
             main = new FormMain();
             main.Show();
+            // a DELIB error left by an earlier test (the driver keeps one per process) would fail the open
+            DeLib.DeLibNET.DapiGetLastErrorAndClear();
             Assert.Equal(0u, main.ModuleOpen(main.modules_found.FindIndex(m => m.Key == DeLib.DT_MODULE_IDS.NET_ETH_FULL)));
         }
 
