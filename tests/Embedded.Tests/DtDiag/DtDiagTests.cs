@@ -35,13 +35,7 @@ namespace Embedded.Tests.DtDiag
             };
             box_timer.Start();
             Directory.CreateDirectory(data);
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
-            FormSettings.ConfigIniLoad();
-            main = new FormMain();
-            main.Show();
-            // a DELIB error left by an earlier test (the driver keeps one per process) would fail the open
-            DeLibNET.DapiGetLastErrorAndClear();
-            Assert.Equal(0u, main.ModuleOpen(main.modules_found.FindIndex(m => m.Key == DT_MODULE_IDS.NET_ETH_FULL)));
+            main = DtJobs.DtSandbox.MainWithNetModule(data);
         }
 
         public void Dispose()

@@ -55,6 +55,19 @@ namespace Embedded.Tests.DtJobs
             return handle;
         }
 
+        /// <summary>The main window as Program.Main starts it, settings in data (XDG_DATA_HOME), with the simulated NET module opened.</summary>
+        public static FormMain MainWithNetModule(string data)
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            FormSettings.ConfigIniLoad();
+            FormMain main = new FormMain();
+            main.Show();
+            // a DELIB error left by an earlier test (the driver keeps one per process) would fail the open
+            DeLib.DeLibNET.DapiGetLastErrorAndClear();
+            Xunit.Assert.Equal(0u, main.ModuleOpen(main.modules_found.FindIndex(m => m.Key == DeLib.DT_MODULE_IDS.NET_ETH_FULL)));
+            return main;
+        }
+
         /// <summary>Lets the message loop of the test's thread run until done() or the timeout.</summary>
         public static bool Pump(Func<bool> done, int timeoutMs = 30000)
         {

@@ -102,9 +102,15 @@ namespace Embedded.Tests.ShcForms
             (Global.ProgPfad, Global.PfadKonfig, Global.PfadAusgabe) = (tmp, konfigTmp, tmp + "Ausgabe" + Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Global.PfadAusgabe);
             Global.bolNasAktiv = false;
+            Control Feld(string name) => (Control)typeof(Form1_Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
             foreach (var (feld, text) in new[] { ("frm1_edFoto_OrdnerFotos", tmp), ("frm1_edFoto_FotoAuswahl", "zaehler.png"), ("frm1_edFoto_KoordX", "1"),
                                                  ("frm1_edFoto_KoordY", "1"), ("frm1_edFoto_KoordB", "398"), ("frm1_edFoto_KoordH", "118"), ("frm1_edFoto_AnzZeichen", "6") })
-                ((Control)typeof(Form1_Main).GetField(feld, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main)).Text = text;
+                Feld(feld).Text = text;
+            void Sofort()
+            {
+                using (new Helpers.Dialogs())
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Feld("frm1_btnFoto_PruefungSofort"), new object[] { EventArgs.Empty });
+            }
             string Ausgabe()
             {
                 string datei = Assert.Single(Directory.GetFiles(tmp + "Ausgabe"));
@@ -122,16 +128,13 @@ namespace Embedded.Tests.ShcForms
 
                 // no photo INI: the choice of Options in the program INI; "Prüfung sofort" runs the same check
                 File.Delete(konfigTmp + "zaehler-png.ini");
-                var sofort = (Button)typeof(Form1_Main).GetField("frm1_btnFoto_PruefungSofort", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
-                using (new Helpers.Dialogs())
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sofort, new object[] { EventArgs.Empty });
+                Sofort();
                 Assert.Equal("Zählerstand;123456;", Ausgabe());
                 Assert.Contains("Stand\t: 123456", Assert.Single(smtp.WaitFor(1)).Body);
 
                 // a photo that isn't in the photo folder: no reading, so no output file and no mail
-                ((Control)typeof(Form1_Main).GetField("frm1_edFoto_FotoAuswahl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Text = "fehlt.png";
-                using (new Helpers.Dialogs())
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sofort, new object[] { EventArgs.Empty });
+                Feld("frm1_edFoto_FotoAuswahl").Text = "fehlt.png";
+                Sofort();
                 Assert.Empty(Directory.GetFiles(tmp + "Ausgabe"));
                 Assert.Single(smtp.Received);
             }
