@@ -73,6 +73,12 @@ class Button_for_Interface_Selection : Button
              width = width - steps_x;
              height = height - steps_y;
          } while (width > max_image_width || height > max_image_height);
+         if (width < steps_x || height < steps_y)
+         {
+             double scale = Math.Min((double)max_image_width / image.Width, (double)max_image_height / image.Height);
+             width = Math.Max(1, (int)(image.Width * scale));
+             height = Math.Max(1, (int)(image.Height * scale));
+         }
             size = new Size(width, height);
 
         }
