@@ -290,14 +290,14 @@ public class DT_BoardConfig
     {
         /// <summary>
         /// Sends read command 0xF0000016 with option 2. buff is passed with length 0, so DeLib
-        /// receives no capacity for it. Arrays longer than 1024 bytes are rejected with error 258
+        /// receives no capacity for it. Arrays that are not exactly 1024 bytes are rejected with error 258
         /// before any module access.
         /// </summary>
         public static void WatchdogConfigRead(uint handle, ref byte[] buff)
         {
             byte[] dummy;
             uint dummyUint = 0;
-            if (buff.Length > 1024)
+            if (buff.Length != 1024)
             {
                 DeLib.DeLibNETExtended.DapiSetError(258, 0, "Buffer too small, must be 1024byte", "WatchdogConfigWrite", 0);
                 return;
@@ -319,14 +319,14 @@ public class DT_BoardConfig
 
         /// <summary>
         /// Sends write command 0xF0000017 with option 2. This is the same command/option pair the
-        /// CAN code below uses to write sector 1. Arrays over 1024 bytes are rejected with error
+        /// CAN code below uses to write sector 1. Arrays that are not exactly 1024 bytes are rejected with error
         /// 258.
         /// </summary>
         public static void WatchdogConfigWrite(uint handle, byte[] buff)
         {
             byte[] dummy;
             uint dummyUint = 0;
-            if (buff.Length > 1024)
+            if (buff.Length != 1024)
             {
                 DeLib.DeLibNETExtended.DapiSetError(258, 0, "Buffer too small, must be 1024byte", "WatchdogConfigWrite", 0);
                 return;
