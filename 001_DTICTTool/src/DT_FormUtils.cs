@@ -343,6 +343,7 @@ public class DT_FormUtils
         public void Start()
         {
             this.labelWorkingThread = new Thread(new ThreadStart(Working));
+            this.labelWorkingThread.IsBackground = true;
             flagLabelWorkingThreadStop = false;
             this.labelWorkingThread.Start();
         }
@@ -744,9 +745,9 @@ public class DT_FormUtils
         label_firmware_update.TextAlign = ContentAlignment.MiddleCenter;
         label_firmware_update.BorderStyle = BorderStyle.FixedSingle;
         label_firmware_update.ForeColor = Color.FromArgb(255, 204, 0, 0);
-        label_firmware_update.BringToFront();
-
         form.Controls.Add(label_firmware_update);
+
+        label_firmware_update.BringToFront();
     }
 
     /// <summary>
