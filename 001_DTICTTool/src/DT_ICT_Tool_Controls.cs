@@ -329,6 +329,7 @@ public class DT_Loading_Circle
         pb_loading_circle.BackColor = Color.WhiteSmoke;
         pb_loading_circle.SizeMode = PictureBoxSizeMode.StretchImage;
         FormMain.thisMainForm.Controls.Add(pb_loading_circle);        // Loading Circle der Form hinzufügen
+        pb_loading_circle.BringToFront();                                           // Loading Circle in den Vordergrund legen
     }
 
     /// <summary>
