@@ -211,11 +211,6 @@ public class DT_MySQL
         // Open the connection to the mysql server
         if (MySQLOpenConnectionIntern(ref mysql) == 0)
         {
-            // Opens the connection a second time on the same object, replacing the connection
-            // opened just before.
-            if (mysql.MySQLOpenConnection() == 1)
-                err = 1;
-
             string query = "SELECT RevisionNummer FROM Revision WHERE DateiNameFirmware=@fileNameFirmware ORDER BY RevisionNummer DESC";
             List<string> buffer = new List<string>();
 
