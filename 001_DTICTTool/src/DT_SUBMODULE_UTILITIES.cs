@@ -620,7 +620,7 @@ public class DT_SUBMODULE_UTILITIES
                     submodule_informations.FirmwareCurrent = (float)(count1 * 1000 + count2 * 100 + count3 * 10 + count4) / 100f;
 
                     submodule_informations.Name = GetProductName(submodule_informations.FirmwareID);
-                    submodule_informations.NameBootloader = GetProductName(submodule_informations.FirmwareID);
+                    submodule_informations.NameBootloader = GetProductName(submodule_informations.BootloaderID);
                     submodule_informations.IsInBootloader = false;
                     submodule_informations.WithoutCPU = false;
                     // ScanOK starts false and is set only when the slot reports an ID below.
