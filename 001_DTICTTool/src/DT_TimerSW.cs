@@ -38,6 +38,7 @@ public class DT_TimerSW
     public void Reset()
     {
         this.dtStopwatch.Reset();
+        if (this.isRunning) this.dtStopwatch.Start();
     }
     //* \brief returns the current timer value
     public double TimeGetDifferenceMS()
