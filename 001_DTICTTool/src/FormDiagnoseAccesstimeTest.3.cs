@@ -348,14 +348,14 @@ public partial class FormDiagnoseAccesstimeTest : FormDiagnoseBase
 
             case 7:
                 // Writes run when there are DO channels or when global_ttl_dx8_direction is
-                // non-zero. Otherwise the state is set straight to 17.
+                // non-zero. Otherwise the state is set straight to 20.
                 if (global_channel_count_do > 0 || global_ttl_dx8_direction != 0)
                 {
                     global_current_state++;
                 }
                 else
                 {
-                    global_current_state = 17;
+                    global_current_state = 20;
                 }
                 break;
             case 8:
