@@ -76,9 +76,9 @@ public class FormECEvents_AD
         //A/D Mode - ComboBox
         lbl.Set(DT_StringUtils.GetStringByLanguage("A/D-Modus###A/D mode"), "", "", "");
         dT_DynamicControl.Create(forminfo, "CB_ADMODE_0", new EventHandler(FormECEvents.comboBox_SelectedIndexChanged), 150);
-        // This first fill uses channel 0. After that, comboBox_ChannelSelectedIndexChanged refills
+        // This first fill uses the channel shown in the channel list. After that, comboBox_ChannelSelectedIndexChanged refills
         // the list for the selected channel, because the valid A/D modes can differ per channel.
-        DELIB_UTILITIES.FillComboboxWithValidADMode(FormECEvents.global_handle, 0, DT_DynamicControl.control[GUI_INDEX_ADMODE], ref this.comboVal_mode_ad, ref errortext, false);
+        DELIB_UTILITIES.FillComboboxWithValidADMode(FormECEvents.global_handle, DT_FormUtils.ControlAndList_GetIndex(DT_DynamicControl.control[GUI_INDEX_CHANNEL], comboVal_channel), DT_DynamicControl.control[GUI_INDEX_ADMODE], ref this.comboVal_mode_ad, ref errortext, false);
         DT_FormUtils.ControlAndList_SetIndex(DT_DynamicControl.control[GUI_INDEX_ADMODE], this.comboVal_mode_ad, FormVar.mode_ad);
 
         //------------
