@@ -549,7 +549,8 @@ public class DT_ClassUtils
             {
                 // Each element is copied recursively, so an array of settings objects gets new
                 // element instances rather than shared references.
-                newArr.SetValue(CopyObject(arr.GetValue(i)), i);
+                Object element = arr.GetValue(i);
+                newArr.SetValue(element == null ? null : CopyObject(element), i);
             }
 
             // The new array is already of the source array type; ChangeType just returns it as the
@@ -609,8 +610,9 @@ public class DT_ClassUtils
             var xValue = fieldX.GetValue(a);
             var yValue = fieldX.GetValue(b);
 
-            // Array fields are compared one level deep: each element's own fields are compared
-            // with Object.Equals. Nested arrays or class references inside an element are compared
+            // Array fields are compared one level deep: string elements are compared whole and
+            // each other element's own fields are compared with Object.Equals. Nested arrays or
+            // class references inside an element are compared
             // by reference, so two deep copies made by CopyObject would differ there.
             if (fieldX.FieldType.IsArray)
             {
@@ -627,6 +629,14 @@ public class DT_ClassUtils
 
                     // Elements are expected to be non-null; a null entry in a's array throws on
                     // GetType.
+                    if (val1 is string)
+                    {
+                        if (!Object.Equals(val1, val2))
+                        {
+                            return false;
+                        }
+                        continue;
+                    }
                     foreach (var field1 in val1.GetType().GetFields(flags))
                     {
                         var val1Value = field1.GetValue(val1);
