@@ -96,6 +96,13 @@ namespace Smart_Home_Center
         /// <param name="e"></param>
         private void Form14_Logbuch_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // While the log is being read the Beenden button is disabled; the window stays open.
+            if (e.CloseReason == CloseReason.UserClosing && !frm14_btnBeenden.Enabled)
+            {
+                e.Cancel = true;
+                return;
+            }
+
             try
             {
                 string inipfad = PfadKonfig + ProgName + ".ini";
@@ -278,11 +285,12 @@ namespace Smart_Home_Center
 
                 // Auswertung starten ...
                 colOld = frm14_btnAktualisieren.BackColor;
-                // Both buttons stay disabled while files are read, because DoEvents below
-                // processes clicks and could start this handler again or close the form mid-run.
+                // Both buttons and the quick range box stay disabled while files are read, because
+                // DoEvents below processes input and could start this handler again or close the form mid-run.
                 frm14_btnAktualisieren.BackColor = SystemColors.ButtonFace;
                 frm14_btnAktualisieren.Enabled = false;
                 frm14_btnBeenden.Enabled = false;
+                frm14_cbDatumSchnell.Enabled = false;
                 // Consolas gives fixed-width columns. Tab stops are set at 50, 100 and 150 pixels
                 // so the tab-separated fields line up.
                 frm14_rtfLogbuch.Font = new Font("Consolas", 9);
@@ -407,6 +415,7 @@ namespace Smart_Home_Center
                 frm14_btnAktualisieren.BackColor = colOld;
                 frm14_btnAktualisieren.Enabled = true;
                 frm14_btnBeenden.Enabled = true;
+                frm14_cbDatumSchnell.Enabled = true;
                 frm14_rtfLogbuch.ResumeLayout();
 
                 // This counts every line in the box, including error lines and the no-entries
@@ -422,6 +431,7 @@ namespace Smart_Home_Center
                 frm14_btnAktualisieren.BackColor = Color.SteelBlue;
                 frm14_btnAktualisieren.Enabled = true;
                 frm14_btnBeenden.Enabled = true;
+                frm14_cbDatumSchnell.Enabled = true;
                 frm14_lblStatus.Text = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + " Fehler: " + ex.Message;
 
                 MessageBox.Show("frm1_imgSzenarien_Aktualisieren_Click:" + "\n" + ex.Message, "FEHLER", MessageBoxButtons.OK, MessageBoxIcon.Error);
