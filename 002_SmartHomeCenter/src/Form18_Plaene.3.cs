@@ -661,6 +661,11 @@ namespace Smart_Home_Center
         {
             string strFilePlan = "Etagenplan " + frm18_lblEtage_EtageAktuell.Text.Trim() + ".png";
             strFilePlan = Path.Combine(Global.PfadPlaene, strFilePlan);
+            if (!File.Exists(strFilePlan))
+            {
+                MessageBox.Show("Der Etagenplan wurde nicht gefunden:\n\n" + strFilePlan, "Sicherheitshinweis", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             Process.Start(new ProcessStartInfo { FileName = strFilePlan, UseShellExecute = true });
 
         } // frm18_imgEtage_GrafikProg_Click
