@@ -207,7 +207,7 @@ namespace Smart_Home_Center
                 string strName = "Büro Anna";
 
                 // Skalierungsberechnung
-                float scale = GetScaleFactor(frm18_picEtage_Plan.Image);
+                float scale = GetScaleFactor(frm18_picRaum_Plan.Image);
                 float scaleX = (float)frm18_picOptionen_VorschauEtage.Width / frm18_picOptionen_VorschauEtage.Image.Width;
                 float scaleY = (float)frm18_picOptionen_VorschauEtage.Height / frm18_picOptionen_VorschauEtage.Image.Height;
 
@@ -515,9 +515,11 @@ namespace Smart_Home_Center
             }
 
             // The size is cut to whole points, e.g. fRFntSize 9 at scale 0.6 gives 5.4, then 5. A
-            // result of 0 or less makes the Font constructor throw. That constructor sits outside
-            // the try below.
+            // result of 0 or less would make the Font constructor throw, so the label is skipped.
+            // That constructor sits outside the try below.
             float fSkaliert = (int)(this.fRFntSize * scale);
+            if (fSkaliert <= 0)
+                return;
             // Offset from the icon centre to the label centre is half the scaled icon height plus
             // 12 scaled pixels. With a 32 px icon at scale 0.8: 12 + 9 = 21.
             int iGapY = (int)((imgIcon.Height * scale) / 2) + (int)(12 * scale);
