@@ -438,7 +438,7 @@ namespace Smart_Home_Center
                     }
                 }
 
-                string strInp = "{ \"@type\": \"automation\rules\" }";
+                string strInp = "{ \"@type\": \"automation/rules\" }";
                 string strResp = await BOSCH.BshControllerPutPost(
                     "automation",
                     "",
