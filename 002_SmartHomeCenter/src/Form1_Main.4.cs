@@ -554,9 +554,9 @@ namespace Smart_Home_Center
                             // before use so no tile inherits another tile's values.
                             colVG = Color.FromName(Global.strColKachelVG);
                             colHG = Color.FromName(Global.strColSymbHG);
-                            // When the gamma setting is zero, colGamma keeps whatever value the
-                            // last tile of the building loop left in it, which may be the grey of
-                            // an inactive automation.
+                            colGamma = colHG;
+                            // When the gamma setting is zero, colGamma uses the symbol background
+                            // colour, as in the building loop.
                             if (Global.intKachelGamma > 0)
                             {
                                 colGamma = Grafiken.GrafikKonvertHelligkeit(Color.FromName(Global.strColKachelHG), Global.intKachelGamma / 100f + 1f);
