@@ -59,7 +59,12 @@ namespace Smart_Home_Center
 
                 // Geräte-Kacheln erstellen:
                 frm1_splitBHS_PanelGeraete.SuspendLayout();
+                var altKacheln = frm1_splitBHS_PanelGeraete.Controls.OfType<Form6_GeraetKachel>().ToList();
                 frm1_splitBHS_PanelGeraete.Controls.Clear();
+                foreach (var altKachel in altKacheln)
+                {
+                    if (!Global.dictGeraeteKachelnAlle.Values.Contains(altKachel)) altKachel.Dispose();
+                } // foreach
                 frm1_lblBSH_GeraeteInfo.Text = "Geräte (0):";
                 for (int i = 0; i < Global.strGeraeteListe.Count;i++)
                 {
@@ -164,6 +169,7 @@ namespace Smart_Home_Center
                                     // Geräte-Kachel in den Panel hinzufügen:
                                     if(strFilRaumKennung == "alle")
                                     {
+                                        if (Global.dictGeraeteKachelnAlle.TryGetValue(strKachelID, out var altKachelAlle)) altKachelAlle.Dispose();
                                         Global.dictGeraeteKachelnAlle[strKachelID] = ctrlKachelGeraet;
                                     } // if
                                     frm1_splitBHS_PanelGeraete.Controls.Add(ctrlKachelGeraet);
@@ -236,6 +242,7 @@ namespace Smart_Home_Center
 
                         this.BeginInvoke(new Action(() =>
                         {
+                            if (kachel.IsDisposed) return;
                             kachel.GeraetSymbol = imgIcon;
                             kachel.GeraetInfo1 = info1;
                             kachel.GeraetInfo2 = info2;
