@@ -346,6 +346,7 @@ namespace Smart_Home_Center
                                     // no tile inherits another tile's colours.
                                     colVG = Color.FromName(Global.strColKachelVG);
                                     colHG = Color.FromName(Global.strColSymbHG);
+                                    colGamma = Color.FromName(Global.strColKachelHG);
                                     if (Global.intKachelGamma > 0) // <--- neu
                                     {
                                         colGamma = Grafiken.GrafikKonvertHelligkeit(Color.FromName(Global.strColKachelHG), (float)(Global.intKachelGamma / 100.00 + 1));
@@ -385,12 +386,11 @@ namespace Smart_Home_Center
                                     {
                                         imgIcon = info1G.Contains("CLOSE") ? Global.imgFensterZu : Global.imgFensterOffen;
                                         
-                                        // Roof windows are checked against strInfo1, the value
-                                        // cached when the tile was built, not the freshly fetched
-                                        // info1G, so their icon can lag one refresh behind.
+                                        // Roof windows are checked against the freshly fetched
+                                        // info1G, like the other window contacts.
                                         if (strName.Contains("dach") || strName.Contains("roof"))
                                         {
-                                            imgIcon = strInfo1.Contains("CLOSE") ? Global.imgDachFensterZu : Global.imgDachFensterOffen;
+                                            imgIcon = info1G.Contains("CLOSE") ? Global.imgDachFensterZu : Global.imgDachFensterOffen;
                                         }                                        
                                     }
                                 }
@@ -406,7 +406,7 @@ namespace Smart_Home_Center
 
                                         if (strName.Contains("terrasse") || strName.Contains("terrace"))
                                         {
-                                            imgIcon = strInfo1.Contains("CLOSE") ? Global.imgGlasTuerZu : Global.imgGlasTuerOffen;
+                                            imgIcon = info1G.Contains("CLOSE") ? Global.imgGlasTuerZu : Global.imgGlasTuerOffen;
                                         }
                                     }
                                 }
