@@ -258,12 +258,9 @@ public partial class Form22_Kommunikation : Form
                 return;
             }
 
-            // Prüfen, ob aktuell in der Einzeldatenliste befindlich:
-            string itemName = frm22_grdGeraete.CurrentRow.Cells["frm22_grdGeraete_colName"].Value?.ToString() ?? "";
             string deviceId = frm22_grdGeraete.CurrentRow.Cells["frm22_grdGeraete_colDeviceID"].Value?.ToString() ?? "";
-            // Both conditions must hold. The name must contain "Gerät" (ordinal, case-sensitive)
-            // and the device ID must not be empty.
-            if (!itemName.Contains("Gerät") || deviceId.Length == 0)
+            // The device ID must not be empty.
+            if (deviceId.Length == 0)
             {
                 MessageBox.Show("Keine gültige Geräte-ID in der markierten Zeile vorhanden.\n\n" +
                                 "Markieren Sie eine Zeile mit einem Gerät mit gültiger Device-ID.",
