@@ -14,6 +14,14 @@ namespace Smart_Home_Center
     {
         private void frm2_btnOK_Click(object sender, EventArgs e)
         {
+            // Zahlenfelder des Timers vor dem Speichern prüfen
+            if (!decimal.TryParse(frm2_edTimer_Ueberschritten.Text, out _) || !decimal.TryParse(frm2_edTimer_Differenz.Text, out _))
+            {
+                MessageBox.Show("Bitte gültige Zahlen für Überschritten und Differenz eingeben.",
+                    "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // Konfigurations-Datei benennen
             string strIniDatei = $"{Global.PfadKonfig}{Global.ProgName}.ini";
 
@@ -190,8 +198,6 @@ namespace Smart_Home_Center
             // saved as 5, matching the "5 Minuten" default.
             Global.intTimerMinX = frm2_cbTimer_JedeMinute.SelectedIndex + 1;
             Global.intTimerStdX = frm2_cbTimer_JedeStunde.SelectedIndex + 1;
-            // decimal.Parse throws on empty or non-numeric text, which aborts the save before the
-            // timer values are written and before the dialog closes.
             Global.decTimerUeber = decimal.Parse(frm2_edTimer_Ueberschritten.Text);
             Global.decTimerDiff = decimal.Parse(frm2_edTimer_Differenz.Text);
 
