@@ -181,9 +181,9 @@ namespace Smart_Home_Center
       // Selecting index 0 first keeps the combo from staying empty; the next line then moves to
       // the saved sound if it is in the list, and otherwise stays on the first file.
       if (frm2_cbAusgabe_Sound.Items.Count > 0) (frm2_cbAusgabe_Sound.SelectedIndex) = 0;
-      // With an empty list, IndexOf returns -1 and Math.Max gives 0, which is out of range for an
-      // empty ComboBox and throws.
-      frm2_cbAusgabe_Sound.SelectedIndex = Math.Max(0, frm2_cbAusgabe_Sound.Items.IndexOf(strAusgabeSound));
+      // With an empty list no index is set, since index 0 would be out of range for an empty
+      // ComboBox.
+      if (frm2_cbAusgabe_Sound.Items.Count > 0) frm2_cbAusgabe_Sound.SelectedIndex = Math.Max(0, frm2_cbAusgabe_Sound.Items.IndexOf(strAusgabeSound));
 
       frm2_chkAusgabe_BSH.Checked = bool.Parse(iniFile.Read("AUSGABE", "BSH_System", "False"));
       frm2_btnAusgabe_BSHConfig.Enabled = frm2_chkAusgabe_BSH.Checked;
