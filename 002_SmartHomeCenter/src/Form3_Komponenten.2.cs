@@ -678,9 +678,9 @@ namespace Smart_Home_Center
 					// The model filter matches whole ';'-terminated tokens, so "swd;" does not
 					// match inside "swd2_plus;". Example: the default filter becomes
 					// "swd2_dual;swd2_plus;swd;", and model "SWD2" is skipped because "swd2;" is
-					// not in it. The filter always ends in ';' after the line above, so it can
-					// never equal "[alle]" here.
-					if ((strFiltM != "[alle]") && (strFiltM.IndexOf(strModell.ToLower() + ";") == -1)) continue;
+					// not in it. The filter always ends in ';' after the line above, so the
+					// all-models value is compared as "[alle];" here.
+					if ((strFiltM != "[alle];") && (strFiltM.IndexOf(strModell.ToLower() + ";") == -1)) continue;
 
 					string strRaumID = strData[2];
 					strData[2] = "Unbekannt (" + strRaumID + ")";
