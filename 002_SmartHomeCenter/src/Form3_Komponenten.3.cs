@@ -187,8 +187,7 @@ namespace Smart_Home_Center
                                 "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                // In this grid the device ID is read from column 5, although the refresh also
-                // writes it to column 6.
+                // In this grid the device ID is read from column 5; column 6 holds the icon ID.
                 string strDeviceID = frm3_grdGeraete_Liste.SelectedRows[0].Cells[5]?.Value?.ToString() ?? "";
                 if (Global.ProgDebug)
                 {
@@ -264,11 +263,12 @@ namespace Smart_Home_Center
             Dictionary<string,Color>
                     dictStatusKey   = [];
 
+            try
+            {
             string strPfadIni       = Global.ProgPfad + "Konfiguration\\" + Global.ProgName + ".ini";
             iniFile                 = new IniFile(strPfadIni);
-            // bool.Parse throws on any value other than True or False. This handler has no
-            // try/catch, so a bad ini value ends the async void method with an unhandled
-            // exception.
+            // bool.Parse throws on any value other than True or False. The catch at the end of
+            // this handler then reports the error.
             bool bolInfoBold        = bool.Parse(iniFile.Read("MITTEILUNGEN", "InfoBold",   "True"));
             string strInfoVG        = iniFile.Read("MITTEILUNGEN", "InfoFarbeVG"    , "RoyalBlue");
             string strZeitVG        = iniFile.Read("MITTEILUNGEN", "ZeitFarbeHG"    , "RoyalBlue");
@@ -426,6 +426,13 @@ namespace Smart_Home_Center
             frm3_lblMitteilungen_Aktuell.Text           = "Letzte Aktualisierung: " + DateTime.Now.ToString("dd.MM.yyyy, HH:mm:ss");
             frm3_stbInfo.Text                           = "  " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + "  Mitteilungen aktualisiert";
             Cursor.Current                              = Cursors.Default;
+            }                                                                           // end try
+            catch (Exception ex)
+            {
+                Cursor.Current = Cursors.Default;
+                _ = MessageBox.Show("Form3::frm3_imgMitteilungen_Aktualisieren_Click:\n" + ex.Message,
+                            "FEHLER", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }                                                                           // end catch
         }                                                                               // end frm3_imgMitteilungen_Aktualisieren_Click
 
         // ============================================================
@@ -534,10 +541,10 @@ namespace Smart_Home_Center
                 }
                 else
                 {
-                    // The mailto path sends a fixed test subject and test text, not the message
-                    // body.
-                    Emails.EmailSendenMailto(strEmpfaenger, "", "Test Mailprogramm E-Mail " + Global.ProgName,
-                                        "Test Mailprogramm E-Mail " + Global.ProgName);
+                    // The mailto path sends the same subject and message body through the mail
+                    // program.
+                    Emails.EmailSendenMailto(strEmpfaenger, "", Global.ProgName + " - Mittteilungen",
+                                        strMsgBody);
                 }                                                                       // end if
 
                 // Button freigeben
