@@ -21,6 +21,7 @@ namespace Smart_Home_Center
                 string strNasDateiExtension = "";
                 string strQuellpfad = Global.PfadKonfig + Global.ProgName + ".ini";
                 string[] strFilter;
+                var usedNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
                 DateTime dtToday = DateTime.Today;
                 DateTime dtNextLastImport;
@@ -43,14 +44,14 @@ namespace Smart_Home_Center
                 if (Global.bolNasFotoTIFF) { filter.Add(".tif"); filter.Add(".tiff"); }
 
                 IniFile ini = new IniFile(strQuellpfad);
-                // The value read here only matters if it is blank. The loop start is always taken
-                // from the current time.
+                // With dated folders the loop starts at the stored date of the last import; if it
+                // is missing or unreadable, or the folder has no date, it starts at the current time.
                 string LastImportdStr = ini.Read(("NAS-SERVER"), "LastImport", DateTime.Now.ToString("yyyy-MM-dd"));
-                dtNextLastImport = DateTime.Now;
+                if (!Global.bolNasOrdnerZeit || !DateTime.TryParseExact(LastImportdStr, "yyyy-MM-dd", provider, DateTimeStyles.None, out dtNextLastImport)) dtNextLastImport = DateTime.Now;
                 if (string.IsNullOrWhiteSpace(LastImportdStr)) dtNextLastImport = DateTime.Parse(DateTime.Today.ToString("yyyy-MM-dd"));
 
-                // dtNextLastImport starts at today, so the body normally runs once. Inside the
-                // loop the folder name uses dtToday, not the loop date.
+                // With dated folders the body runs once per day from the last import up to today,
+                // and the folder name uses the loop date; otherwise it runs once.
                 while (dtNextLastImport.Date <= dtToday.Date)
                 {
                     // --- Zeitplatzhalter ersetzen mit Format aus strStruktur
@@ -59,18 +60,23 @@ namespace Smart_Home_Center
                         // Longer tokens are replaced before shorter ones: yyyy before yy, mm
                         // before m, dd before d. Otherwise "yyyy" would become two two-digit
                         // years.
-                        strNasOrdnerZeit = strStruktur.Replace("yyyy", dtToday.ToString("yyyy", provider))
-                                    .Replace("yy", dtToday.ToString("yy", provider))
-                                    .Replace("mm", dtToday.ToString("MM", provider))
-                                    .Replace("m", dtToday.ToString("%M", provider))
-                                    .Replace("dd", dtToday.ToString("dd", provider))
-                                    .Replace("d", dtToday.ToString("%d", provider));
+                        strNasOrdnerZeit = strStruktur.Replace("yyyy", dtNextLastImport.ToString("yyyy", provider))
+                                    .Replace("yy", dtNextLastImport.ToString("yy", provider))
+                                    .Replace("mm", dtNextLastImport.ToString("MM", provider))
+                                    .Replace("m", dtNextLastImport.ToString("%M", provider))
+                                    .Replace("dd", dtNextLastImport.ToString("dd", provider))
+                                    .Replace("d", dtNextLastImport.ToString("%d", provider));
                     }
 
                     strNasDatei = Path.Combine(strQuelle, strNasOrdnerZeit);
 
-                    // Aborts the whole import at the first missing folder; files copied so far
-                    // stay copied.
+                    // A missing folder of an earlier day is skipped. A missing folder for today
+                    // aborts the whole import; files copied so far stay copied.
+                    if (!Directory.Exists(strNasDatei) && dtNextLastImport.Date < dtToday.Date)
+                    {
+                        dtNextLastImport = dtNextLastImport.AddDays(1);
+                        continue;
+                    }
                     if (!Directory.Exists(strNasDatei))
                     {
                         MessageBox.Show("NAS-Pfad nicht erreichbar:\n" + strQuelle, "Fehler beim Foto-Import", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -99,9 +105,12 @@ namespace Smart_Home_Center
 
                                 DateTime fileDateTime = File.GetCreationTime(strFile);
                                 // Example: created 2024-05-01 08:30:12 with filter "Einzel" gives
-                                // "2024-05-01 08-30-12 Einzel.jpg". Two files from the same second
-                                // and filter overwrite each other.
+                                // "2024-05-01 08-30-12 Einzel.jpg". Further files with the same name
+                                // in this run get a number, e.g. "... Einzel (2).jpg".
                                 strNasDateiNameOriginal = fileDateTime.ToString("yyyy-MM-dd HH-mm-ss") + " " + strNasDateiNameOriginal;
+                                string strNameBasis = strNasDateiNameOriginal;
+                                int iNr = 1;
+                                while (!usedNames.Add(strNasDateiNameOriginal)) strNasDateiNameOriginal = Path.GetFileNameWithoutExtension(strNameBasis) + " (" + (++iNr).ToString() + ")" + Path.GetExtension(strNameBasis);
 
                                 if (ctrlLabel != null)
                                 {
