@@ -17,7 +17,7 @@ namespace Smart_Home_Center
             System.Drawing.Bitmap imgResult = new System.Drawing.Bitmap(imgOriginal.Width, imgOriginal.Height);
             float fFaktor = iHelligkeit / 100.0f;
             // Arbeitsbild via using
-            using (System.Drawing.Graphics arbeitsbild = System.Drawing.Graphics.FromImage(imgOriginal))
+            using (System.Drawing.Graphics arbeitsbild = System.Drawing.Graphics.FromImage(imgResult))
             {
                 // Ziel-Pixel variieren
                 for (int y = 0; y < imgOriginal.Height; y++)
@@ -29,7 +29,7 @@ namespace Smart_Home_Center
 
                         // Pure white as the target scales the original colours instead of tinting
                         // them. Example: R 200 at 150 becomes 300 and is clamped to 255.
-                        if (colZielfarbe == System.Drawing.Color.FromArgb(255, 255, 255, 255))
+                        if (colZielfarbe.ToArgb() == System.Drawing.Color.FromArgb(255, 255, 255, 255).ToArgb())
                         {
                             red = (int)(pixel.R * fFaktor);
                             green = (int)(pixel.G * fFaktor);
