@@ -397,6 +397,12 @@ namespace Smart_Home_Center
             string strPath = "Raumplan " + frm18_lblRaum_RaumAktuell.Text.Trim() + ".png";
 
             string strPlanPath = Path.Combine(Global.PfadPlaene, strPath);
+            if (!File.Exists(strPlanPath))
+            {
+                MessageBox.Show("Der Raumplan wurde nicht gefunden:\n\n" + strPlanPath, "Sicherheitshinweis",
+                                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // UseShellExecute opens the PNG in the program associated with it.
             Process.Start(new ProcessStartInfo { FileName = strPlanPath, UseShellExecute = true });
         }
