@@ -64,9 +64,9 @@ public class FormECActions_DA
 		dT_DynamicControl.ChangeControlEvent(DT_DynamicControl.control[GUI_INDEX_CHANNEL], new EventHandler(comboBox_ChannelSelectedIndexChanged));
 		lbl.Set(DT_StringUtils.GetStringByLanguage("D/A-Modus###D/A mode"), "", "", "");
 		dT_DynamicControl.Create(forminfo, "CB_DAMODE_0", new EventHandler(FormECActions.comboBox_SelectedIndexChanged), 150, null, null, 150);
-		// Valid modes are first filled for channel 0; the channel change handler refills them for
-		// the chosen channel.
-		DELIB_UTILITIES.FillComboboxWithValidDAMode(FormECActions.global_handle, 0, DT_DynamicControl.control[GUI_INDEX_DAMODE], ref comboVal_mode_da, ref description);
+		// Valid modes are first filled for the channel shown in the channel list; the channel change
+		// handler refills them for the chosen channel.
+		DELIB_UTILITIES.FillComboboxWithValidDAMode(FormECActions.global_handle, DT_FormUtils.ControlAndList_GetIndex(DT_DynamicControl.control[GUI_INDEX_CHANNEL], comboVal_channel), DT_DynamicControl.control[GUI_INDEX_DAMODE], ref comboVal_mode_da, ref description);
 		DT_FormUtils.ControlAndList_SetIndex(DT_DynamicControl.control[GUI_INDEX_DAMODE], comboVal_mode_da, FormVar.mode_da);
 
 		//Wert der ausgegeben werden soll.
