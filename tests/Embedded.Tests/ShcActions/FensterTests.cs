@@ -113,8 +113,9 @@ namespace Embedded.Tests.ShcActions
         }
 
         [Fact]
-        public void Communication_overview_lists_the_radio_quality_of_the_devices()
+        public void Communication_overview_lists_the_radio_quality_of_the_devices_and_offers_a_devices_details()
         {
+            using (var dialogs = new Dialogs(DialogResult.No))
             using (var form = new Form22_Kommunikation(p.Main))
             {
                 form.Show();
@@ -122,6 +123,23 @@ namespace Embedded.Tests.ShcActions
                 Assert.True(Until(() => grid.Rows.Count == 2));
                 Assert.Equal(new[] { "Fenster Wohnzimmer GOOD", "Steckdose TV AVERAGE" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[4].Value).OrderBy(s => s));
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Klick(form, "frm22_imgIdDetail_Click");
+                Assert.Equal(new[] { "Sicherheitsabfrage" }, dialogs.Captions);
+            }
+        }
+
+        [Fact]
+        public void Window_and_door_list_with_the_all_models_filter_lists_the_devices_of_every_model()
+        {
+            new IniFile(p.Dir + "Konfiguration/BOSCH_Smart_Home_Modelle.ini").Write("FILTER", "FensterTueren", "[alle]");
+            using (var dialogs = new Dialogs())
+            using (var form = new Form3_Komponenten(5, "", p.Main))
+            {
+                form.Show();
+                var grid = Field<DataGridView>(form, "frm3_grdFensterTueren_Liste");
+                // the list leaves out the first line of the device list, as with the model filter
+                Assert.True(Until(() => grid.Rows.Count == 6), grid.Rows.Count.ToString());
             }
         }
 

@@ -84,6 +84,21 @@ namespace Embedded.Tests.ShcDesigners
         }
 
         [Fact]
+        public void Ok_with_a_threshold_that_is_no_number_asks_for_one_and_writes_nothing()
+        {
+            using (var dialogs = new Dialogs(DialogResult.OK))
+            using (var frm = Open(7))
+            {
+                Get<TextBox>(frm, "frm2_edEmail_Absender").Text = "neu@localhost";
+                Get<TextBox>(frm, "frm2_edTimer_Ueberschritten").Text = "";
+                Get<Button>(frm, "frm2_btnOK").PerformClick();
+                Assert.Equal(new[] { "Information" }, dialogs.Captions);
+                Assert.True(frm.Visible);
+            }
+            Assert.NotEqual("neu@localhost", new IniFile(tmp + "Smart_Home_Center.ini").Read("EMAIL", "Absender", ""));
+        }
+
+        [Fact]
         public void Standard_fills_the_defaults_of_the_shown_tab_only()
         {
             using (var dialogs = new Dialogs(DialogResult.OK))

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Embedded.Tests.Helpers;
@@ -76,6 +77,22 @@ namespace Embedded.Tests.ShcDesigners
                     Assert.Equal(string.Join(";", pos), $"{read.X};{read.Y};{read.B};{read.H};{read.Name}");
                 }
                 Assert.DoesNotContain("FEHLER", dialogs.Captions);
+            }
+        }
+
+        [Fact]
+        public void Opening_a_missing_floor_or_room_plan_in_the_graphics_program_names_the_missing_file()
+        {
+            using (var dialogs = new Dialogs())
+            using (var frm = new Form18_Plaene(0, "", null))
+            {
+                frm.Show();
+                Application.DoEvents();
+                File.Delete(dir + "Pläne/Etagenplan EG.png");
+                int vorher = dialogs.Captions.Count;
+                foreach (string handler in new[] { "frm18_imgEtage_GrafikProg_Click", "frm18_imgRaum_GrafikProg_Click" })
+                    typeof(Form18_Plaene).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "Sicherheitshinweis", "Sicherheitshinweis" }, dialogs.Captions.Skip(vorher));
             }
         }
     }

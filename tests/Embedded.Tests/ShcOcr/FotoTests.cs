@@ -75,16 +75,21 @@ namespace Embedded.Tests.ShcOcr
         }
 
         [Fact]
-        public void Nas_import_moves_only_todays_photos_of_the_chosen_types_whose_name_holds_a_filter_word()
+        public void Nas_import_moves_the_photos_since_the_last_import_of_the_chosen_types_whose_name_holds_a_filter_word()
         {
-            string nas = dir + "NAS" + Path.DirectorySeparatorChar, heute = nas + DateTime.Today.ToString("yyyy/MM/dd") + "/";
+            string nas = dir + "NAS" + Path.DirectorySeparatorChar, heute = nas + DateTime.Today.ToString("yyyy/MM/dd") + "/",
+                gestern = nas + DateTime.Today.AddDays(-1).ToString("yyyy/MM/dd") + "/";
             Directory.CreateDirectory(heute);
-            Directory.CreateDirectory(nas + DateTime.Today.AddDays(-1).ToString("yyyy/MM/dd"));
-            foreach (string datei in new[] { heute + "cam Wasser 1.jpg", heute + "cam Strom 2.tif", heute + "cam Garten 3.jpg", heute + "cam Wasser 4.png",
-                                             nas + DateTime.Today.AddDays(-1).ToString("yyyy/MM/dd") + "/cam Wasser 0.jpg" })
+            Directory.CreateDirectory(gestern);
+            foreach (string datei in new[] { heute + "cam Wasser 1.jpg", heute + "cam Wasser 5.jpg", heute + "cam Strom 2.tif", heute + "cam Garten 3.jpg",
+                                             heute + "cam Wasser 4.png", gestern + "cam Wasser 0.jpg" })
                 File.WriteAllText(datei, datei);
-            string[] erwartet = { File.GetCreationTime(heute + "cam Strom 2.tif").ToString("yyyy-MM-dd HH-mm-ss") + " Strom.tif",
-                                  File.GetCreationTime(heute + "cam Wasser 1.jpg").ToString("yyyy-MM-dd HH-mm-ss") + " Wasser.jpg" };
+            // two shots in one second, one the day before (Mono takes the older of change and write time as creation time)
+            DateTime zeit = DateTime.Today;
+            foreach (string datei in new[] { "cam Wasser 1.jpg", "cam Wasser 5.jpg", "cam Strom 2.tif" })
+                File.SetLastWriteTime(heute + datei, zeit);
+            File.SetLastWriteTime(gestern + "cam Wasser 0.jpg", zeit.AddDays(-1));
+            string stempel = zeit.ToString("yyyy-MM-dd HH-mm-ss");
             (Global.strNasOrdner, Global.strNasStruktur, Global.bolNasOrdnerZeit, Global.strNasFilterFile) = (nas, @"yyyy\mm\dd", true, "Wasser; Strom");
             (Global.bolNasFotoJPEG, Global.bolNasFotoPNG, Global.bolNasFotoTIFF, Global.bolNasFotoMove) = (true, false, true, true);
             Feld<TextBox>("frm1_edFoto_OrdnerFotos").Text = Global.PfadFotos;
@@ -92,7 +97,8 @@ namespace Embedded.Tests.ShcOcr
             while (!File.Exists(Path.Combine(root, "Embedded.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "bin") + ":" + path);
             Environment.SetEnvironmentVariable("HOST_OPEN_LOG", dir + "host.log");
-            try
+            string[] Fotos() => Directory.GetFiles(dir + "Fotos").Select(Path.GetFileName).OrderBy(n => n).ToArray();
+            void Importieren()
             {
                 using (var dialogs = new Dialogs(DialogResult.Yes))
                 {
@@ -100,13 +106,25 @@ namespace Embedded.Tests.ShcOcr
                     Assert.Equal(new[] { "Sicherheitsabfrage" }, dialogs.Captions);
                 }
             }
+            try
+            {
+                // no import before: today's folder only
+                Importieren();
+                Assert.Equal(new[] { stempel + " Strom.tif", stempel + " Wasser (2).jpg", stempel + " Wasser.jpg" }.OrderBy(n => n), Fotos());
+                Assert.Equal(new[] { "cam Garten 3.jpg", "cam Wasser 4.png" }, Directory.GetFiles(heute).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), new IniFile(Global.PfadKonfig + "Smart_Home_Center.ini").Read("NAS-SERVER", "LastImport", ""));
+                // last import two days ago: that day's missing folder is skipped, yesterday's is read
+                new IniFile(Global.PfadKonfig + "Smart_Home_Center.ini").Write("NAS-SERVER", "LastImport", DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"));
+                Importieren();
+                Assert.Contains(zeit.AddDays(-1).ToString("yyyy-MM-dd HH-mm-ss") + " Wasser.jpg", Fotos());
+                Assert.Empty(Directory.GetFiles(gestern));
+            }
             finally { Environment.SetEnvironmentVariable("PATH", path); Environment.SetEnvironmentVariable("HOST_OPEN_LOG", null); }
 
-            Assert.Equal(erwartet, Directory.GetFiles(dir + "Fotos").Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal(new[] { "cam Garten 3.jpg", "cam Wasser 4.png" }, Directory.GetFiles(heute).Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), new IniFile(Global.PfadKonfig + "Smart_Home_Center.ini").Read("NAS-SERVER", "LastImport", ""));
-            for (int i = 0; i < 100 && !File.Exists(dir + "host.log"); i++) System.Threading.Thread.Sleep(50);
-            Assert.Equal("Explorer " + Global.PfadFotos, File.ReadAllText(dir + "host.log").Trim());
+            // each import opens the photo folder
+            string[] Geoeffnet() => File.Exists(dir + "host.log") ? File.ReadAllLines(dir + "host.log") : new string[0];
+            for (int i = 0; i < 100 && Geoeffnet().Length < 2; i++) System.Threading.Thread.Sleep(50);
+            Assert.Equal(new[] { "Explorer " + Global.PfadFotos, "Explorer " + Global.PfadFotos }, Geoeffnet());
         }
 
         [Fact]
