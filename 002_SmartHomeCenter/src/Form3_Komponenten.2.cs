@@ -454,8 +454,8 @@ namespace Smart_Home_Center
 				frm3_lblEinzeln_Modell.Text = strModell;
 
 				// Icon
-				string strGeraetName = strGeraeteListe.FirstOrDefault(line => line.IndexOf(strID + ";") > -1)?.Split(';')[5] ?? "Icon_Default";
-				if (Global.SymbolMappingIcons.ContainsKey(strGeraetName)) imgIcon = Global.SymbolMappingIcons[strGeraetName];
+				string strIconID = strGeraeteListe.FirstOrDefault(line => line.IndexOf(strID + ";") > -1)?.Split(';')[5] ?? "Icon_Default";
+				if (Global.SymbolMappingIcons.ContainsKey(strIconID)) imgIcon = Global.SymbolMappingIcons[strIconID];
 				frm3_imgEinzeln_SymbolGeraet.Image = imgIcon;
 
 				Cursor.Current = Cursors.WaitCursor;
@@ -717,9 +717,9 @@ namespace Smart_Home_Center
 
 					// Bilder für TÜR/FENSTER
 
-					string strGeraetName = strData[5];
+					string strIconID = strData[5];
 					Image img = SystemIcons.Question.ToBitmap();
-					if (Global.SymbolMappingIcons.ContainsKey(strGeraetName)) img = Global.SymbolMappingIcons[strGeraetName];
+					if (Global.SymbolMappingIcons.ContainsKey(strIconID)) img = Global.SymbolMappingIcons[strIconID];
 
 					// This picks the image from the lowercased name, checking German and English
 					// words. A name containing both "fenster" and "tür" first gets a window image,
@@ -754,7 +754,7 @@ namespace Smart_Home_Center
 
 					// The column order here must match the indices used in CellFormatting and the
 					// debug toggle. Column 4 holds the state and column 7 the icon name.
-					frm3_grdFensterTueren_Liste.Rows.Add(strData[0], img, strData[1], strData[2], strZustand, strData[3], strData[4], strGeraetName);
+					frm3_grdFensterTueren_Liste.Rows.Add(strData[0], img, strData[1], strData[2], strZustand, strData[3], strData[4], strIconID);
 
 				}
 

@@ -134,24 +134,24 @@ namespace Smart_Home_Center
                                 lstParts[2] = raum.Name + " (" + strRaumKZ + ")";
                             }
                             // The room filter matches the text "Name (" inside the rewritten cell.
-                            // This is why step 115 must run first. "[alle]" passes every row. An
+                            // This is why the cell is rewritten first. "[alle]" passes every row. An
                             // empty room name (no selection) matches any cell that contains " (".
                             if (!(strRaumName != "[alle]") || lstParts[2].IndexOf(strRaumName + " (") >= 0)
                             {
                                 // Berücksichtigt Filter Raumname
-                                string strDeviceID = lstParts[5];
+                                string strIconID = lstParts[5];
                                 // The question-mark bitmap is the fallback when no icon is mapped
-                                // for this device ID.
+                                // for this icon ID.
                                 Image img = SystemIcons.Question.ToBitmap();
-                                if (Global.SymbolMappingIcons.ContainsKey(strDeviceID))
+                                if (Global.SymbolMappingIcons.ContainsKey(strIconID))
                                 {
-                                    img = Global.SymbolMappingIcons[strDeviceID];
+                                    img = Global.SymbolMappingIcons[strIconID];
                                 }
                                 // The icon is recoloured on every refresh with a factor of 100
                                 // plus the tile gamma. For example, a gamma of 20 gives 120.
                                 img = Grafiken.GrafikKonvertFarbe(img, Color.FromArgb(255, 255, 255), 100 + Global.intKachelGamma);
                                 _ = frm3_grdGeraete_Liste.Rows.Add(
-                                        lstParts[0], img, lstParts[1], lstParts[2], lstParts[3], lstParts[4], strDeviceID
+                                        lstParts[0], img, lstParts[1], lstParts[2], lstParts[3], lstParts[4], strIconID
                                 );
                             }
                         }
@@ -397,7 +397,7 @@ namespace Smart_Home_Center
                     }
                     frm3_rtfMitteilungen_Liste.AppendText(strMsgNormal + "\n");
                     // iCurPos tracks the start of each line. The +1 counts the "\n" that was
-                    // appended. Empty lines add 1 at step 296. If this count drifts, the colours
+                    // appended. Empty lines add 1 above. If this count drifts, the colours
                     // land on the wrong text.
                     frm3_rtfMitteilungen_Liste.SelectionStart   = iCurPos;
                     frm3_rtfMitteilungen_Liste.SelectionLength  = strMsgNormal.Length;
