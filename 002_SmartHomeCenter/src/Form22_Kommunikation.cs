@@ -189,8 +189,8 @@ public partial class Form22_Kommunikation : Form
                         {
                             shortInfo = info.Name ?? "";
                         }
-                        modell = gerAr[1];
-                        name = gerAr[0];
+                        name = gerAr[1];
+                        modell = gerAr[0];
                         symbol = gerAr[5];
 
                         Image img = SystemIcons.Question.ToBitmap();
@@ -200,7 +200,7 @@ public partial class Form22_Kommunikation : Form
                         }
 
                         // Grid-Zeilen generieren:
-                        frm22_grdGeraete.Rows.Add(img, modell, name, shortInfo, status, deviceId, symbol);
+                        frm22_grdGeraete.Rows.Add(img, name, modell, shortInfo, status, deviceId, symbol);
 
                     }
                 }
