@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Embedded.Tests.ShcLocal
 {
-    // The jobs on the program's own files (issue 12), run on a main window whose program folder
+    // The jobs on the program's own files, run on a main window whose program folder
     // holds the shipped configuration and the lists the import menus write.
     public class LokaleJobsTests : IDisposable
     {
