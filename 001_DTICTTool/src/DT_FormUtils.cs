@@ -504,7 +504,7 @@ public class DT_FormUtils
     /// </summary>
     public static uint ControlAndList_GetIndex(Control control, List<uint> list)
     {
-        uint xx = 0;
+        uint listContent = 0;
         try
         {
             ThreadInvoke(control, () => {
@@ -513,7 +513,7 @@ public class DT_FormUtils
                     ComboBox cb = (ComboBox)control;
                     if (cb.Items.Count > 0 && cb.SelectedIndex >= 0)
                     {
-                        xx = list[cb.SelectedIndex];
+                        listContent = list[cb.SelectedIndex];
                     }
 
                 }
@@ -522,7 +522,7 @@ public class DT_FormUtils
                     ListBox lb = (ListBox)control;
                     if (lb.Items.Count > 0 && lb.SelectedIndex >= 0)
                     {
-                        xx = list[lb.SelectedIndex];
+                        listContent = list[lb.SelectedIndex];
                     }
                 }
             });
@@ -532,7 +532,7 @@ public class DT_FormUtils
             DT_DebugLog.DebugWriteLine(ex.ToString());
         }
 
-        return xx;
+        return listContent;
     }
 
     /// <summary>
@@ -541,7 +541,7 @@ public class DT_FormUtils
     /// </summary>
     public static string ControlAndList_GetIndexText(Control control)
     {
-        string xx = "";
+        string text = "";
         try
         {
             if (control is ComboBox)
@@ -550,7 +550,7 @@ public class DT_FormUtils
                 if (cb.Items.Count >= 0)
                 {
                     ThreadInvoke(cb, () => {
-                        xx = cb.SelectedItem.ToString();
+                        text = cb.SelectedItem.ToString();
                     });
                 }
             }
@@ -561,7 +561,7 @@ public class DT_FormUtils
                 if (lb.Items.Count >= 0)
                 {
                     ThreadInvoke(lb, () => {
-                        xx = lb.SelectedItem.ToString();
+                        text = lb.SelectedItem.ToString();
                     });
                 }
             }
@@ -571,7 +571,7 @@ public class DT_FormUtils
             DT_DebugLog.DebugWriteLine(ex.ToString());
         }
 
-        return xx;
+        return text;
     }
 
 
