@@ -45,7 +45,7 @@ namespace Smart_Home_Center
             Global.strBshPassCert = frm2_edBSH_ZertifikatPasswort.Text.Trim();
             // The certificate password is stored only in encoded form; the plain text stays in
             // Global.strBshPassCert for the running session.
-            string strA = CoderEncoder.Encoder.Codierung(0, Global.strBshPassCert, "<CERT_PASSW_KEY>");
+            string strPassCertCodiert = CoderEncoder.Encoder.Codierung(0, Global.strBshPassCert, "<CERT_PASSW_KEY>");
             Global.bolBshAktiv = frm2_chkBSH_Aktivierung.Checked;
             Global.strBshIP = frm2_edBSH_ControllerIP.Text.Trim();
             Global.strBshTyp = frm2_chkBSH_ControllerTyp.Text.Trim();
@@ -57,7 +57,7 @@ namespace Smart_Home_Center
             iniFile.Write("BOSCH", "Aktivierung", Global.bolBshAktiv.ToString());
             iniFile.Write("BOSCH", "ControllerTyp", Global.strBshTyp);
             iniFile.Write("BOSCH", "ControllerIP", Global.strBshIP);
-            iniFile.Write("BOSCH", "ZertifikatPasswort", strA);
+            iniFile.Write("BOSCH", "ZertifikatPasswort", strPassCertCodiert);
             iniFile.Write("BOSCH", "ZertifikatClientPfx", Global.strBshCertPfx);
             iniFile.Write("BOSCH", "RestApiVersion", Global.strBshAPI);
             iniFile.Write("BOSCH", "WebseiteProdukt", frm2_edBSH_WebseiteProdukt.Text.Trim());
@@ -170,16 +170,16 @@ namespace Smart_Home_Center
 
             // 9. Reiter - Suchtimer
             // =====================
-            string strDatum = frm2_lblTimer_FotoAktuell.Text;
-            // The date label is turned into a file name by replacing dots with hyphens, so a label
-            // reading 01.02.2025 maps to 01-02-2025.ini in the configuration folder.
-            string s6 = $"{Global.PfadKonfig}{strDatum.Replace(".", "-")}.ini";
-            if (File.Exists(s6))
+            string strFoto = frm2_lblTimer_FotoAktuell.Text;
+            // The photo label is turned into a file name by replacing dots with hyphens, so the
+            // photo Wasser.jpg maps to Wasser-jpg.ini in the configuration folder.
+            string strFotoIni = $"{Global.PfadKonfig}{strFoto.Replace(".", "-")}.ini";
+            if (File.Exists(strFotoIni))
             {
-                // From here on iniFile points at the date-named file whenever that file exists, so
+                // From here on iniFile points at the photo's file whenever that file exists, so
                 // the TIMER and AUSGABE sections go there instead of the program ini; if it does
                 // not exist they stay in the program ini.
-                iniFile = new(s6);
+                iniFile = new(strFotoIni);
             }
 
             Global.bolPruefAktiv = frm2_chkTimer_Aktivierung.Checked;
