@@ -301,7 +301,7 @@ namespace Smart_Home_Center
                     strInfo += "  Differenz " + (decStand - decLetzterStand) + " größer " + Global.decTimerDiff;
                 decLetzterStand = decStand;
 
-                // Without a photo INI the options dialog keeps AUSGABE in the program INI (as Form1_Main.8.cs reads it).
+                // Without a photo INI the options dialog keeps AUSGABE in the program INI (as Form1_Main.MenueKonfigNasRelais.cs reads it).
                 string iniDatei = Global.PfadKonfig + strFoto.Replace(".", "-") + ".ini";
                 var iniFile = new IniFile(File.Exists(iniDatei) ? iniDatei : Global.PfadKonfig + Global.ProgName + ".ini");
                 if (bool.Parse(iniFile.Read("AUSGABE", "Textdatei", "True")))

@@ -68,7 +68,7 @@ namespace Smart_Home_Center
             frm2_tabReiter.SuspendLayout();
             SuspendLayout();
             // 
-            // frm2_tabReiter: Reihenfolge wie bei den Aufrufern (Form1_Main.8.cs: 0 Allgemein ... 8 Ausgabe);
+            // frm2_tabReiter: Reihenfolge wie bei den Aufrufern (Form1_Main.MenueKonfigNasRelais.cs: 0 Allgemein ... 8 Ausgabe);
             // die Texte sind die Fälle von frm2_btnStandard_Click.
             // 
             Put(this, frm2_tabReiter, nameof(frm2_tabReiter), "", 10, 10, 760, 590);
@@ -431,7 +431,7 @@ namespace Smart_Home_Center
             frm2_chkTimer_Aktivierung.CheckedChanged += frm2_chkTimer_Aktivierung_CheckedChanged;
             frm2_cbTimer_Zyklus.SelectedIndexChanged += frm2_cbTimer_Zyklus_SelectedIndexChanged;
             frm2_imgTimer_FotoAktuell.Click += frm2_imgTimer_FotoAktuell_Click;
-            // Ausgabe: die Symbole tun, was ihr Tooltip sagt (Form.2.Optionen.cs).
+            // Ausgabe: die Symbole tun, was ihr Tooltip sagt (Form2_Optionen.KonstruktorFelder.cs).
             frm2_imgAusgabe_Textdatei.Click += frm2_imgPfade_Ausgabe_Click;
             frm2_imgAusgabe_Tabelle.Click += frm2_imgPfade_Ausgabe_Click;
             frm2_imgAusgabe_Email.Click += frm2_btnEmail_Test_Click;

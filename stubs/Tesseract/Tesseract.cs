@@ -11,7 +11,7 @@ namespace Tesseract
 
     public enum PageSegMode { SingleWord = 8 }
 
-    /// <summary>Only named by an alias in Form1_Main.3.cs.</summary>
+    /// <summary>Only named by an alias in Form1_Main.Konstruktor.cs.</summary>
     public enum StackType { }
 
     internal static class Native

@@ -33,7 +33,7 @@ namespace Embedded.Tests.Shc
                 ini.Write("TIMER", "UhrzeitFest", "06:30");
                 ini.Write("BOSCH", "ControllerIP", "127.0.0.1");
                 ini.Write("TIMER", "UhrzeitFest", "07:15");
-                // Form1_Main.9.cs reads the key the options dialog writes as "UhrzeitFest" under this spelling.
+                // Form1_Main.ReiterFotoTimer.cs reads the key the options dialog writes as "UhrzeitFest" under this spelling.
                 Assert.Equal("07:15", new IniFile(path).Read("TIMER", "UHrzeitFest", "00:00"));
                 Assert.Equal("127.0.0.1", ini.Read("bosch", "ControllerIP"));
                 Assert.Equal("3000", ini.Read("POLLING", "StartTimer", "3000"));

@@ -34,7 +34,7 @@ namespace Embedded.Tests.ShcForms
                 Assert.Empty(pfx.Extensions);
                 Assert.Equal("CN=PC_" + Environment.MachineName, pfx.Subject);
 
-                // the menu "BSH Zertifikatsdateien prüfen" (Form1_Main.8.cs) on the same files
+                // the menu "BSH Zertifikatsdateien prüfen" (Form1_Main.MenueKonfigNasRelais.cs) on the same files
                 string ergebnis = CertificateValidator.ValidateCertificates("client-cert+key.pfx", "client-cert.pem", "client-key.pem", "geheim");
                 Assert.Contains("[OK] Privater Schlüssel", ergebnis);
                 Assert.Contains("[ERFOLG] Thumbprints stimmen überein", ergebnis);

@@ -34,7 +34,7 @@ namespace Embedded.Tests.ShcLocal
             Directory.CreateDirectory(tmp + "Export");
             Directory.CreateDirectory(tmp + "Sound");
             File.WriteAllBytes(tmp + "Sound/Alarm01.wav", new byte[0]);
-            // the lists as the import menus write them (Form1_Main.6.cs, Form1_Main_BoschController.cs)
+            // the lists as the import menus write them (Form1_Main.MenueBearbeitenBerichteBosch.cs, Form1_Main_BoschController.cs)
             Ini("Räume", "[RAEUME]\r\nAnzahl=2\r\nRaum1=hz_1;Wohnzimmer;icon_room_living_room\r\nRaum2=hz_2;Büro;icon_room_office\r\n");
             Ini("Geräte", "[GERAETE]\r\nAnzahl=2\r\nAnzahlFensterTueren=1\r\nAnzahlRollladen=0\r\n" +
                 "Geraet1=PSM;Steckdose TV;hz_1;AVAILABLE;hdm:ZigBee:03;icon_plug\r\nGeraet2=SWD;Fenster Büro;hz_2;AVAILABLE;hdm:HomeMaticIP:01;icon_window\r\n");

@@ -30,7 +30,7 @@ namespace Embedded.Tests.ShcRelayMail
             try
             {
                 Global.PfadKonfig = tmp;
-                // the start ends with the favourite groups, read from their own INI files (Form1_Main.2.2.cs)
+                // the start ends with the favourite groups, read from their own INI files (Form1_Main.TimerStart.cs)
                 Feld<PictureBox>(main, "frm1_imgFavoriten_Laden").Tag = "99";
                 typeof(Form1_Main).GetMethod("frm1_imgFavoriten_Laden_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, EventArgs.Empty });
                 Feld<TextBox>(main, "frm1_edFoto_FotoAuswahl").Text = "Wasseruhr.jpg";
