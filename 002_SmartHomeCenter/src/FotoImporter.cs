@@ -72,13 +72,13 @@ namespace Smart_Home_Center
 
                     // A missing folder of an earlier day is skipped. A missing folder for today
                     // aborts the whole import; files copied so far stay copied.
-                    if (!Directory.Exists(strNasDatei) && dtNextLastImport.Date < dtToday.Date)
-                    {
-                        dtNextLastImport = dtNextLastImport.AddDays(1);
-                        continue;
-                    }
                     if (!Directory.Exists(strNasDatei))
                     {
+                        if (dtNextLastImport.Date < dtToday.Date)
+                        {
+                            dtNextLastImport = dtNextLastImport.AddDays(1);
+                            continue;
+                        }
                         MessageBox.Show("NAS-Pfad nicht erreichbar:\n" + strQuelle, "Fehler beim Foto-Import", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return "ERROR: NAS-Pfad nicht erreichbar: " + strQuelle;
                     }
