@@ -59,8 +59,6 @@ namespace Smart_Home_Center
 
                 // Button aktiveren
                 frm2_btnOK.Enabled = true;
-                // If sending throws, control jumps to the catch and these lines never run, so the
-                // buttons stay disabled and the cursor is not reset.
                 frm2_btnStandard.Enabled = true;
                 frm2_btnAbbrechen.Enabled = true;
 
@@ -72,6 +70,11 @@ namespace Smart_Home_Center
                 // Every exception here, including a port text that int.Parse rejects, ends in this
                 // message box.
                 MessageBox.Show("Form2::frm2_btnEmail_Test_Click\n" + ex.Message, "FEHLER", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The buttons and the cursor are reset here too, as after a send.
+                frm2_btnOK.Enabled = true;
+                frm2_btnStandard.Enabled = true;
+                frm2_btnAbbrechen.Enabled = true;
+                Cursor.Current = Cursors.Default;
             }
         }
 

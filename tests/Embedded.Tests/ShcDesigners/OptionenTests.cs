@@ -98,6 +98,29 @@ namespace Embedded.Tests.ShcDesigners
             Assert.NotEqual("neu@localhost", new IniFile(tmp + "Smart_Home_Center.ini").Read("EMAIL", "Absender", ""));
         }
 
+        // "E-Mail Test" is a label with a click handler
+        private static void EmailTest(Form2_Optionen frm) =>
+            typeof(Form2_Optionen).GetMethod("frm2_btnEmail_Test_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+
+        [Fact]
+        public void Email_test_sends_to_the_entered_server_and_an_empty_port_leaves_the_buttons_usable()
+        {
+            using (var smtp = new SmtpStub())
+            using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK))
+            using (var frm = Open(1))
+            {
+                Get<TextBox>(frm, "frm2_edEmail_ServerAdresse").Text = "127.0.0.1";
+                Get<TextBox>(frm, "frm2_edEmail_ServerPort").Text = smtp.Port.ToString();
+                EmailTest(frm);
+                Assert.Equal("Test SMTP E-Mail Smart_Home_Center", Assert.Single(smtp.WaitFor(1)).Subject);
+
+                Get<TextBox>(frm, "frm2_edEmail_ServerPort").Text = "";
+                EmailTest(frm);
+                Assert.Equal(new[] { "Information", "Information", "FEHLER" }, dialogs.Captions);
+                Assert.True(Get<Button>(frm, "frm2_btnOK").Enabled && Get<Button>(frm, "frm2_btnStandard").Enabled && Get<Button>(frm, "frm2_btnAbbrechen").Enabled);
+            }
+        }
+
         [Fact]
         public void Standard_fills_the_defaults_of_the_shown_tab_only()
         {
