@@ -161,7 +161,8 @@ public class evnolio_ict_update_firmware_and_setup
         decimal delib_version;
 
         // Get version
-        string get_vers_str = WebClientResult.Split(new string[] { discriminator + ";" }, StringSplitOptions.None)[1];
+        string[] vers_parts = WebClientResult.Split(new string[] { discriminator + ";" }, StringSplitOptions.None);
+        string get_vers_str = vers_parts.Length > 1 ? vers_parts[1] : "";
         get_vers_str = get_vers_str.Split(';')[0];
         if (decimal.TryParse(get_vers_str, NumberStyles.Any, CultureInfo.InvariantCulture, out delib_version))
         {

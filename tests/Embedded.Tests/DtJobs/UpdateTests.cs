@@ -107,6 +107,9 @@ namespace Embedded.Tests.DtJobs
                 site.Put(DELIB_CFG, Encoding.ASCII.GetBytes("delib_install;2.10;\r\ndelib_install_x64;2.30;\r\n"), online);
                 Assert.Equal(Environment.Is64BitProcess ? 2.30m : 2.10m, evnolio_ict_update_firmware_and_setup.VersionGetDelibInstallCfgInternet());
                 Assert.Equal(2.20m, DELIB_UTILITIES.GetDelibVersionAsDecimal());
+                // an error page served with status OK names no version
+                site.Put(DELIB_CFG, Encoding.ASCII.GetBytes("<html><body>Not found</body></html>"), online);
+                Assert.Equal(0m, evnolio_ict_update_firmware_and_setup.VersionGetDelibInstallCfgInternet());
 
                 site.Put(DELIB_CFG, Encoding.ASCII.GetBytes("delib_install;2.30;\r\ndelib_install_x64;2.30;\r\n"), online);
                 evnolio_ict_update_firmware_and_setup.CompareCurrentDELIBVersionWithInternetWithMSGBox(false);
