@@ -124,9 +124,7 @@ public class FormECActions_DA
 	private void comboBox_ChannelSelectedIndexChanged(object sender, EventArgs e)
 	{
 		string description = "";
-		// Uses FormVar.channel, which is only updated by FrmSubReadConfigFromUI or
-		// FrmSubReadConfigFromModule, not by this selection.
-		DELIB_UTILITIES.FillComboboxWithValidDAMode(FormECActions.global_handle, FormVar.channel, DT_DynamicControl.control[GUI_INDEX_DAMODE], ref comboVal_mode_da, ref description);
+		DELIB_UTILITIES.FillComboboxWithValidDAMode(FormECActions.global_handle, DT_FormUtils.ControlAndList_GetIndex(DT_DynamicControl.control[GUI_INDEX_CHANNEL], comboVal_channel), DT_DynamicControl.control[GUI_INDEX_DAMODE], ref comboVal_mode_da, ref description);
 		DT_FormUtils.ControlAndList_SetIndex(DT_DynamicControl.control[GUI_INDEX_DAMODE], comboVal_mode_da, FormVar.mode_da);
 	}
 
