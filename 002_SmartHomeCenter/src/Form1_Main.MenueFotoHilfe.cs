@@ -317,6 +317,7 @@ namespace Smart_Home_Center
                 string ini_name = "WebseiteForum";
                 string ini_default = "https://community.bosch-smarthome.com/t5/projekte-rest-api-und-co/bd-p/Projekte_RestAPI_Co";
 
+                iniFile = new IniFile(Global.PfadKonfig + Global.ProgName + ".ini");
                 string base_url = iniFile.Read(ini_url, ini_name, ini_default).Trim();
 
                 Process.Start("explorer", base_url);
@@ -335,6 +336,7 @@ namespace Smart_Home_Center
                 string ini_name = "WebseiteProdukt";
                 string ini_default = "https://community.bosch-smarthome.com/t5/produkt%C3%BCbersicht/ct-p/produktuebersicht";
 
+                iniFile = new IniFile(Global.PfadKonfig + Global.ProgName + ".ini");
                 string product_url = iniFile.Read(ini_url, ini_name, ini_default).Trim();
 
                 Process.Start("explorer", product_url);
@@ -354,6 +356,7 @@ namespace Smart_Home_Center
                 string ini_name = "WebseiteRestAPI";
                 string ini_default = "https://local.apidocs.bosch-smarthome.com/";
 
+                iniFile = new IniFile(Global.PfadKonfig + Global.ProgName + ".ini");
                 string api_url = iniFile.Read(ini_url, ini_name, ini_default).Trim();
 
                 Process.Start("explorer", api_url);

@@ -14,6 +14,7 @@ using Xunit;
 
 namespace Embedded.Tests.ShcRelayMail
 {
+    // Help > web links: the addresses of the program INI go to Explorer through stubs/bin.
     // Help > "Auf Update prüfen": the maker's https address is not reached here, so the code's
     // client answers its two GETs (version history, zip) with the test's data; all that follows
     // (version comparison, zip into Update/, Explorer and installer through stubs/bin) runs as is.
@@ -81,6 +82,38 @@ namespace Embedded.Tests.ShcRelayMail
                 client.SetValue(null, original);
                 (Global.ProgPfad, Global.PfadKonfig) = (progPfad, konfig);
                 SynchronizationContext.SetSynchronizationContext(context);
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.SetEnvironmentVariable("HOST_OPEN_LOG", null);
+                Directory.Delete(tmp, true);
+            }
+        }
+
+        [Fact]
+        public void Help_web_links_open_the_addresses_set_in_the_program_ini()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Embedded.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            string tmp = Path.Combine(Path.GetTempPath(), "shc_links_" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(tmp);
+            Global.ProgPfad = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "\\";
+            using var main = new Form1_Main();
+            var (konfig, path) = (Global.PfadKonfig, Environment.GetEnvironmentVariable("PATH"));
+            try
+            {
+                File.WriteAllText(tmp + "Smart_Home_Center.ini", "[BOSCH]\r\nWebseiteForum=https://forum.localhost/\r\n" +
+                    "WebseiteProdukt=https://produkte.localhost/\r\nWebseiteRestAPI=https://api.localhost/\r\n");
+                Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "bin") + ":" + path);
+                Environment.SetEnvironmentVariable("HOST_OPEN_LOG", tmp + "host.log");
+                Global.PfadKonfig = tmp;
+                foreach (string link in new[] { "Forum", "Produkt", "RestAPI" })
+                    ((ToolStripMenuItem)typeof(Form1_Main).GetField("frm1_menuHilfe_BoschWebseite" + link, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).PerformClick();
+                Warten(() => File.Exists(tmp + "host.log") && File.ReadAllLines(tmp + "host.log").Length == 3);
+                Assert.Equal(new[] { "explorer https://api.localhost/", "explorer https://forum.localhost/", "explorer https://produkte.localhost/" },
+                    File.ReadAllLines(tmp + "host.log").OrderBy(l => l));
+            }
+            finally
+            {
+                Global.PfadKonfig = konfig;
                 Environment.SetEnvironmentVariable("PATH", path);
                 Environment.SetEnvironmentVariable("HOST_OPEN_LOG", null);
                 Directory.Delete(tmp, true);
