@@ -197,9 +197,9 @@ namespace Smart_Home_Center
                 {
                     // <RaumName>
                     strTemp = Global.strGeraeteListe[intI].Split(";");
-                    // Device list lines are split on ';'. Field 0 is the device name, 1 the label,
-                    // 2 the room id, 4 the room name and 5 the icon key, so lines with fewer than
-                    // six fields are ignored.
+                    // Device list lines are split on ';'. Field 0 is the model, 1 the name, 2 the
+                    // room id, 4 the device id and 5 the icon key, so lines with fewer than six
+                    // fields are ignored.
                     if (strTemp.Length >= 6)
                     {
                         strRaumDisplay  = strTemp[2];
@@ -208,7 +208,7 @@ namespace Smart_Home_Center
                             strPlanDateiname = strTemp[0];  // GeraeteName
                             strGeraet        = strTemp[1];
                             strDeviceID      = strTemp[2];
-                            strPlanRaum      = strTemp[4];  // RaumName
+                            strPlanRaum      = strTemp[4];  // DeviceID
                             strIconKey       = strTemp[5];
 
                             Image imgGeraet = SystemIcons.Question.ToBitmap();
@@ -444,7 +444,7 @@ namespace Smart_Home_Center
             //- Alle Gerätepositionen löschen ------------------------------------
             foreach (DataGridViewRow row in frm18_grdRaum_Geraete.Rows)
             {
-                // Column 3 holds the room name, which is the key that positions were read with, so
+                // Column 3 holds the device id, which is the key that positions were read with, so
                 // writing an empty value clears them.
                 strDeviceID = row.Cells[3].Value?.ToString() ?? "";
                 if (!string.IsNullOrWhiteSpace(strDeviceID))
