@@ -1069,7 +1069,7 @@ namespace Smart_Home_Center
                         }));
                         break;
                     }
-                    if (strEvent.Contains("404") || strEvent.Contains("expired") || strEvent.Contains("Polling ID") || strEvent.Contains(":-32001"))
+                    if (strEvent.Contains("FEHLER 404") || strEvent.Contains("expired") || strEvent.Contains("Polling ID") || strEvent.Contains(":-32001"))
                     {
                         strJson = @"[{ ""jsonrpc"":""2.0"", ""method"":""RE/subscribe"", ""params"": [""com/bosch/sh/remote/*"", null] }]";
                         string strId = await BOSCH.BshLongPolling("Longpolling_Subscribe", Global.strBshIP, Global.strBshPassCert, Global.strBshCertPfx, Global.strBshAPI, "", strJson);

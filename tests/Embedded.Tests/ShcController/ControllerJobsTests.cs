@@ -264,6 +264,9 @@ namespace Embedded.Tests.ShcController
             Change("devices/" + Fenster + "/services/ShutterContact/state", "{\"value\":\"OPEN\"}", "{\"value\":\"CLOSED\"}");
             Change("userdefinedstates/" + Urlaub + "/state", "true", "false");
             Assert.True(Until(() => steckdose.GeraetInfo1 == "Aus" && Global.dictZustaendeKacheln[Urlaub].ZustandInfo1 == "Aktiv"));
+            // a value holding "404" is an event like any other
+            Change("devices/" + Steckdose + "/services/PowerMeter/state", "{\"powerConsumption\":404.0}", "{\"powerConsumption\":85.3}");
+            Assert.True(Until(() => steckdose.GeraetInfo2.StartsWith("404")), steckdose.GeraetInfo2);
             Assert.Same(Global.imgFensterOffen, Global.dictGeraeteKacheln[Fenster].GeraetSymbol);
             Change("automation/rules/" + Licht + "/enabled", "false", "true");
             Assert.True(Until(() => licht.AutomationInfo1 == "Inaktiv"));
