@@ -577,7 +577,7 @@ namespace Smart_Home_Center
 				return;
 
 			// The import and detection controls stay disabled while the import runs on the UI
-			// thread. Re-enabling them at the end is skipped if the import throws.
+			// thread.
 			frm1_menuNAS_Importieren.Enabled = false;
 			frm1_btnNAS_Erkennung.Enabled = false;
 
@@ -585,9 +585,9 @@ namespace Smart_Home_Center
 			frm1_stbInfo.Text = "  " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + ":   Fotos importiert: " + importierteFotos;
 			Logbuch.LogbuchEintrag(0, "", "Fotos importiert: " + importierteFotos + "  Quelle:" + Global.strNasOrdner, true);
 
-			// int.Parse assumes the importer returns a count as text. The photo folder is only
-			// reopened when at least one file was imported.
-			if (int.Parse(importierteFotos) > 0)
+			// The importer returns a count as text, or an error text it has already shown. The
+			// photo folder is only reopened when at least one file was imported.
+			if (int.TryParse(importierteFotos, out int intAnzahl) && intAnzahl > 0)
 			{
 				frm1_menuDatei_OrdnerFotos_Click(this, EventArgs.Empty);
 			}

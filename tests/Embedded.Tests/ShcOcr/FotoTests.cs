@@ -118,6 +118,14 @@ namespace Embedded.Tests.ShcOcr
                 Importieren();
                 Assert.Contains(zeit.AddDays(-1).ToString("yyyy-MM-dd HH-mm-ss") + " Wasser.jpg", Fotos());
                 Assert.Empty(Directory.GetFiles(gestern));
+                // NAS folder not reachable: the importer's warning, and the import can be started again
+                Global.strNasOrdner = dir + "fehlt/";
+                using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.OK))
+                {
+                    Feld<ToolStripMenuItem>("frm1_menuNAS_Importieren").PerformClick();
+                    Assert.Equal(new[] { "Sicherheitsabfrage", "Fehler beim Foto-Import" }, dialogs.Captions);
+                }
+                Assert.True(Feld<ToolStripMenuItem>("frm1_menuNAS_Importieren").Enabled);
             }
             finally { Environment.SetEnvironmentVariable("PATH", path); Environment.SetEnvironmentVariable("HOST_OPEN_LOG", null); }
 
