@@ -665,8 +665,8 @@ namespace Smart_Home_Center
                 dlg.SelectedPath = ausgabePfad;
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    // Ergebnis
-                    ausgabePfad = dlg.SelectedPath;
+                    // Ergebnis, with the closing separator that the file names are appended to
+                    ausgabePfad = dlg.SelectedPath.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 }
                 else
                 {

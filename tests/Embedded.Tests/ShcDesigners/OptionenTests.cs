@@ -122,6 +122,19 @@ namespace Embedded.Tests.ShcDesigners
         }
 
         [Fact]
+        public void A_chosen_output_folder_ends_with_a_separator_so_the_meter_files_land_inside_it()
+        {
+            using (var dialogs = new Dialogs(DialogResult.OK))
+            using (var frm = Open(2))
+            {
+                Get<TextBox>(frm, "frm2_edPfade_Ausgabe").Text = tmp + "Sound";
+                typeof(Form2_Optionen).GetMethod("frm2_imgPfade_AusgabeAuswahl_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Single(dialogs.Captions);
+                Assert.Equal(tmp + "Sound" + Path.DirectorySeparatorChar, Get<TextBox>(frm, "frm2_edPfade_Ausgabe").Text);
+            }
+        }
+
+        [Fact]
         public void Standard_fills_the_defaults_of_the_shown_tab_only()
         {
             using (var dialogs = new Dialogs(DialogResult.OK))
