@@ -530,7 +530,7 @@ namespace Smart_Home_Center
         //- Starten des Rahmen-Editiervorgangs im Etagenplan ---------------
         private void frm18_picEtage_Plan_MouseDown(object sender, MouseEventArgs e)
         {
-            if (!bolEditorE || e.Button != MouseButtons.Left)
+            if (!bolEditorE || e.Button != MouseButtons.Left || frm18_picEtage_Plan.Image == null)
             {
                 return;
             }
@@ -541,10 +541,12 @@ namespace Smart_Home_Center
                     "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // Drawing only starts in floor editor mode, with the left button and with a room
-            // marked. MouseMove and MouseUp both depend on this flag.
+            // Drawing only starts in floor editor mode on a shown plan, with the left button and
+            // with a room marked. MouseMove and MouseUp both depend on this flag; a click without
+            // a move leaves an empty frame, not the previous one.
             bolEtageIsDrawing = true;
             pntEtageRectStart = e.Location;
+            rectEtageCurrentRect = Rectangle.Empty;
         }
 
         //- Rechteck aufziehen im Etagenplan --------------------------------

@@ -63,6 +63,11 @@ namespace Embedded.Tests.ShcDesigners
                     Mouse(plan, "OnMouseDown", 40, 30);
                     Mouse(plan, "OnMouseMove", 240, 180);
                     Mouse(plan, "OnMouseUp", 240, 180);
+                    // a click without a move is a frame too small, not the last one again
+                    Get<Button>(frm, "frm18_btnPlanEditor").PerformClick();
+                    Mouse(plan, "OnMouseDown", 300, 250);
+                    Mouse(plan, "OnMouseUp", 300, 250);
+                    Assert.Equal("Hinweis", dialogs.Captions.Last());
                 }
                 string[] pos = new IniFile(dir + "Konfiguration/BOSCH_Smart_Home_Pläne.ini").Read("POSITIONEN_ETAGEN", "hz_1", "").Split(';');
                 Assert.Equal(5, pos.Length);
@@ -78,6 +83,25 @@ namespace Embedded.Tests.ShcDesigners
                 }
                 Assert.DoesNotContain("FEHLER", dialogs.Captions);
             }
+        }
+
+        [Fact]
+        public void A_frame_drawn_on_a_floor_without_plan_image_is_not_written()
+        {
+            File.Delete(dir + "Pläne/Etagenplan EG.png");
+            using (new Dialogs())
+            using (var frm = new Form18_Plaene(0, "", null))
+            {
+                frm.Show();
+                Application.DoEvents();
+                var plan = Get<PictureBox>(frm, "frm18_picEtage_Plan");
+                Assert.Null(plan.Image);
+                Get<Button>(frm, "frm18_btnPlanEditor").PerformClick();
+                Mouse(plan, "OnMouseDown", 40, 30);
+                Mouse(plan, "OnMouseMove", 240, 180);
+                Mouse(plan, "OnMouseUp", 240, 180);
+            }
+            Assert.Equal("", new IniFile(dir + "Konfiguration/BOSCH_Smart_Home_Pläne.ini").Read("POSITIONEN_ETAGEN", "hz_1", ""));
         }
 
         [Fact]
