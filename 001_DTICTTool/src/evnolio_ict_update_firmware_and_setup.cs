@@ -288,7 +288,7 @@ public class evnolio_ict_update_firmware_and_setup
                 message += DT_StringUtils.GetStringByLanguage(
                         "Aktuelle Firmware-Version vom: " + "###" +
 
-                        "Current firmware version from: ") + date_new_fw_platform_files_in_config.Date.ToString("dd/MM/yy").Replace(',', '.');
+                        "Current firmware version from: ") + date_new_fw_local_dt_config_cfg.Date.ToString("dd/MM/yy").Replace(',', '.');
 
                 Text.OK(message);
             }

@@ -79,6 +79,7 @@ namespace Embedded.Tests.DtJobs
                     Assert.False(evnolio_ict_update_firmware_and_setup.CheckForNewFirmwareVersionInternet(ref onlineDate, ref local));
                     evnolio_ict_update_firmware_and_setup.CheckNewFirmwareFilesWithMSGBox(true);
                     Assert.Single(dialogs.Captions);
+                    Assert.Contains(installed.ToString("dd/MM/yy"), ICT_Functions.MSGBOX.TextGet());
                     Assert.Empty(Ini(box));
 
                     // newer: asked; No keeps the package, remembers the date and asks again next time
