@@ -98,9 +98,9 @@ namespace Embedded.Tests.ShcDesigners
             Assert.NotEqual("neu@localhost", new IniFile(tmp + "Smart_Home_Center.ini").Read("EMAIL", "Absender", ""));
         }
 
-        // "E-Mail Test" is a label with a click handler
-        private static void EmailTest(Form2_Optionen frm) =>
-            typeof(Form2_Optionen).GetMethod("frm2_btnEmail_Test_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+        // "E-Mail Test" and the folder icons are labels and pictures with a click handler
+        private static void Klick(Form2_Optionen frm, string handler) =>
+            typeof(Form2_Optionen).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
 
         [Fact]
         public void Email_test_sends_to_the_entered_server_and_an_empty_port_leaves_the_buttons_usable()
@@ -111,11 +111,11 @@ namespace Embedded.Tests.ShcDesigners
             {
                 Get<TextBox>(frm, "frm2_edEmail_ServerAdresse").Text = "127.0.0.1";
                 Get<TextBox>(frm, "frm2_edEmail_ServerPort").Text = smtp.Port.ToString();
-                EmailTest(frm);
+                Klick(frm, "frm2_btnEmail_Test_Click");
                 Assert.Equal("Test SMTP E-Mail Smart_Home_Center", Assert.Single(smtp.WaitFor(1)).Subject);
 
                 Get<TextBox>(frm, "frm2_edEmail_ServerPort").Text = "";
-                EmailTest(frm);
+                Klick(frm, "frm2_btnEmail_Test_Click");
                 Assert.Equal(new[] { "Information", "Information", "FEHLER" }, dialogs.Captions);
                 Assert.True(Get<Button>(frm, "frm2_btnOK").Enabled && Get<Button>(frm, "frm2_btnStandard").Enabled && Get<Button>(frm, "frm2_btnAbbrechen").Enabled);
             }
@@ -128,7 +128,7 @@ namespace Embedded.Tests.ShcDesigners
             using (var frm = Open(2))
             {
                 Get<TextBox>(frm, "frm2_edPfade_Ausgabe").Text = tmp + "Sound";
-                typeof(Form2_Optionen).GetMethod("frm2_imgPfade_AusgabeAuswahl_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Klick(frm, "frm2_imgPfade_AusgabeAuswahl_Click");
                 Assert.Single(dialogs.Captions);
                 Assert.Equal(tmp + "Sound" + Path.DirectorySeparatorChar, Get<TextBox>(frm, "frm2_edPfade_Ausgabe").Text);
             }

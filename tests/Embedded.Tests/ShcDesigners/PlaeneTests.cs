@@ -47,6 +47,15 @@ namespace Embedded.Tests.ShcDesigners
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
 
+        // editor on, then a frame dragged from (40,30) to (240,180)
+        private static void RahmenZiehen(Form18_Plaene frm, PictureBox plan)
+        {
+            Get<Button>(frm, "frm18_btnPlanEditor").PerformClick();
+            Mouse(plan, "OnMouseDown", 40, 30);
+            Mouse(plan, "OnMouseMove", 240, 180);
+            Mouse(plan, "OnMouseUp", 240, 180);
+        }
+
         [Fact]
         public void A_room_frame_drawn_in_the_floor_plan_editor_is_written_and_read_back()
         {
@@ -59,10 +68,7 @@ namespace Embedded.Tests.ShcDesigners
                     var plan = Get<PictureBox>(frm, "frm18_picEtage_Plan");
                     // Load selected the only room, so its floor plan is shown and the editor knows the room.
                     Assert.NotNull(plan.Image);
-                    Get<Button>(frm, "frm18_btnPlanEditor").PerformClick();
-                    Mouse(plan, "OnMouseDown", 40, 30);
-                    Mouse(plan, "OnMouseMove", 240, 180);
-                    Mouse(plan, "OnMouseUp", 240, 180);
+                    RahmenZiehen(frm, plan);
                     // a click without a move is a frame too small, not the last one again
                     Get<Button>(frm, "frm18_btnPlanEditor").PerformClick();
                     Mouse(plan, "OnMouseDown", 300, 250);
@@ -96,10 +102,7 @@ namespace Embedded.Tests.ShcDesigners
                 Application.DoEvents();
                 var plan = Get<PictureBox>(frm, "frm18_picEtage_Plan");
                 Assert.Null(plan.Image);
-                Get<Button>(frm, "frm18_btnPlanEditor").PerformClick();
-                Mouse(plan, "OnMouseDown", 40, 30);
-                Mouse(plan, "OnMouseMove", 240, 180);
-                Mouse(plan, "OnMouseUp", 240, 180);
+                RahmenZiehen(frm, plan);
             }
             Assert.Equal("", new IniFile(dir + "Konfiguration/BOSCH_Smart_Home_Pläne.ini").Read("POSITIONEN_ETAGEN", "hz_1", ""));
         }
